@@ -17,7 +17,7 @@ namespace Medical.Resident.Diagnoses
                 SystemUtil.StartSystem("Z");
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                Application.Run(new FrmDiagnoses());
+                Application.Run(new FrmDiagnoses_Browse());
                 SystemUtil.EndSystem();
             }
             catch (Exception ex)

@@ -1,0 +1,89 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Medical.Common.Util;
+using Xunit;
+
+namespace Medical.Resident.Diagnoses.Tests
+{
+    /// <summary>
+    /// Signs in once, as Program.Main does, against the database stand-in loaded by tests/run.
+    /// </summary>
+    public class SignedIn
+    {
+        public SignedIn()
+        {
+            if (SystemUtil.LoginUser == null)
+            {
+                SystemUtil.StartSystem("Z");
+            }
+        }
+    }
+
+    [CollectionDefinition("db")]
+    public class DbCollection : ICollectionFixture<SignedIn>
+    {
+    }
+
+    /// <summary>
+    /// Answers the next modal window (a message box or a picker) that opens while an action runs:
+    /// a timer finds it, hands it to the answer and closes it if the answer left it open.
+    /// </summary>
+    public static class Ui
+    {
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        public static void Pump()
+        {
+            for (int i = 0; i < 5; i++)
+            {
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>Runs action; returns the text of the first modal window it opened (null if none).</summary>
+        public static string Answer(Action action, Action<Form> answer = null)
+        {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            string seen = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !before.Contains(f));
+                if (dialog == null || seen != null)
+                {
+                    return;
+                }
+                timer.Stop();
+                seen = dialog.Text + "|" + string.Join("|", AllText(dialog));
+                if (answer != null)
+                {
+                    answer(dialog);
+                }
+                if (dialog.Visible)
+                {
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return seen;
+        }
+
+        private static string[] AllText(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x.Text }.Concat(AllText(x))).Where(t => !string.IsNullOrEmpty(t)).ToArray();
+        }
+    }
+}
