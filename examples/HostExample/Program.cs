@@ -44,6 +44,10 @@ namespace HostExample
         {
             switch (screen)
             {
+                case "FrmDiagnosealia":
+                    return new FrmDiagnosealia();
+                case "FrmSetDiagnosealia":
+                    return new FrmSetDiagnosealia();
                 default:
                     Console.Error.WriteLine("Usage: HostExample.exe SCREEN [ADMISSION-ID]");
                     return null;
