@@ -494,19 +494,7 @@ CREATE TABLE XT_YHCS00 (
   VALUE0  VARCHAR2(200),
   CONSTRAINT PK_XT_YHCS00 PRIMARY KEY (YGBH00, NAME00)
 );
--- Wubi character table read by SF_YJ_GETWBSM: one row per Chinese character, WBM000 its
--- full wubi-86 code; only the first letter is read. Not in the draft. It is left empty here
--- and filled later from Debian's rime-data-wubi (wubi86.dict.yaml), so keep the name and
--- these two columns. Take the longest code of each character there, leaving out the z...
--- codes: the one-key short codes of 25 common characters (不 i, 发 v, 我 q, ...) do not
--- begin with the character's first key (不 gii, 发 ntcy, 我 trnt).
--- HZ0000 is compared in utf8mb4_bin: in utf8mb4_general_ci all characters beyond the BMP
--- (CJK extension B ...) compare equal and would clash in the key.
-CREATE TABLE XT_WBZD00 (
-  HZ0000  VARCHAR2(1) CHARACTER SET utf8mb4 COLLATE utf8mb4_bin NOT NULL,  -- the character
-  WBM000  VARCHAR2(4) NOT NULL,                                            -- its wubi code
-  CONSTRAINT PK_XT_WBZD00 PRIMARY KEY (HZ0000)
-);
+-- The wubi character table XT_HZWB00 read by SF_YJ_GETWBSM is created and filled by db/wubi.sql.
 
 CREATE TABLE BM_SSDJ00 (            -- operation grade ("select *"; SSDJMC must be unique)
   SSDJBH  VARCHAR2(4) NOT NULL,
@@ -710,9 +698,8 @@ END;
 
 -- Wubi initials (五笔首码) of a string, called by FrmDiagnosealia.cs:359 and
 -- FrmSetDiagnosealia.cs:462 as select sf_yj_getwbsm('<name>') wbsm from dual.
--- Each character found in XT_WBZD00 gives the first letter of its wubi code, upper case;
--- a Latin letter or a digit stands for itself (upper case); anything else is left out.
--- While XT_WBZD00 is empty the result is '' (the callers then leave the WB column empty).
+-- Each character found in XT_HZWB00 (db/wubi.sql) gives the first key of its wubi code, upper
+-- case; a Latin letter or a digit stands for itself (upper case); anything else is left out.
 CREATE OR REPLACE FUNCTION SF_YJ_GETWBSM(p_str IN VARCHAR2) RETURN VARCHAR2
 AS
   v_res VARCHAR2(200) := '';
@@ -722,9 +709,9 @@ BEGIN
   FOR i IN 1 .. NVL(LENGTH(p_str), 0) LOOP
     v_ch := SUBSTR(p_str, i, 1);
     v_wb := NULL;
-    SELECT MAX(WBM000) INTO v_wb FROM XT_WBZD00 WHERE HZ0000 = v_ch COLLATE utf8mb4_bin;
+    SELECT MAX(WBSM00) INTO v_wb FROM XT_HZWB00 WHERE HZ0000 = v_ch COLLATE utf8mb4_bin;
     IF v_wb IS NOT NULL THEN
-      v_res := v_res || UPPER(SUBSTR(v_wb, 1, 1));
+      v_res := v_res || v_wb;
     ELSIF v_ch REGEXP '^[A-Za-z0-9]$' THEN
       v_res := v_res || UPPER(v_ch);
     END IF;

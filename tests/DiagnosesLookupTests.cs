@@ -25,6 +25,13 @@ namespace Medical.Resident.Diagnoses.Tests
             {
                 form.Show();
                 Ui.Pump();
+                TreeNode root = Ui.Find<TreeView>(form, "trvCategory").Nodes[0];
+                root.Collapse();
+                root.Expand();
+                Assert.Equal("第一章 某些传染病和寄生虫病", root.Nodes[0].Text);
+                root.Nodes[0].Expand();
+                Assert.Equal("A00-A09", root.Nodes[0].Nodes[0].Tag);
+
                 Ui.Find<TextBoxX>(form, "textBoxX1").Text = "gxy";
                 DataGridViewX grid = Ui.Find<DataGridViewX>(form, "dataGridViewX1");
                 Assert.NotEmpty(grid.Rows);
@@ -36,7 +43,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 Ui.Pump();
                 Assert.Equal(Color.Red, tb.DefaultCellStyle.ForeColor);
 
-                Ui.Find<DevComponents.DotNetBar.ButtonX>(form, "btnOk").PerformClick();
+                Ui.Key(Ui.Find<TextBoxX>(form, "textBoxX1"), Keys.Return);
                 Assert.Equal("1", form.flage00);
                 Assert.StartsWith("A15", form.vW_ZS_JBZDZD_DZBLEntity.ICD900);
                 Assert.False(form.Visible);
@@ -51,7 +58,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 form.Show();
                 Ui.Pump();
                 Ui.Find<TextBoxX>(form, "textBoxX1").Text = "QQQQQ";
-                string shown = Ui.Answer(() => Ui.Find<DevComponents.DotNetBar.ButtonX>(form, "btnOk").PerformClick());
+                string shown = Ui.Answer(() => Ui.Key(Ui.Find<TextBoxX>(form, "textBoxX1"), Keys.Return));
                 Assert.Contains("请选择", shown);
                 Assert.Equal("0", form.flage00);
             }
@@ -73,10 +80,10 @@ namespace Medical.Resident.Diagnoses.Tests
         {
             // "xy" is inside 高血压's GXY only, so only both-sides and fuzzy matching find it;
             // "gy" skips a letter, so only fuzzy matching does.
-            Assert.DoesNotContain("I10", Codes(handler.GetJbzdList("xy", 2, 0, "100", "", "")));
-            Assert.Contains("I10", Codes(handler.GetJbzdList("xy", 2, 1, "100", "", "")));
-            Assert.DoesNotContain("I10", Codes(handler.GetJbzdList("gy", 2, 1, "100", "", "")));
-            Assert.Contains("I10", Codes(handler.GetJbzdList("gy", 2, 2, "100", "", "")));
+            Assert.DoesNotContain("I10.x00", Codes(handler.GetJbzdList("xy", 2, 0, "100", "", "")));
+            Assert.Contains("I10.x00", Codes(handler.GetJbzdList("xy", 2, 1, "100", "", "")));
+            Assert.DoesNotContain("I10.x00", Codes(handler.GetJbzdList("gy", 2, 1, "100", "", "")));
+            Assert.Contains("I10.x00", Codes(handler.GetJbzdList("gy", 2, 2, "100", "", "")));
         }
 
         [Fact]

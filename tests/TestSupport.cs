@@ -36,6 +36,18 @@ namespace Medical.Resident.Diagnoses.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        /// <summary>Presses a key on a control: its KeyDown, then its KeyUp handlers run.</summary>
+        public static void Key(Control control, Keys key)
+        {
+            Invoke(control, "OnKeyDown", new KeyEventArgs(key));
+            Invoke(control, "OnKeyUp", new KeyEventArgs(key));
+        }
+
+        private static void Invoke(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
         public static void Pump()
         {
             for (int i = 0; i < 5; i++)
@@ -58,7 +70,7 @@ namespace Medical.Resident.Diagnoses.Tests
                     return;
                 }
                 timer.Stop();
-                seen = dialog.Text + "|" + string.Join("|", AllText(dialog));
+                seen = dialog.Text + "|" + MessageOf(dialog) + "|" + string.Join("|", AllText(dialog));
                 if (answer != null)
                 {
                     answer(dialog);
@@ -79,6 +91,13 @@ namespace Medical.Resident.Diagnoses.Tests
                 timer.Dispose();
             }
             return seen;
+        }
+
+        /// <summary>The text of a MessageBox, which Mono's message box paints instead of holding in a control.</summary>
+        private static string MessageOf(Form dialog)
+        {
+            System.Reflection.FieldInfo field = dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            return field == null ? "" : Convert.ToString(field.GetValue(dialog));
         }
 
         private static string[] AllText(Control c)
