@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Medical.Common.Util;
 using Xunit;
+using Control = System.Windows.Forms.Control;
 
 namespace Medical.Resident.Diagnoses.Tests
 {
