@@ -3,10 +3,11 @@ using System.Linq;
 using System.Windows.Forms;
 using Medical.Common.Util;
 using Xunit;
-using Control = System.Windows.Forms.Control;
 
 namespace Medical.Resident.Diagnoses.Tests
 {
+    using Control = System.Windows.Forms.Control;
+
     /// <summary>
     /// Signs in once, as Program.Main does, against the database stand-in loaded by tests/run.
     /// </summary>
