@@ -353,6 +353,12 @@ INSERT INTO BM_ZDZD00 (ZDID00, ZDMC00, CJR000, PYSM00, WBSM00, CJKS00, YXFW00, Y
  (SQ_BM_ZDZD00_ZDID00.nextval, '老慢支', 7, 'LMZ', 'FNF', 3, '1', '1', 'J44.900', NULL, 'N'),
  (SQ_BM_ZDZD00_ZDID00.nextval, '糖尿病', 7, 'TNB', 'ONU', 3, '0', '0', 'E11.900', NULL, 'N'),
  (SQ_BM_ZDZD00_ZDID00.nextval, '肺痨',   8, 'FL',  'EU',  3, '2', '1', 'A15.000', NULL, 'N');
+-- FrmDiagnosealia / FrmSetDiagnosealia: one more of user 8 in another department, and one by a
+-- creator (12) and in a department (5) that are no longer in BM_YGBM00 / BM_BMBM00: the (+)
+-- joins keep it, with 创建人 and 创建科室 empty.
+INSERT INTO BM_ZDZD00 (ZDID00, ZDMC00, CJR000, PYSM00, WBSM00, CJKS00, YXFW00, YXBZ00, ICD100, BZ0000, SFBZ00) VALUES
+ (SQ_BM_ZDZD00_ZDID00.nextval, '阑尾炎', 8, 'LWY', 'UNO', 4, '1', '1', 'K35.800', NULL, 'N'),
+ (SQ_BM_ZDZD00_ZDID00.nextval, '陈旧性肺结核', 12, 'CJXFJH', 'BHNEXS', 5, '2', '1', 'A15.000', NULL, 'N');
 
 -- -------------------------------------------------------------------------------------
 -- Clinical pathway: one template for acute appendicitis (read by an unused count query
