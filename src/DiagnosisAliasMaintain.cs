@@ -751,9 +751,9 @@ namespace Medical.Resident.Diagnoses
             try
             //获取用户输入单元格文本框
             {
-                // Index 7 is SFYX00 in the designer's column order. The key hook is attached only
-                // when that cell's editor is a TextBox.
-                if (this.dgvList.CurrentCell.ColumnIndex == 7)
+                // DYBZBM (对应标准编码, index 8 in the designer's column order) opens the standard-code
+                // picker. The key hook is attached only when that cell's editor is a TextBox.
+                if (this.dgvList.CurrentCell.ColumnIndex == this.DYBZBM.Index)
                 {
                     if (e.Control is TextBox)
                     {
@@ -776,7 +776,7 @@ namespace Medical.Resident.Diagnoses
         {
             try
             {
-                if (this.dgvList.CurrentCell.ColumnIndex == 7)
+                if (this.dgvList.CurrentCell.ColumnIndex == this.DYBZBM.Index)
                 {
                     Rectangle location = this.dgvList.GetCellDisplayRectangle(this.dgvList.CurrentCell.ColumnIndex, this.dgvList.CurrentCell.RowIndex, true);
                     // The grid's cell rectangle is relative to the grid, so the grid's own

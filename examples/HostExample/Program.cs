@@ -44,6 +44,9 @@ namespace HostExample
         {
             switch (screen)
             {
+                case "DiagnosisAliasMaintain":
+                    // 西医诊断维护: takes no inpatient.
+                    return new DiagnosisAliasMaintain();
                 default:
                     Console.Error.WriteLine("Usage: HostExample.exe SCREEN [ADMISSION-ID]");
                     return null;
