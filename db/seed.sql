@@ -171,6 +171,11 @@ INSERT INTO XT_ICD900 (BH0000, ICD900, JBMC00, PYSM00, WBSM00, SFCRB0, SYBZ00, P
  (SQ_XT_ICD900_BH0000.nextval,'A01.000','肠伤寒','CSH','EWP','2','1',NULL,'0','1','0','A01.000','伤寒'),
  (SQ_XT_ICD900_BH0000.nextval,'A01.000','伤寒杆菌感染','SHGJGR','WPSADI','2','1','10','0','1','0','A01.000','伤寒');
 
+-- 西医诊断维护 (DiagnosisAliasMaintain): a stopped (SYBZ00 '2') user-defined entry, listed only
+-- with 是否显示停用诊断 checked.
+INSERT INTO XT_ICD900 (BH0000, ICD900, JBMC00, PYSM00, WBSM00, SFCRB0, SYBZ00, PXH000, SFMXB0, SFYX00, XTBZ00, DYBZBM, DYJBMC) VALUES
+ (SQ_XT_ICD900_BH0000.nextval,'R50.900','不明原因发热','BMYYFR','GJDLNR','0','2',NULL,'0','1','0','R50.900','发热');
+
 -- ICD-10 chapter tree (VW_BM_ICD100_DZBLTree): chapters have a 3-character BH0000, blocks the
 -- chapter's BH0000 + 4, categories the block's + 4. ICD000 is the node's range 'A00-B99'
 -- (7 characters) or a 3-character category.
