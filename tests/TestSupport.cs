@@ -6,6 +6,8 @@ using Xunit;
 
 namespace Medical.Resident.Diagnoses.Tests
 {
+    using Control = System.Windows.Forms.Control;
+
     /// <summary>
     /// Signs in once, as Program.Main does, against the database stand-in loaded by tests/run.
     /// </summary>
