@@ -132,7 +132,33 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    public class DataGridViewX : DataGridView { public bool HighlightSelectedColumnHeaders { get; set; } }
+    /// <summary>
+    /// Raises CellValueChanged only when a cell's value really changes, as DataGridView does on .NET. Mono's
+    /// DataGridViewCell.SetValue raises it again when an equal value (another string instance) is set, so a
+    /// handler that rewrites cells of its row (initials computed from the name) would call itself for ever.
+    /// Each cell's value is compared with the one last raised for it; a bound grid passes every event on.
+    /// </summary>
+    public class DataGridViewX : DataGridView
+    {
+        readonly System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, object[]> raised = new System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, object[]>();
+        public bool HighlightSelectedColumnHeaders { get; set; }
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            if (DataSource == null && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            {
+                DataGridViewCell cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
+                object[] last;
+                if (raised.TryGetValue(cell, out last) && Equals(last[0], cell.Value))
+                {
+                    return;
+                }
+                raised.Remove(cell);
+                raised.Add(cell, new[] { cell.Value });
+            }
+            base.OnCellValueChanged(e);
+        }
+    }
 
     public class ListViewEx : ListView { public ElementStyle Border { get; } = new ElementStyle(); public eRenderMode RenderMode { get; set; } }
 
