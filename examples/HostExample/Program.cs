@@ -48,6 +48,9 @@ namespace HostExample
                     return new FrmDiagnosealia();
                 case "FrmSetDiagnosealia":
                     return new FrmSetDiagnosealia();
+                case "DiagnosisAliasMaintain":
+                    // 西医诊断维护: takes no inpatient.
+                    return new DiagnosisAliasMaintain();
                 default:
                     Console.Error.WriteLine("Usage: HostExample.exe SCREEN [ADMISSION-ID]");
                     return null;
