@@ -4,8 +4,6 @@ using System.Data;
 using System.Data.Common;
 using System.Text;
 using System.Windows.Forms;
-using EMREntity;
-using EntityDiagnoses;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid.Style;
@@ -14,7 +12,6 @@ using Common = Medical.Common;
 using Data = Medical.Common.Data;
 using Entity = Medical.Entity;
 using Resident = Medical.Resident;
-using ResidentEntity = Medical.Entity.Resident;
 using Medical.Resident.Diagnoses;
 using Medical.Common.Util;
 
@@ -410,18 +407,18 @@ namespace Medical.Resident.Diagnoses
                     // 细化 解剖部位，解剖方位
                     if (dgvCell.ColumnIndex == dgvDiagnoses1.Columns["clmXYFW0000"].Index)
                     {
-                        txtXyzd = (DataGridViewTextBoxEditingControl)e.Control;
-                        txtXyzd.KeyUp += new KeyEventHandler(txtXyzd_KeyUp);
+                        txtXyzdEdit = (DataGridViewTextBoxEditingControl)e.Control;
+                        txtXyzdEdit.KeyUp += new KeyEventHandler(txtXyzd_KeyUp);
                     }
                     else if (dgvCell.ColumnIndex == dgvDiagnoses1.Columns["clmXYBW0000"].Index)
                     {
-                        txtXyzd = (DataGridViewTextBoxEditingControl)e.Control;
-                        txtXyzd.KeyUp += new KeyEventHandler(txtXyzd_KeyUp);
+                        txtXyzdEdit = (DataGridViewTextBoxEditingControl)e.Control;
+                        txtXyzdEdit.KeyUp += new KeyEventHandler(txtXyzd_KeyUp);
                     }
                     else if (dgvCell.ColumnIndex == dgvDiagnoses1.Columns["clmFZMC00_XY"].Index || dgvCell.ColumnIndex == dgvDiagnoses1.Columns["clmFZBM00_XY"].Index)
                     {
-                        txtXyzd = (DataGridViewTextBoxEditingControl)e.Control;
-                        txtXyzd.KeyUp += new KeyEventHandler(txtXyzd_KeyUp);
+                        txtXyzdEdit = (DataGridViewTextBoxEditingControl)e.Control;
+                        txtXyzdEdit.KeyUp += new KeyEventHandler(txtXyzd_KeyUp);
                     }
 
                 }

@@ -7,12 +7,8 @@ using Medical.Common.Handler;
 using DevComponents.DotNetBar.Controls;
 using Medical.Common.Util;
 using System.Data;
-using Medical.Common.Dal;
-using ChineseCommon;
 using Medical.Common.Data;
-using Medical.Entity.Ris;
 using Medical.Entity.Common;
-using Medical.Resident.MedicalRecord;
 using Medical.Resident.Infectious;
 
 namespace Medical.Resident.Diagnoses

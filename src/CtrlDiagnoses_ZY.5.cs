@@ -12,7 +12,6 @@ using Medical.Common.Handler;
 using Medical.Entity;
 using Medical.Entity.Common;
 using ModuleLib;
-using Medical.BasicForm;
 using Medical.Resident.ChronicDisease;
 namespace Medical.Resident.Diagnoses
 {
@@ -25,7 +24,7 @@ namespace Medical.Resident.Diagnoses
         private bool SvaDiagnosesInfoZYZD()
         {
               if (cmbZyPlLr.SelectedIndex < 0)
-                  return false;
+                  return true;//无中医诊断类别时同西医：不保存中医诊断，继续保存西医诊断
               if (dgvZyzd.Rows.Count > 0)
               {
                   if (!CheckDgvDiagnosesDataZy()) return false;
@@ -294,7 +293,7 @@ namespace Medical.Resident.Diagnoses
                 }
                 if (sFlag00 == "1")
                 {
-                    h();
+                    ShowMrOk?.Invoke();
                     return;
                 }
                 this.ShowDiagnosesInfo();
@@ -420,7 +419,7 @@ namespace Medical.Resident.Diagnoses
         /// </summary>
         private void btnExit_Click(object sender, EventArgs e)
         {
-            g(null, null);
+            RemoveClose?.Invoke(null, null);
         }
         private void dgvDiagnoses1_KeyDown(object sender, KeyEventArgs e)
         {
@@ -517,7 +516,7 @@ namespace Medical.Resident.Diagnoses
                 this.dgvDiagnoses1.Rows.RemoveAt(this.dgvDiagnoses1.CurrentCell.RowIndex);
             }
 
-            (this.dgvDiagnoses1 as Control).Update();
+            (this.dgvDiagnoses1 as System.Windows.Forms.Control).Update();
         }
         /// <summary>
         /// 删除西医诊断
@@ -631,7 +630,7 @@ namespace Medical.Resident.Diagnoses
                 this.dgvZyzd.Rows.RemoveAt(this.dgvZyzd.CurrentCell.RowIndex);
             }
 
-            (this.dgvZyzd as Control).Update();
+            (this.dgvZyzd as System.Windows.Forms.Control).Update();
         }
     }
 }

@@ -238,12 +238,12 @@ namespace Medical.Resident.Diagnoses
                     dgvZyzd["cmbRYBQ00", e.RowIndex].Value = "有";
                 }
 
-                // The outcome default depends on IsVisible. With IsYzdt, a category of "3" or "4"
-                // gets 4 and everything else gets 2. The `as string` test fails for non-string
-                // values, so they also get 2.
+                // The outcome default depends on IsVisible. With IsYzdt, a TCM discharge category
+                // (a, b, e or f) gets 4 and everything else gets 2. The `as string` test fails for
+                // non-string values, so they also get 2.
                 if ((dgvZyzd["clmZLXGZY_", e.RowIndex].Value == null || dgvZyzd["clmZLXGZY_", e.RowIndex].Value == DBNull.Value) && IsVisible)
                 {
-                    if (IsYzdt && (dgvZyzd["clmZYZDLB_", e.RowIndex].Value as string == "3" || dgvZyzd["clmZYZDLB_", e.RowIndex].Value as string == "4"))
+                    if (IsYzdt && new[] { "a", "b", "e", "f" }.Contains(dgvZyzd["clmZYZDLB_", e.RowIndex].Value as string))
                     {
                         dgvZyzd["clmZLXGZY_", e.RowIndex].Value = 4;
                     }
@@ -431,12 +431,12 @@ namespace Medical.Resident.Diagnoses
             if ( IsUpdate )
             {
                 IsUpdate = false;
-                h.Invoke();
+                ShowMrOk?.Invoke();
             }
             else
             {
                 IsUpdate = false;
-                i.Invoke();
+                ShowMrCancel?.Invoke();
             }
 
         }

@@ -9,12 +9,10 @@ using System.Windows.Forms;
 using Medical.Common.Data;
 using Medical.Common.Util;
 using Medical.Entity.Common;
-using Medical.Entity.EMR;
 using Medical.Resident.ResidentControl;
 using DevComponents.DotNetBar.Controls;
 using Medical.Common.Handler;
 using DevComponents.DotNetBar;
-using Medical.LogicInterface.Infectious;
 using Medical.Control.DictionarySelector;
 
 namespace Medical.Resident.Diagnoses
@@ -441,17 +439,17 @@ namespace Medical.Resident.Diagnoses
                 int x;
                 int y;
                 DataGridViewCell infoCell = dgvDiagnoses1.CurrentCell;
-                if (infoCell == null)
+                if (infoCell == null || txtXyzdEdit == null)
                 {
                     return;
                 }
                 if (infoCell.ColumnIndex == dgvDiagnoses1.Columns["clmXYFW0000"].Index)//会诊范围
                 {
-                    if (e.KeyData == Keys.Space && txtXyzd.Text.Trim() == "")
+                    if (e.KeyData == Keys.Space && txtXyzdEdit.Text.Trim() == "")
                     {
                         //把控件移动到会诊范围列上方
-                        x = txtXyzd.Location.X;
-                        y = txtXyzd.Location.Y;
+                        x = txtXyzdEdit.Location.X;
+                        y = txtXyzdEdit.Location.Y;
                         // This sums the widths of the visible columns left of the current one,
                         // stopping one column early. Hidden columns take no screen space.
                         for (int index = 0; index < dgvDiagnoses1.CurrentCell.ColumnIndex - 1; index++)
@@ -471,7 +469,7 @@ namespace Medical.Resident.Diagnoses
                         selZDFWMC_xy.Location = new Point(x, y);
                         // The picker starts with the typed text as its search text. For the scope
                         // and site columns that text is empty.
-                        selZDFWMC_xy.Text = txtXyzd.Text;
+                        selZDFWMC_xy.Text = txtXyzdEdit.Text;
                         dgvDiagnoses1.EndEdit();
 
                         if (dgvDiagnoses1.CurrentCell != null)
@@ -485,11 +483,11 @@ namespace Medical.Resident.Diagnoses
                 }
                 else if (infoCell.ColumnIndex == dgvDiagnoses1.Columns["clmXYBW0000"].Index)//会诊部位
                 {
-                    if (e.KeyData == Keys.Space && txtXyzd.Text.Trim() == "")
+                    if (e.KeyData == Keys.Space && txtXyzdEdit.Text.Trim() == "")
                     {
                         //把控件移动到会诊部位列上方
-                        x = txtXyzd.Location.X;
-                        y = txtXyzd.Location.Y;
+                        x = txtXyzdEdit.Location.X;
+                        y = txtXyzdEdit.Location.Y;
                         for (int index = 0; index < dgvDiagnoses1.CurrentCell.ColumnIndex - 1; index++)
                         {
                             if (dgvDiagnoses1.Columns[index].Visible)
@@ -505,7 +503,7 @@ namespace Medical.Resident.Diagnoses
                         x = x + 120;//部位右移120个单位  
                         y = y + 21;
                         selZDBWMC_xy.Location = new Point(x, y);
-                        selZDBWMC_xy.Text = txtXyzd.Text;
+                        selZDBWMC_xy.Text = txtXyzdEdit.Text;
                         dgvDiagnoses1.EndEdit();
                         if (dgvDiagnoses1.CurrentCell != null)
                         {
@@ -521,7 +519,7 @@ namespace Medical.Resident.Diagnoses
                     // cell that is scrolled out of view, it returns an empty rectangle.
                     rect = dgvDiagnoses1.GetCellDisplayRectangle(dgvDiagnoses1.CurrentCell.ColumnIndex, dgvDiagnoses1.CurrentCell.RowIndex, false);
                     selFZMC00_XY.Location = new Point(rect.Location.X, rect.Location.Y);
-                    selFZMC00_XY.Text = txtXyzd.Text;
+                    selFZMC00_XY.Text = txtXyzdEdit.Text;
                     dgvDiagnoses1.EndEdit();
                     if (dgvDiagnoses1.CurrentCell != null)
                     {

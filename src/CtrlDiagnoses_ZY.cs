@@ -9,13 +9,8 @@ using Medical.Common.Util;
 using Medical.Control.DictionarySelector;
 using System.Collections;
 using Medical.Entity;
-using Medical.Resident.Handler;
-using Medical.Handler;
 using Medical.Resident.ResidentControl;
-using Medical.Infrastructure.Util;
 using Medical.Common.Handler;
-using Medical.HISModuleLib.DB;
-using Medical.DBInterface;
 using Medical.Resident.Infectious;
 using Medical.Resident.ChronicDisease;
 namespace Medical.Resident.Diagnoses
@@ -74,6 +69,10 @@ namespace Medical.Resident.Diagnoses
         DataGridViewTextBoxEditingControl txtCharacter = null;
         DataGridViewTextBoxEditingControl txtDoctor = null;
         DataGridViewTextBoxEditingControl txtZyzd = null;
+        /// <summary>
+        /// 西医诊断方位、部位、形态学列的编辑框（txtXyzd 是批量录入框）
+        /// </summary>
+        DataGridViewTextBoxEditingControl txtXyzdEdit = null;
 
         bool IsVisible = true;
         /// <summary>

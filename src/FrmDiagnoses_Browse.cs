@@ -26,6 +26,10 @@ namespace Medical.Resident.Diagnoses
 
         public string flage00 = "0"; //返回标志
         /// <summary>
+        /// 查询的视图，调用方设置（审核时为 VW_ZS_ICD100_DZBL）
+        /// </summary>
+        public string strTableName;
+        /// <summary>
         /// 初始化
         /// </summary>
         private void Init()

@@ -58,7 +58,7 @@ namespace Medical.Resident.Diagnoses
             return new CtrlDiagnoses_ZY(tempInpatient, flag00, Nurse);
         }
 
-        public void CtrlDiagnoses_ZYSetControlEnable(Control control, bool b)
+        public void CtrlDiagnoses_ZYSetControlEnable(System.Windows.Forms.Control control, bool b)
         {
             if (control as CtrlDiagnoses_ZY != null)
             {
@@ -66,7 +66,7 @@ namespace Medical.Resident.Diagnoses
             }
         }
 
-        public void CtrlDiagnoses_ZYRemoveClose(Control control, System.EventHandler<System.Windows.Forms.MouseEventArgs> handler)
+        public void CtrlDiagnoses_ZYRemoveClose(System.Windows.Forms.Control control, System.EventHandler<System.Windows.Forms.MouseEventArgs> handler)
         {
             if (control as CtrlDiagnoses_ZY != null)
             {
@@ -74,7 +74,7 @@ namespace Medical.Resident.Diagnoses
             }
         }
 
-        public void CtrlDiagnoses_ZYResetInpatient(Control control, int inHospitalId, int id)
+        public void CtrlDiagnoses_ZYResetInpatient(System.Windows.Forms.Control control, int inHospitalId, int id)
         {
             if (control as CtrlDiagnoses_ZY != null)
             {
