@@ -132,7 +132,116 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    public class DataGridViewX : DataGridView { public bool HighlightSelectedColumnHeaders { get; set; } }
+    /// <summary>
+    /// A DataGridView. Mono differences from the .NET grid that src/ relies on are evened out here: a binding context
+    /// that arrives while the designer code still runs (columns not yet named) binds only a grid that has a DataSource;
+    /// grid["column", row] finds the column whatever the case of its name; and a combo column bound to a list
+    /// (DataSource, ValueMember, DisplayMember) shows the display text, opens on the cell's item and stores the value
+    /// member of the item chosen (Mono shows and stores the text).
+    /// </summary>
+    public class DataGridViewX : DataGridView
+    {
+        bool storingValue;
+
+        public bool HighlightSelectedColumnHeaders { get; set; }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            object text;
+            if (!e.FormattingApplied && e.ColumnIndex >= 0 && ListItem(Columns[e.ColumnIndex], e.Value, true, out text))
+            {
+                e.Value = text;
+                e.FormattingApplied = true;
+            }
+        }
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            object value;
+            if (!storingValue && e.ColumnIndex >= 0 && e.RowIndex >= 0 && ListItem(Columns[e.ColumnIndex], base[e.ColumnIndex, e.RowIndex].Value, false, out value))
+            {
+                storingValue = true;
+                try { base[e.ColumnIndex, e.RowIndex].Value = value; } finally { storingValue = false; }
+                return;
+            }
+            base.OnCellValueChanged(e);
+        }
+
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            ComboBox combo = e.Control as ComboBox;
+            object value = CurrentCell == null ? null : CurrentCell.Value;
+            object text;
+            if (combo != null && combo.DataSource != null && CurrentCell != null && ListItem(Columns[CurrentCell.ColumnIndex], value, true, out text))
+            {
+                combo.SelectedValue = value;
+            }
+            else if (combo != null && combo.DataSource != null)
+            {
+                combo.SelectedIndex = -1;
+            }
+            base.OnEditingControlShowing(e);
+        }
+
+        /// <summary>
+        /// In a combo column bound to a list: toText finds the display text of the item whose value member is key;
+        /// otherwise finds the value member of the item whose display text is key (false when key is already a value).
+        /// </summary>
+        private static bool ListItem(DataGridViewColumn column, object key, bool toText, out object result)
+        {
+            result = null;
+            DataGridViewComboBoxColumn combo = column as DataGridViewComboBoxColumn;
+            if (combo == null || combo.DataSource == null || key == null || key == DBNull.Value
+                || string.IsNullOrEmpty(combo.ValueMember) || string.IsNullOrEmpty(combo.DisplayMember) || combo.ValueMember == combo.DisplayMember)
+            {
+                return false;
+            }
+            System.Collections.IList list = combo.DataSource is IListSource ? ((IListSource)combo.DataSource).GetList() : combo.DataSource as System.Collections.IList;
+            string k = Convert.ToString(key);
+            object found = null;
+            foreach (object item in list)
+            {
+                PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(item);
+                object value = properties[combo.ValueMember].GetValue(item);
+                object text = properties[combo.DisplayMember].GetValue(item);
+                if (Convert.ToString(value) == k)
+                {
+                    if (toText) { result = text; return true; }
+                    return false;
+                }
+                if (!toText && found == null && Convert.ToString(text) == k)
+                {
+                    found = value;
+                }
+            }
+            result = found;
+            return found != null;
+        }
+
+        protected override void OnBindingContextChanged(EventArgs e) { if (DataSource != null) base.OnBindingContextChanged(e); }
+
+        public new DataGridViewCell this[string columnName, int rowIndex]
+        {
+            get { return base[ColumnIndex(columnName), rowIndex]; }
+            set { base[ColumnIndex(columnName), rowIndex] = value; }
+        }
+
+        public new DataGridViewCell this[int columnIndex, int rowIndex]
+        {
+            get { return base[columnIndex, rowIndex]; }
+            set { base[columnIndex, rowIndex] = value; }
+        }
+
+        private int ColumnIndex(string columnName)
+        {
+            foreach (DataGridViewColumn column in Columns)
+            {
+                if (string.Equals(column.Name, columnName, StringComparison.OrdinalIgnoreCase)) return column.Index;
+            }
+            throw new ArgumentException("Column named " + columnName + " cannot be found.", "columnName");
+        }
+    }
 
     public class ListViewEx : ListView { public ElementStyle Border { get; } = new ElementStyle(); public eRenderMode RenderMode { get; set; } }
 
