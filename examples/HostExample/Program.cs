@@ -80,6 +80,10 @@ namespace HostExample
                 case "CtrlDiagnoses_ZY_Nurse":
                     // the nurses' read-only view
                     return Host(new CtrlDiagnoses_ZY(inpatient, "0", "护士"), "诊断");
+                case "FrmDiagnosealia":
+                    return new FrmDiagnosealia();
+                case "FrmSetDiagnosealia":
+                    return new FrmSetDiagnosealia();
                 default:
                     Console.Error.WriteLine("Usage: HostExample.exe SCREEN [ADMISSION-ID]");
                     return null;
