@@ -519,6 +519,7 @@ CREATE TABLE BM_TYZD00 (
   XSXH00  NUMBER(4),
   BZ0000  VARCHAR2(10),          -- '1','2' filter in CtrlDiagnoses_Modify.cs selectors
   PYSM00  VARCHAR2(50),          -- assumption (selector search field)
+  WBSM00  VARCHAR2(50),          -- the selectors' fourth search field (CtrlDiagnoses_ZY.resx)
   CONSTRAINT PK_BM_TYZD00 PRIMARY KEY (ZDMC00, MC0000)
 );
 CREATE TABLE BM_YGBM00 (            -- staff
@@ -539,6 +540,7 @@ CREATE TABLE BM_ZYJB00 (            -- TCM diseases
   JBMC00  VARCHAR2(200),
   SYBZ00  VARCHAR2(1),
   PYSM00  VARCHAR2(50),          -- assumption (selector search field)
+  WBSM00  VARCHAR2(50),          -- the selectors' fourth search field (CtrlDiagnoses_ZY.resx)
   CONSTRAINT PK_BM_ZYJB00 PRIMARY KEY (JBBH00)
 );
 CREATE TABLE BM_ZYZH00 (            -- TCM syndromes
@@ -546,6 +548,7 @@ CREATE TABLE BM_ZYZH00 (            -- TCM syndromes
   ZHMC00  VARCHAR2(200),
   SYBZ00  VARCHAR2(1),
   PYSM00  VARCHAR2(50),          -- assumption (selector search field)
+  WBSM00  VARCHAR2(50),          -- the selectors' fourth search field (CtrlDiagnoses_ZY.resx)
   CONSTRAINT PK_BM_ZYZH00 PRIMARY KEY (ZHBH00)
 );
 -- User diagnosis aliases (FrmDiagnosealia / FrmSetDiagnosealia)
@@ -652,9 +655,9 @@ CREATE TABLE VW_BM_ICD100_DZBLTree (   -- STAND-IN TABLE (lower_case_table_names
 -- WhereClause / OrderClause / ReturnObject[...] keys. The selector's FieldList (search columns) is
 -- in the absent .resx files, so PYSM00/WBSM00 are assumptions.
 CREATE VIEW VW_BM_ZYJBZD_ZYDZBL AS      -- selectorZyzd: JBBH00, JBMC00
-SELECT JBBH00, JBMC00, PYSM00 FROM BM_ZYJB00 WHERE SYBZ00 = '1';
+SELECT JBBH00, JBMC00, PYSM00, WBSM00 FROM BM_ZYJB00 WHERE SYBZ00 = '1';
 CREATE VIEW VW_BM_ZYZHZD_ZYDZBL AS      -- selectorZyzh: ZHBH00, ZHMC00
-SELECT ZHBH00, ZHMC00, PYSM00 FROM BM_ZYZH00 WHERE SYBZ00 = '1';
+SELECT ZHBH00, ZHMC00, PYSM00, WBSM00 FROM BM_ZYZH00 WHERE SYBZ00 = '1';
 CREATE VIEW VW_ZS_YSXX00 AS             -- doctor selectors: YGBH00 (IdField), ZWXM00 (NameField)
 SELECT YGBH00, ZWXM00, PYSM00 FROM BM_YGBM00;
 CREATE VIEW VW_ZS_CM3000_ZYDZBL AS      -- opsSelector1: CM3000, SSMC00 (OrderClause SSMC00 DESC)

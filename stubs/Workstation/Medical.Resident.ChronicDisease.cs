@@ -1,8 +1,8 @@
 // Stand-in for the chronic-disease module (慢性病上报) of the workstation: its report cards for
 // hypertension (高血压), diabetes (糖尿病) and malignant tumour (恶性肿瘤) are not part of this
-// project. The handler tells these diseases apart by ICD-10 code in XT_ICD900 (I10-I15, E10-E14,
-// C00-C97); there are no report tables here, so no patient counts as reported, and the cards only
-// say what they stand for.
+// project. The handler takes the chronic diseases of XT_ICD900 (SFMXB0 '1') and tells them apart by
+// ICD-10 code (I10-I15, E10-E14, C00-C97); there are no report tables here, so no patient counts as
+// reported, and the cards only say what they stand for.
 using System;
 using System.Collections;
 using System.Data;
@@ -31,7 +31,7 @@ namespace Medical.Resident.ChronicDisease
         {
             get
             {
-                DataTable table = OracleDataAccess.ExecuteDataSet("select distinct upper(trim(ICD900)) ICD900 from XT_ICD900 where ICD900 is not null").Tables[0];
+                DataTable table = OracleDataAccess.ExecuteDataSet("select distinct upper(trim(ICD900)) ICD900 from XT_ICD900 where SFMXB0 = '1' and ICD900 is not null").Tables[0];
                 table.Columns.Add("Mblx00", typeof(long));
                 Hashtable map = new Hashtable();
                 foreach (DataRow row in table.Rows)
