@@ -7,6 +7,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -135,15 +136,84 @@ namespace DevComponents.DotNetBar.Controls
     /// <summary>
     /// A DataGridView. Mono differences from the .NET grid that src/ relies on are evened out here: a binding context
     /// that arrives while the designer code still runs (columns not yet named) binds only a grid that has a DataSource;
-    /// grid["column", row] finds the column whatever the case of its name; and a combo column bound to a list
+    /// grid["column", row] finds the column whatever the case of its name; a combo column bound to a list
     /// (DataSource, ValueMember, DisplayMember) shows the display text, opens on the cell's item and stores the value
-    /// member of the item chosen (Mono shows and stores the text).
+    /// member of the item chosen (Mono shows and stores the text). A grid bound to a DataTable shows the table again
+    /// when the table is assigned again after a reload (Mono loses rows added after a Clear, and enters rows that do not
+    /// match the table's while it reloads: no RowEnter then), and entering its new row adds a row to the table first, as
+    /// .NET's AddNew does, so that RowEnter can fill it in (Mono's own AddNew adds rows that never show their values).
     /// </summary>
     public class DataGridViewX : DataGridView
     {
         bool storingValue;
+        bool addingRow;
 
         public bool HighlightSelectedColumnHeaders { get; set; }
+
+        public new object DataSource
+        {
+            get { return base.DataSource; }
+            set
+            {
+                if (value != null && value == base.DataSource)
+                {
+                    base.DataSource = null;
+                }
+                base.DataSource = value;
+            }
+        }
+
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            DataTable table = base.DataSource as DataTable;
+            if (table != null && AllowUserToAddRows && rowIndex >= 0 && rowIndex == NewRowIndex && rowIndex == Rows.Count - 1
+                && table.DefaultView.Count == rowIndex && !addingRow)
+            {
+                // The blank row takes the new row's place: the same index now names a row of the table.
+                // The cells' tags stay with their rows.
+                object[][] tags = new object[rowIndex][];
+                for (int r = 0; r < rowIndex; r++)
+                {
+                    tags[r] = new object[ColumnCount];
+                    for (int c = 0; c < ColumnCount; c++) tags[r][c] = base[c, r].Tag;
+                }
+                addingRow = true;
+                try
+                {
+                    base.DataSource = null;
+                    table.Rows.Add(table.NewRow());
+                    base.DataSource = table;
+                    for (int r = 0; r < rowIndex && r < Rows.Count; r++)
+                    {
+                        for (int c = 0; c < ColumnCount; c++) base[c, r].Tag = tags[r][c];
+                    }
+                }
+                finally
+                {
+                    addingRow = false;
+                }
+            }
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        protected override void OnRowEnter(DataGridViewCellEventArgs e)
+        {
+            // While a reload of the table is under way Mono moves onto rows that do not match the table's yet.
+            DataTable table = base.DataSource as DataTable;
+            if (table != null && Rows.Count - (NewRowIndex >= 0 ? 1 : 0) != table.DefaultView.Count)
+            {
+                return;
+            }
+            base.OnRowEnter(e);
+        }
+
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (!(base.DataSource is DataTable))
+            {
+                base.OnUserAddedRow(e);
+            }
+        }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {

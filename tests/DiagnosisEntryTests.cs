@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OracleClient;
+using System.Linq;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using Medical.Common.Data;
+using Medical.Common.Handler;
+using Medical.Entity.Common;
+using Xunit;
+
+namespace Medical.Resident.Diagnoses.Tests
+{
+    /// <summary>
+    /// Diagnosis entry (jobs H1, H3, H4, Z1-Z15): FrmDiagnoses_TY and the CtrlDiagnoses_ZY panel, created as
+    /// ResidentDiagnoses creates them, on the seeded inpatients 500/501 and the empty admissions 510-515.
+    /// </summary>
+    [Collection("db")]
+    public class DiagnosisEntryTests
+    {
+        // ---------------------------------------------------------------- helpers
+
+        private static InpatientEntity Inpatient(int zyid)
+        {
+            return new InpatientHandler().GetInpatientBasicInfo(zyid);
+        }
+
+        private static DataTable Rows(int zyid, string zdfs00)
+        {
+            return OracleDataAccess.ExecuteDataSet("select ID0000, ZDLB00, ZDM000, trim(ZDMC00) ZDMC00, PLXH00, ZDJB00, ZLXG00 from BQ_BRZDXX where ZYID00 = :z and ZDFS00 = :f order by ZDLB00, PLXH00, ID0000",
+                new OracleParameter("z", zyid), new OracleParameter("f", zdfs00)).Tables[0];
+        }
+
+        /// <summary>The rows as "category:code:name" in category, order, id order.</summary>
+        private static string[] Lines(int zyid, string zdfs00)
+        {
+            return Rows(zyid, zdfs00).Rows.Cast<DataRow>().Select(r => r["ZDLB00"] + ":" + r["ZDM000"] + ":" + r["ZDMC00"]).ToArray();
+        }
+
+        private static void Clear(int zyid)
+        {
+            OracleDataAccess.ExecuteNoneQuery("delete from BQ_BRZDXX where ZYID00 = :z", new OracleParameter("z", zyid));
+            OracleDataAccess.ExecuteNoneQuery("delete from CR_CRBDJ0 where ZYID00 = :z", new OracleParameter("z", zyid));
+        }
+
+        /// <summary>Inserts diagnoses "category:code:name" (Western when the category is a digit).</summary>
+        private static void Seed(int zyid, params string[] rows)
+        {
+            InpatientEntity p = Inpatient(zyid);
+            int order = 0;
+            foreach (string row in rows)
+            {
+                string[] f = row.Split(':');
+                OracleDataAccess.ExecuteNoneQuery("insert into BQ_BRZDXX (BRID00, ZYID00, ZDLB00, ZDM000, ZDMC00, ZDRQ00, ZDSJ00, SFYZ00, ZLXG00, LRR000, ZDFS00, PLXH00, RYBQ00, ZDJB00) " +
+                    "values (:b, :z, :l, :m, :n, '20241212', '10:00:00', '0', '2', 7, :f, :p, '有', '1')",
+                    new OracleParameter("b", p.Id), new OracleParameter("z", zyid), new OracleParameter("l", f[0]), new OracleParameter("m", f[1] == "" ? null : f[1]),
+                    new OracleParameter("n", f[2]), new OracleParameter("f", char.IsDigit(f[0][0]) ? "1" : "0"), new OracleParameter("p", ++order));
+            }
+        }
+
+        /// <summary>Runs action with a system parameter set, then puts the seeded value back.</summary>
+        private static void WithParameter(string name, string value, Action action)
+        {
+            object old = OracleDataAccess.ExecuteDataSet("select VALUE0 from XT_XTCS00 where NAME00 = :n", new OracleParameter("n", name)).Tables[0].Rows[0][0];
+            OracleDataAccess.ExecuteNoneQuery("update XT_XTCS00 set VALUE0 = :v where NAME00 = :n", new OracleParameter("v", value), new OracleParameter("n", name));
+            try
+            {
+                action();
+            }
+            finally
+            {
+                OracleDataAccess.ExecuteNoneQuery("update XT_XTCS00 set VALUE0 = :v where NAME00 = :n", new OracleParameter("v", old), new OracleParameter("n", name));
+            }
+        }
+
+        /// <summary>The panel in a window of the host, as the workstation's pages hold it.</summary>
+        private static Form Host(CtrlDiagnoses_ZY panel)
+        {
+            Form form = new Form { Width = 1000, Height = 700 };
+            panel.Dock = DockStyle.Fill;
+            form.Controls.Add(panel);
+            form.Show();
+            Ui.Pump();
+            return form;
+        }
+
+        private static DataGridViewX Western(System.Windows.Forms.Control c) { return Ui.Find<DataGridViewX>(c, "dgvDiagnoses1"); }
+
+        private static DataGridViewX Tcm(System.Windows.Forms.Control c) { return Ui.Find<DataGridViewX>(c, "dgvZyzd"); }
+
+        private static ButtonItem Tool(System.Windows.Forms.Control c, string name)
+        {
+            return (ButtonItem)Ui.Find<Bar>(c, "bar1").Items[name];
+        }
+
+        /// <summary>Rows of a grid as "category:code:name" (the category as its code).</summary>
+        private static string[] Shown(DataGridView grid)
+        {
+            bool western = grid.Name == "dgvDiagnoses1";
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[western ? "clmZDLB00_" : "clmZYZDLB_"].Value + ":" +
+                Convert.ToString(r.Cells[western ? "clmZDM000_" : "clmZDMZY0_"].Value) + ":" + Convert.ToString(r.Cells[western ? "clmZDMC00_" : "clmZDMCZY_"].Value).Trim()).ToArray();
+        }
+
+        /// <summary>Enters the grid's new row as the user does and fills its cells (column name, value pairs).</summary>
+        private static DataGridViewRow Type(DataGridView grid, params string[] cells)
+        {
+            DataGridViewRow row = grid.Rows[grid.NewRowIndex];
+            grid.CurrentCell = row.Cells[cells[0]];
+            Ui.Pump();
+            for (int i = 0; i < cells.Length; i += 2)
+            {
+                row.Cells[cells[i]].Value = cells[i + 1];
+            }
+            grid.EndEdit();
+            return row;
+        }
+
+        /// <summary>
+        /// Runs action and answers the modal windows it opens, one answer each, in order (an answer may
+        /// click a button of the window); returns each window's text.
+        /// </summary>
+        private static List<string> Answer(Action action, params Action<Form>[] answers)
+        {
+            List<string> seen = new List<string>();
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            List<Form> handled = new List<Form>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !before.Contains(f) && !handled.Contains(f));
+                if (dialog == null)
+                {
+                    return;
+                }
+                handled.Add(dialog);
+                seen.Add(Text(dialog));
+                Action<Form> answer = seen.Count <= answers.Length ? answers[seen.Count - 1] : null;
+                if (answer != null)
+                {
+                    answer(dialog);
+                }
+                if (dialog.Visible)
+                {
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return seen;
+        }
+
+        private static string Text(Form dialog)
+        {
+            System.Reflection.FieldInfo field = dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            return dialog.Text + "|" + (field == null ? "" : Convert.ToString(field.GetValue(dialog)));
+        }
+
+        /// <summary>An answer that clicks the message box button giving result.</summary>
+        private static Action<Form> Press(DialogResult result)
+        {
+            return f => f.Controls.OfType<Button>().First(b => b.DialogResult == result).PerformClick();
+        }
+
+        // ---------------------------------------------------------------- jobs
+
+        [Fact]
+        public void StagesShowTheirDiagnoses()
+        {
+            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(500), "0", "0", "0")))
+            {
+                DataGridViewX western = Western(form), tcm = Tcm(form);
+                Assert.Equal(6, Shown(western).Length);
+                Assert.Equal("门诊诊断", western.Rows[0].Cells["clmZDLB00_"].FormattedValue);
+                Ui.Find<ComboBoxEx>(form, "cmbXyPlLr").SelectedIndex = 1;
+                Assert.Equal(new[] { "3:J18.900:肺炎", "4:I10.x00:高血压" }, Shown(western));
+                Ui.Find<ComboBoxEx>(form, "cmbXyPlLr").SelectedIndex = 2;
+                Assert.Equal(new[] { "2:J18.900:肺炎", "2:I10.x00:高血压" }, Shown(western));
+                Ui.Find<ComboBoxEx>(form, "cmbZyPlLr").SelectedIndex = 3;
+                Assert.Equal(new[] { "h:BNF020:咳嗽", "i:ZBF020:风热证" }, Shown(tcm));
+                Ui.Find<ComboBoxEx>(form, "cmbZyPlLr").SelectedIndex = 1;
+                Assert.Equal(new[] { "a:BNF020:咳嗽", "b:ZBF020:风热证" }, Shown(tcm));
+            }
+        }
+    }
+}
