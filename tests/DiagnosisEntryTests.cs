@@ -103,17 +103,30 @@ namespace Medical.Resident.Diagnoses.Tests
                 Convert.ToString(r.Cells[western ? "clmZDM000_" : "clmZDMZY0_"].Value) + ":" + Convert.ToString(r.Cells[western ? "clmZDMC00_" : "clmZDMCZY_"].Value).Trim()).ToArray();
         }
 
-        /// <summary>Enters the grid's new row as the user does and fills its cells (column name, value pairs).</summary>
+        /// <summary>Clicks a cell with the mouse.</summary>
+        private static void Click(DataGridView grid, string column, int row)
+        {
+            System.Drawing.Rectangle r = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
+            {
+                typeof(DataGridView).GetMethod(m, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { e });
+            }
+            Ui.Pump();
+        }
+
+        /// <summary>Clicks into the grid's new row as the user does and types the cells (column name, value pairs).</summary>
         private static DataGridViewRow Type(DataGridView grid, params string[] cells)
         {
-            DataGridViewRow row = grid.Rows[grid.NewRowIndex];
-            grid.CurrentCell = row.Cells[cells[0]];
-            Ui.Pump();
+            Click(grid, cells[0], grid.NewRowIndex);
+            DataGridViewRow row = grid.CurrentRow;
             for (int i = 0; i < cells.Length; i += 2)
             {
-                row.Cells[cells[i]].Value = cells[i + 1];
+                grid.CurrentCell = row.Cells[cells[i]];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = cells[i + 1];
+                grid.EndEdit();
             }
-            grid.EndEdit();
             return row;
         }
 
@@ -172,6 +185,26 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         // ---------------------------------------------------------------- jobs
+
+        [Fact]
+        public void EntryDialogSavesATypedDiagnosisAndClosesWithOk()
+        {
+            Clear(510);
+            DialogResult result = DialogResult.None;
+            List<string> saved = null;
+            using (FrmDiagnoses_TY form = new FrmDiagnoses_TY(Inpatient(510), "2", "7"))
+            {
+                Answer(() => result = form.ShowDialog(), f =>
+                {
+                    DataGridViewRow row = Type(Western(f), "clmZDM000_", "J18.900", "clmZDMC00_", "肺炎");
+                    Assert.Equal("3", row.Cells["clmZDLB00_"].Value);
+                    saved = Answer(() => Tool(f, "btnSave").PerformClick());
+                });
+            }
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Contains("保存成功", saved[0]);
+            Assert.Equal(new[] { "3:J18.900:肺炎" }, Lines(510, "1"));
+        }
 
         [Fact]
         public void StagesShowTheirDiagnoses()

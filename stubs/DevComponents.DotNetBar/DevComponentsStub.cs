@@ -140,13 +140,18 @@ namespace DevComponents.DotNetBar.Controls
     /// (DataSource, ValueMember, DisplayMember) shows the display text, opens on the cell's item and stores the value
     /// member of the item chosen (Mono shows and stores the text). A grid bound to a DataTable shows the table again
     /// when the table is assigned again after a reload (Mono loses rows added after a Clear, and enters rows that do not
-    /// match the table's while it reloads: no RowEnter then), and entering its new row adds a row to the table first, as
-    /// .NET's AddNew does, so that RowEnter can fill it in (Mono's own AddNew adds rows that never show their values).
+    /// match the table's while it reloads: no RowEnter then); a value written to its new row is dropped (Mono throws).
+    /// When the user enters its new row (mouse or keyboard) a row
+    /// is added to the table first, as .NET's AddNew does, so that RowEnter can fill it in, and it goes again if the user
+    /// leaves it without an edit (Mono's own AddNew adds rows that never show their values).
     /// </summary>
     public class DataGridViewX : DataGridView
     {
         bool storingValue;
         bool addingRow;
+        bool userMove;
+        DataRow addedRow;
+        bool addedRowEdited;
 
         public bool HighlightSelectedColumnHeaders { get; set; }
 
@@ -163,37 +168,54 @@ namespace DevComponents.DotNetBar.Controls
             }
         }
 
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            userMove = true;
+            try { base.OnMouseDown(e); } finally { userMove = false; }
+        }
+
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            userMove = true;
+            try { return base.ProcessDataGridViewKey(e); } finally { userMove = false; }
+        }
+
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             DataTable table = base.DataSource as DataTable;
-            if (table != null && AllowUserToAddRows && rowIndex >= 0 && rowIndex == NewRowIndex && rowIndex == Rows.Count - 1
-                && table.DefaultView.Count == rowIndex && !addingRow)
+            if (table != null && !addingRow)
             {
-                // The blank row takes the new row's place: the same index now names a row of the table.
-                // The cells' tags stay with their rows.
-                object[][] tags = new object[rowIndex][];
-                for (int r = 0; r < rowIndex; r++)
+                int added = addedRow == null ? -1 : IndexOfRow(table, addedRow);
+                if (added >= 0 && !addedRowEdited && rowIndex != added)
                 {
-                    tags[r] = new object[ColumnCount];
-                    for (int c = 0; c < ColumnCount; c++) tags[r][c] = base[c, r].Tag;
+                    // Left without an edit: the row goes again, as .NET cancels the AddNew of an untouched new row.
+                    DataRow drop = addedRow;
+                    Rebind(table, delegate { table.Rows.Remove(drop); }, added);
+                    addedRow = null;
+                    if (rowIndex > added) rowIndex--;
                 }
-                addingRow = true;
-                try
+                if (rowIndex >= 0 && rowIndex == NewRowIndex && rowIndex == Rows.Count - 1 && table.DefaultView.Count == rowIndex
+                    && userMove)
                 {
-                    base.DataSource = null;
-                    table.Rows.Add(table.NewRow());
-                    base.DataSource = table;
-                    for (int r = 0; r < rowIndex && r < Rows.Count; r++)
-                    {
-                        for (int c = 0; c < ColumnCount; c++) base[c, r].Tag = tags[r][c];
-                    }
-                }
-                finally
-                {
-                    addingRow = false;
+                    // The user enters the new row: a blank row of the table takes its place (the same index), so that
+                    // RowEnter can fill it in.
+                    DataRow row = table.NewRow();
+                    Rebind(table, delegate { table.Rows.Add(row); }, rowIndex);
+                    addedRow = row;
+                    addedRowEdited = false;
                 }
             }
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            DataTable table = base.DataSource as DataTable;
+            if (addedRow != null && table != null && e.RowIndex == IndexOfRow(table, addedRow))
+            {
+                addedRowEdited = true;
+            }
+            base.OnCellBeginEdit(e);
         }
 
         protected override void OnRowEnter(DataGridViewCellEventArgs e)
@@ -207,12 +229,87 @@ namespace DevComponents.DotNetBar.Controls
             base.OnRowEnter(e);
         }
 
+        /// <summary>Text and combo cells that take a value written to the new row of a bound grid (see NewRowCell).</summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            DataGridViewColumn column = e.Column;
+            if (column.CellTemplate != null && column.CellTemplate.GetType() == typeof(DataGridViewTextBoxCell))
+            {
+                column.CellTemplate = new NewRowTextBoxCell();
+            }
+            else if (column.CellTemplate != null && column.CellTemplate.GetType() == typeof(DataGridViewComboBoxCell))
+            {
+                DataGridViewComboBoxCell old = (DataGridViewComboBoxCell)column.CellTemplate;
+                NewRowComboBoxCell cell = new NewRowComboBoxCell { DataSource = old.DataSource, DisplayMember = old.DisplayMember, ValueMember = old.ValueMember };
+                cell.Items.AddRange(old.Items);
+                column.CellTemplate = cell;
+            }
+            base.OnColumnAdded(e);
+        }
+
+        /// <summary>
+        /// Mono writes a value of the new row of a bound grid to a data item that does not exist yet, and throws; .NET holds
+        /// it in the pending new row and drops it unless the user edits the row. Mono shows the new row empty whatever it
+        /// holds, so the value is dropped here.
+        /// </summary>
+        private static bool NewRowCell(DataGridViewCell cell, int rowIndex)
+        {
+            DataGridView grid = cell.DataGridView;
+            return grid != null && grid.DataSource != null && rowIndex >= 0 && rowIndex == grid.NewRowIndex;
+        }
+
+        private class NewRowTextBoxCell : DataGridViewTextBoxCell
+        {
+            protected override bool SetValue(int rowIndex, object value) { return NewRowCell(this, rowIndex) || base.SetValue(rowIndex, value); }
+        }
+
+        private class NewRowComboBoxCell : DataGridViewComboBoxCell
+        {
+            protected override bool SetValue(int rowIndex, object value) { return NewRowCell(this, rowIndex) || base.SetValue(rowIndex, value); }
+        }
+
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
             if (!(base.DataSource is DataTable))
             {
                 base.OnUserAddedRow(e);
             }
+        }
+
+        /// <summary>Changes the bound table and binds it again; the cells' tags of the rows before index stay.</summary>
+        private void Rebind(DataTable table, MethodInvoker change, int index)
+        {
+            object[][] tags = new object[Math.Min(index, Rows.Count)][];
+            for (int r = 0; r < tags.Length; r++)
+            {
+                tags[r] = new object[ColumnCount];
+                for (int c = 0; c < ColumnCount; c++) tags[r][c] = base[c, r].Tag;
+            }
+            addingRow = true;
+            try
+            {
+                base.DataSource = null;
+                change();
+                base.DataSource = table;
+                for (int r = 0; r < tags.Length && r < Rows.Count; r++)
+                {
+                    for (int c = 0; c < ColumnCount; c++) base[c, r].Tag = tags[r][c];
+                }
+            }
+            finally
+            {
+                addingRow = false;
+            }
+        }
+
+        private static int IndexOfRow(DataTable table, DataRow row)
+        {
+            DataView view = table.DefaultView;
+            for (int i = 0; i < view.Count; i++)
+            {
+                if (view[i].Row == row) return i;
+            }
+            return -1;
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
