@@ -207,6 +207,66 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
+        public void CancelReturnsCancelUnlessSavedBefore()
+        {
+            Clear(511);
+            DialogResult result = DialogResult.None;
+            using (FrmDiagnoses_TY form = new FrmDiagnoses_TY(Inpatient(511), "2", "7"))
+            {
+                Answer(() => result = form.ShowDialog(), f => Tool(f, "btnCancel").PerformClick());
+            }
+            Assert.Equal(DialogResult.Cancel, result);
+            using (FrmDiagnoses_TY form = new FrmDiagnoses_TY(Inpatient(511), "2", "7"))
+            {
+                Answer(() => result = form.ShowDialog(), f =>
+                {
+                    Type(Western(f), "clmZDMC00_", "肺炎");
+                    Answer(() => Tool(f, "btn_Save").PerformClick());
+                    Assert.True(f.Visible);
+                    Tool(f, "btnCancel").PerformClick();
+                });
+            }
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal(new[] { "3::肺炎" }, Lines(511, "1"));
+        }
+
+        [Fact]
+        public void PanelOverloadsLockSwitchPatientAndShowToNurses()
+        {
+            ResidentControl.ResidentControl panel = new CtrlDiagnoses_ZY(Inpatient(500), "0", "0", "0");
+            using (Form form = Host((CtrlDiagnoses_ZY)panel))
+            {
+                CtrlDiagnoses_ZY ctrl = (CtrlDiagnoses_ZY)panel;
+                Assert.Equal("保存", Tool(form, "btnSave").Text);
+                Assert.False(Tool(form, "btnCancel").Visible);
+                ctrl.SetControlEnable(false);
+                Assert.False(Ui.Find<Bar>(form, "bar1").Visible);
+                Assert.True(Western(form).ReadOnly && Tcm(form).ReadOnly);
+                ctrl.SetControlEnable(true);
+                Assert.False(Western(form).ReadOnly);
+                InpatientEntity other = Inpatient(501);
+                ctrl.ResetInpatient(other.InHospitalId, other.Id);
+                Assert.Equal(new[] { "8:E11.900:2型糖尿病" }, Shown(Western(form)));
+                Assert.Equal(new[] { "h:BNV060:消渴" }, Shown(Tcm(form)));
+            }
+            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(500), "0", "0", "0", false, false)))
+            {
+                Assert.False(Western(form).Columns["clmZLXG00_"].Visible || Tcm(form).Columns["clmZLXGZY_"].Visible);
+            }
+            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(500), "0")))
+            {
+                Assert.Equal(0, Ui.Find<ComboBoxEx>(form, "cmbXyPlLr").SelectedIndex);
+                Assert.Equal(6, Shown(Western(form)).Length);
+            }
+            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(500), "0", "护士")))
+            {
+                Assert.False(Ui.Find<Bar>(form, "bar1").Visible || Ui.Find<PanelEx>(form, "panelEx2").Visible);
+                Assert.True(Western(form).ReadOnly && Tcm(form).ReadOnly);
+                Assert.Equal(6, Shown(Western(form)).Length);
+            }
+        }
+
+        [Fact]
         public void StagesShowTheirDiagnoses()
         {
             using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(500), "0", "0", "0")))
