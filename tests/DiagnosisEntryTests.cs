@@ -266,6 +266,72 @@ namespace Medical.Resident.Diagnoses.Tests
             }
         }
 
+        /// <summary>Types text into a cell's editor and releases the last key, as the pickers expect.</summary>
+        private static void Key(DataGridView grid, DataGridViewRow row, string column, string text, Keys key)
+        {
+            grid.CurrentCell = row.Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            Ui.Key(grid.EditingControl, key);
+            Ui.Pump();
+        }
+
+        private static void Pick(System.Windows.Forms.Control parent, string selector, string column, string value)
+        {
+            Medical.Control.DictionarySelector.SelectBox box = Ui.Find<Medical.Control.DictionarySelector.SelectBox>(parent, selector);
+            Assert.True(box.IsListShown);
+            box.SelectRow(box.ListData.Rows.Cast<DataRow>().ToList().FindIndex(r => Convert.ToString(r[column]) == value));
+            Ui.Pump();
+        }
+
+        [Fact]
+        public void WesternRowTakesIcdSideAndSiteFromThePickers()
+        {
+            Clear(512);
+            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(512), "0", "2", "7")))
+            {
+                DataGridViewX grid = Western(form);
+                Click(grid, "clmZDM000_", grid.NewRowIndex);
+                DataGridViewRow row = grid.CurrentRow;
+                string picker = Ui.Answer(() => Key(grid, row, "clmZDM000_", "fy", Keys.Y), f =>
+                {
+                    DataGridViewX found = Ui.Find<DataGridViewX>(f, "dataGridViewX1");
+                    found.CurrentCell = found.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == "J18.900").Cells[1];
+                    Ui.Key(Ui.Find<TextBoxX>(f, "textBoxX1"), Keys.Return);
+                });
+                Assert.StartsWith("国际病例标准分类码", picker);
+                Assert.Equal("J18.900", row.Cells["clmZDM000_"].Value);
+                Assert.Equal("肺炎", row.Cells["clmZDMC00_"].Value);
+                Key(grid, row, "clmXYFW0000", "", Keys.Space);
+                Pick(form, "selZDFWMC_xy", "MC0000", "左侧");
+                Key(grid, row, "clmXYBW0000", "", Keys.Space);
+                Pick(form, "selZDBWMC_xy", "MC0000", "上肢");
+                Assert.Contains("保存成功", Answer(() => Tool(form, "btnSave").PerformClick())[0]);
+            }
+            DataRow saved = OracleDataAccess.ExecuteDataSet("select * from BQ_BRZDXX where ZYID00 = 512").Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "3", "J18.900", "肺炎", "左侧", "上肢" }, new[] { saved["ZDLB00"], saved["ZDM000"], saved["ZDMC00"], saved["FWMC00"], saved["BWMC00"] });
+        }
+
+        [Fact]
+        public void TcmDiseaseAndSyndromeRowsTakeTheirDictionaries()
+        {
+            Clear(512);
+            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(512), "0", "2", "7")))
+            {
+                DataGridViewX grid = Tcm(form);
+                DataGridViewRow disease = Type(grid, "clmZYZDLB_", "出院主病");
+                Assert.Equal("a", disease.Cells["clmZYZDLB_"].Value);
+                Key(grid, disease, "clmZDMZY0_", "ks", Keys.S);
+                Pick(form, "selectorZyzd", "JBBH00", "BNF020");
+                DataGridViewRow syndrome = Type(grid, "clmZYZDLB_", "出院主证");
+                Key(grid, syndrome, "clmZDMZY0_", "frz", Keys.Z);
+                Pick(form, "selectorZyzh", "ZHBH00", "ZBF020");
+                Assert.Equal(new[] { "a:BNF020:咳嗽", "b:ZBF020:风热证" }, Shown(grid));
+                Assert.Contains("保存成功", Answer(() => Tool(form, "btnSave").PerformClick())[0]);
+            }
+            Assert.Equal(new[] { "a:BNF020:咳嗽", "b:ZBF020:风热证" }, Lines(512, "0"));
+        }
+
         [Fact]
         public void StagesShowTheirDiagnoses()
         {
