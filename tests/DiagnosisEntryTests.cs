@@ -333,6 +333,34 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
+        public void BatchLinesBecomeDiagnosesOfTheStage()
+        {
+            Clear(513);
+            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(513), "0", "2", "7")))
+            {
+                TextBox batch = Ui.Find<TextBox>(form, "txtXyzd");
+                batch.Text = "1、肺炎\r\n\r\nA.B型\r\n2.高血压\r\n  高血压肾病";
+                Assert.Contains("批量增加成功", Answer(() => Ui.Find<ButtonX>(form, "btnConformXyzd").PerformClick())[0]);
+                Assert.Equal("", batch.Text);
+                // After a side cell was edited, 增加 still reads the batch box (slip F9).
+                DataGridViewX grid = Western(form);
+                grid.CurrentCell = grid.Rows[0].Cells["clmXYFW0000"];
+                grid.BeginEdit(true);
+                grid.EndEdit();
+                batch.Text = "颈椎病";
+                Answer(() => Ui.Find<ButtonX>(form, "btnConformXyzd").PerformClick());
+                Assert.Equal("", Convert.ToString(grid.Rows[0].Cells["clmXYFW0000"].Value));
+
+                Ui.Find<TextBox>(form, "txtZyzdPl").Text = "1、咳嗽\r\n  风热证\r\n12、眩晕\r\n\u3000肝阳上亢证\r\n消渴";
+                Answer(() => Ui.Find<ButtonX>(form, "btnConformZyzd").PerformClick());
+                Assert.Equal(new[] { "a::咳嗽", "b::风热证", "e::眩晕", "e::消渴", "f::肝阳上亢证" }, Shown(Tcm(form)));
+            }
+            DataRow[] rows = Rows(513, "1").Rows.Cast<DataRow>().OrderBy(r => Convert.ToInt32(r["PLXH00"])).ToArray();
+            Assert.Equal(new[] { "3::肺炎", "4::A.B型", "4::高血压", "4::高血压肾病", "4::颈椎病" }, rows.Select(r => r["ZDLB00"] + ":" + r["ZDM000"] + ":" + r["ZDMC00"]).ToArray());
+            Assert.Equal(new[] { "1", "1", "1", "2", "1" }, rows.Select(r => r["ZDJB00"].ToString()).ToArray());
+        }
+
+        [Fact]
         public void StagesShowTheirDiagnoses()
         {
             using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(500), "0", "0", "0")))
