@@ -360,6 +360,44 @@ namespace Medical.Resident.Diagnoses.Tests
             Assert.Equal(new[] { "1", "1", "1", "2", "1" }, rows.Select(r => r["ZDJB00"].ToString()).ToArray());
         }
 
+        /// <summary>A panel on admission 514 (all stages) with the Western and TCM rows typed in, saved with 保存.</summary>
+        private static string SaveTyped(string[] western, string[] tcm)
+        {
+            Clear(514);
+            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(514), "0", "0", "0")))
+            {
+                foreach (string w in western)
+                {
+                    string[] f = w.Split(':');
+                    Type(Western(form), "clmZDLB00_", f[0], "clmZDM000_", f[1], "clmZDMC00_", f[2]);
+                }
+                foreach (string t in tcm)
+                {
+                    string[] f = t.Split(':');
+                    Type(Tcm(form), "clmZYZDLB_", f[0], "clmZDMZY0_", f[1], "clmZDMCZY_", f[2]);
+                }
+                return string.Join("/", Answer(() => Tool(form, "btnSave").PerformClick()));
+            }
+        }
+
+        [Fact]
+        public void SaveRefusesBrokenRulesAndSavesNothing()
+        {
+            Assert.Contains("出院主要诊断只能有一个", SaveTyped(new[] { "出院主要诊断:J18.900:肺炎", "出院主要诊断:I10.x00:高血压" }, new string[0]));
+            Assert.Empty(Lines(514, "1"));
+            Assert.Contains("分娩结局编码Z37", SaveTyped(new[] { "出院主要诊断:O80.000:单胎顺产" }, new string[0]));
+            Assert.Empty(Lines(514, "1"));
+            Assert.Contains("中医出院主要疾病诊断只能有一个", SaveTyped(new[] { "出院主要诊断:J18.900:肺炎" }, new[] { "出院主病:BNF020:咳嗽", "出院主病:BNG070:眩晕" }));
+            Assert.Empty(Lines(514, "1"));
+            WithParameter("ZS_ZDMSFBXRL", "Y", () => Assert.Contains("数据不完整", SaveTyped(new[] { "出院主要诊断::肺炎" }, new string[0])));
+            Assert.Empty(Lines(514, "1"));
+            // A repeated diagnosis is pointed out, not refused; with Z37 the delivery passes.
+            string saved = SaveTyped(new[] { "出院主要诊断:O80.000:单胎顺产", "出院其他诊断:Z37.000:单胎活产", "出院其他诊断:Z37.000:单胎活产" }, new string[0]);
+            Assert.Contains("【出院其他诊断】中的【单胎活产】存在重复", saved);
+            Assert.Contains("保存成功", saved);
+            Assert.Equal(new[] { "3:O80.000:单胎顺产", "4:Z37.000:单胎活产", "4:Z37.000:单胎活产" }, Lines(514, "1"));
+        }
+
         [Fact]
         public void StagesShowTheirDiagnoses()
         {
