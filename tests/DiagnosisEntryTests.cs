@@ -178,10 +178,10 @@ namespace Medical.Resident.Diagnoses.Tests
             return dialog.Text + "|" + (field == null ? "" : Convert.ToString(field.GetValue(dialog)));
         }
 
-        /// <summary>An answer that clicks the message box button giving result.</summary>
+        /// <summary>An answer that closes the window with result, as its button does.</summary>
         private static Action<Form> Press(DialogResult result)
         {
-            return f => f.Controls.OfType<Button>().First(b => b.DialogResult == result).PerformClick();
+            return f => f.DialogResult = result;
         }
 
         // ---------------------------------------------------------------- jobs
@@ -396,6 +396,58 @@ namespace Medical.Resident.Diagnoses.Tests
             Assert.Contains("【出院其他诊断】中的【单胎活产】存在重复", saved);
             Assert.Contains("保存成功", saved);
             Assert.Equal(new[] { "3:O80.000:单胎顺产", "4:Z37.000:单胎活产", "4:Z37.000:单胎活产" }, Lines(514, "1"));
+        }
+
+        [Fact]
+        public void DialogWithoutTcmStageSavesWesternAndOutcomeRuleFollowsXbasy()
+        {
+            Clear(514);
+            using (FrmDiagnoses_TY form = new FrmDiagnoses_TY(Inpatient(514), "2", ""))
+            {
+                form.Show();
+                Ui.Pump();
+                Type(Western(form), "clmZDMC00_", "肺炎");
+                // No TCM stage chosen: the Western rows are saved all the same (slip F7).
+                Assert.Contains("保存成功", Answer(() => Tool(form, "btn_Save").PerformClick())[0]);
+            }
+            Assert.Equal(new[] { "3::肺炎" }, Lines(514, "1"));
+            Clear(514);
+            WithParameter("ZS_XBASY", "Y", () =>
+            {
+                using (FrmDiagnoses_TY form = new FrmDiagnoses_TY(Inpatient(514), "2", "7"))
+                {
+                    form.Show();
+                    Ui.Pump();
+                    // Outcome optional but for the principal discharge diagnosis.
+                    Type(Western(form), "clmZDMC00_", "肺炎", "clmZDLB00_", "出院其他诊断").Cells["clmZLXG00_"].Value = DBNull.Value;
+                    Assert.Contains("保存成功", Answer(() => Tool(form, "btn_Save").PerformClick())[0]);
+                    Type(Western(form), "clmZDMC00_", "高血压", "clmZDLB00_", "出院主要诊断").Cells["clmZLXG00_"].Value = DBNull.Value;
+                    Assert.Contains("数据不完整", Answer(() => Tool(form, "btn_Save").PerformClick())[0]);
+                }
+            });
+            Assert.Equal(new[] { "4::肺炎" }, Lines(514, "1"));
+        }
+
+        [Fact]
+        public void SavingAnInfectiousDiagnosisAsksForTheReportCard()
+        {
+            Clear(515);
+            Seed(515, "3:A15.000:肺结核");
+            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(515), "0", "2", "7")))
+            {
+                List<string> seen = Answer(() => Tool(form, "btnSave").PerformClick(), null, Press(DialogResult.Yes), null);
+                Assert.Contains("是否现在登记传染病报告卡", seen[1]);
+                Assert.StartsWith("传染病报告卡", seen[2]);
+                WithParameter("ZS_SFQZDJCRB", "Y", () =>
+                {
+                    seen = Answer(() => Tool(form, "btnSave").PerformClick());
+                    Assert.Contains("请登记传染病报告卡", seen[1]);
+                    Assert.StartsWith("传染病报告卡", seen[2]);
+                });
+                OracleDataAccess.ExecuteNoneQuery("insert into CR_CRBDJ0 (DJID00, ZYID00, JBMC00) values (515, 515, '肺结核')");
+                Assert.Equal(1, Answer(() => Tool(form, "btnSave").PerformClick()).Count);
+            }
+            Clear(515);
         }
 
         [Fact]
