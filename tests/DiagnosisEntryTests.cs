@@ -451,6 +451,40 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
+        public void RowsMoveIndentInsertAndDelete()
+        {
+            Clear(513);
+            Seed(513, "4:I10.x00:高血压", "4:J18.900:肺炎", "4:E11.900:2型糖尿病");
+            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(513), "0", "2", "7")))
+            {
+                DataGridViewX grid = Western(form);
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[1].Cells["clmZDMC00_"];
+                Tool(form, "btnPrior").PerformClick();
+                grid.CurrentCell = grid.Rows[0].Cells["clmZDMC00_"];
+                Tool(form, "btnright").PerformClick();
+                Tool(form, "btnright").PerformClick();
+                Assert.Equal("          肺炎", grid.Rows[0].Cells["clmZDMC00_"].Value);
+                Tool(form, "btnleft").PerformClick();
+                Assert.Contains("保存成功", Answer(() => Tool(form, "btnSave").PerformClick())[0]);
+                // The level is saved as the name's indent.
+                Assert.Equal(new[] { "     肺炎", "高血压", "2型糖尿病" }, OracleDataAccess.ExecuteDataSet("select ZDMC00 from BQ_BRZDXX where ZYID00 = 513 order by PLXH00")
+                    .Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[2].Cells["clmZDMC00_"];
+                Assert.Contains("确定要删除选中西医诊断吗", Answer(() => Tool(form, "btnDel").PerformClick(), Press(DialogResult.Yes))[0]);
+                Assert.Equal(new[] { "4:J18.900:肺炎", "4:I10.x00:高血压" }, Shown(grid));
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[1].Cells["clmZDMC00_"];
+                Tool(form, "btnInsert").PerformClick();
+                Assert.Equal(new[] { "4:J18.900:肺炎", "::", "4:I10.x00:高血压" }, Shown(grid));
+                Assert.False(grid.AllowUserToAddRows);
+            }
+            Assert.Equal(new[] { "4:J18.900:肺炎", "4:I10.x00:高血压" }, Lines(513, "1"));
+        }
+
+        [Fact]
         public void StagesShowTheirDiagnoses()
         {
             using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(500), "0", "0", "0")))
