@@ -485,6 +485,27 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
+        public void StageCopyReplacesTheTargetStage()
+        {
+            Clear(514);
+            Seed(514, "8:J18.900:肺炎", "8:I10.x00:高血压", "h:BNF020:咳嗽", "i:ZBF020:风热证", "4::旧诊断");
+            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(514), "0", "0", "0")))
+            {
+                ComboBoxEx from = Ui.Find<ComboBoxEx>(form, "comboBoxEx1"), to = Ui.Find<ComboBoxEx>(form, "cmbZyPlLr1");
+                from.SelectedIndex = 3;
+                to.SelectedIndex = 3;
+                Assert.Contains("请选择不同的诊断", Answer(() => Ui.Find<ButtonX>(form, "buttonX1").PerformClick())[0]);
+                to.SelectedIndex = 1;
+                List<string> seen = Answer(() => Ui.Find<ButtonX>(form, "buttonX1").PerformClick(), Press(DialogResult.Yes));
+                Assert.Contains("是否覆盖原来的诊断", seen[0]);
+                Assert.Contains("复制成功", seen[1]);
+                Assert.Contains("a:BNF020:咳嗽", Shown(Tcm(form)));
+            }
+            Assert.Equal(new[] { "3:J18.900:肺炎", "4:I10.x00:高血压", "8:J18.900:肺炎", "8:I10.x00:高血压" }, Lines(514, "1"));
+            Assert.Equal(new[] { "a:BNF020:咳嗽", "b:ZBF020:风热证", "h:BNF020:咳嗽", "i:ZBF020:风热证" }, Lines(514, "0"));
+        }
+
+        [Fact]
         public void StagesShowTheirDiagnoses()
         {
             using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(500), "0", "0", "0")))

@@ -91,7 +91,7 @@ namespace Medical.Common.Data
         // DELETE T WHERE ... → DELETE FROM T WHERE ... (also inside blocks).
         static string DeleteFrom(string s)
         {
-            return Regex.Replace(s, @"(^|;|\bbegin\b)(\s*)delete\s+(?!from\b)", "$1$2delete from ", I);
+            return Regex.Replace(s, @"(^|;|\bbegin\b)(\s*)delete(?!\s+from\b)\s+", "$1$2delete from ", I);
         }
 
         // One-argument TO_CHAR(x): MariaDB rejects numbers and returns NULL for strings; CAST gives
