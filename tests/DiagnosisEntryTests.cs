@@ -506,6 +506,60 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
+        public void ReviewModeCodesMorphologyAndCopiesWithoutAddingNames()
+        {
+            Clear(514);
+            Seed(514, new[] { "1:I10.x00:高血压", "8:J18.900:肺炎", "3:C34.900:肺恶性肿瘤" }.Concat(Enumerable.Range(1, 9).Select(i => "4::其他" + i)).ToArray());
+            // The morphology picker fills the row with the new front page on (ZS_XBASY; the four-argument panel of the
+            // old one gives it no ReturnObject).
+            WithParameter("ZS_XBASY", "Y", () =>
+            {
+                using (FrmDiagnoses_TY form = new FrmDiagnoses_TY(Inpatient(514), "0", "0", true))
+                {
+                    form.Show();
+                    Ui.Pump();
+                    DataGridViewX grid = Western(form);
+                    Assert.Equal(new[] { "1:I10.x00:高血压", "3:C34.900:肺恶性肿瘤", "4::其他1" }, Shown(grid).Take(3).ToArray());
+                    Assert.Equal(10, Shown(grid).Length);
+                    Assert.True(grid.Columns["clmZDMC00_"].ReadOnly && Tool(form, "btnCopy").Visible && !Tool(form, "btnInsert").Visible);
+                    Assert.False(grid.AllowUserToAddRows);
+
+                    DataGridViewRow main = grid.Rows[1];
+                    Key(grid, main, "clmFZBM00_XY", "xa", Keys.A);
+                    Pick(form, "selFZMC00_XY", "ICD100", "M8140/3");
+                    Assert.Equal("腺癌", main.Cells["clmFZMC00_XY"].Value);
+                    grid.Focus();
+                    grid.CurrentCell = main.Cells["clmZDMC00_"];
+                    Tool(form, "btnCopy").PerformClick();
+                    grid.CurrentCell = grid.Rows[2].Cells["clmZDMC00_"];
+                    Assert.Equal("4:C34.900:肺恶性肿瘤", Shown(grid)[2]);
+                    Assert.Contains("保存成功", Answer(() => Tool(form, "btn_Save").PerformClick())[0]);
+                }
+            });
+            DataTable rows = OracleDataAccess.ExecuteDataSet("select ZDLB00, FZBM00 from BQ_BRZDXX where ZYID00 = 514 and ZDM000 = 'C34.900' order by ZDLB00").Tables[0];
+            Assert.Equal(new[] { "3:M8140/3", "4:M8140/3" }, rows.Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
+            Assert.Equal(9, Lines(514, "1").Count(l => l.StartsWith("4::其他")));
+        }
+
+        [Fact]
+        public void DeathOrderMakesDeathTheTcmDischargeOutcome()
+        {
+            Clear(515);
+            Seed(515, "a:BNF020:咳嗽", "h:BNF020:咳嗽");
+            OracleDataAccess.ExecuteNoneQuery("update BQ_BRZDXX set ZLXG00 = null where ZYID00 = 515");
+            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(515), "0", "0", "0")))
+            {
+                // A TCM discharge row without an outcome gets 死亡 when an order mentions death (slip F8).
+                DataGridViewX grid = Tcm(form);
+                grid.CurrentCell = grid.Rows[0].Cells["clmZDMCZY_"];
+                Assert.Equal("死亡", grid.Rows[0].Cells["clmZLXGZY_"].FormattedValue);
+                grid.CurrentCell = grid.Rows[1].Cells["clmZDMCZY_"];
+                Assert.Equal("好转", grid.Rows[1].Cells["clmZLXGZY_"].FormattedValue);
+            }
+            Clear(515);
+        }
+
+        [Fact]
         public void StagesShowTheirDiagnoses()
         {
             using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(500), "0", "0", "0")))
