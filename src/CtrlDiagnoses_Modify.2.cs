@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using Medical.Entity.Common;
 using System.Collections;
 using System.Collections.Generic;
-using Medical.Common.Window;
-using Medical.Entity.Resident;
 using Medical.Common.Util;
 using Dal = Medical.Common.Data.OracleDataAccess;
 using System.Data.OracleClient;
@@ -25,25 +23,24 @@ namespace Medical.Resident.Diagnoses
         [Category("自定义事件")]
         public event EventHandler<MouseEventArgs> RemoveClose
         {
-            add { c += value; }
-            remove { c -= value; }
+            add { mouseEventHandler += value; }
+            remove { mouseEventHandler -= value; }
         }
 
         public event CommonEventHandler ShowMrOk
         {
-            add { d += value; }
-            remove { d -= value; }
+            add { commonEventHandler += value; }
+            remove { commonEventHandler -= value; }
         }
 
         public event CommonEventHandler ShowMrCancel
         {
-            add { f += value; }
-            remove { f -= value; }
+            add { commonEventHandler2 += value; }
+            remove { commonEventHandler2 -= value; }
         }
         #endregion
 
         #region "Fields"
-        private System.ComponentModel.IContainer components = null;
         DataSet dataSet = new DataSet();
         DataAdapter adapter = new OracleDataAdapter();
         DataSet dataSetZyzd = new DataSet();

@@ -6,19 +6,6 @@ namespace Medical.Resident.Diagnoses
 {
     public partial class CtrlDiagnoses_Modify : Medical.Resident.ResidentControl.ResidentControl
     {
-        /// <summary> 
-        /// 必需的设计器变量。
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        private DevComponents.DotNetBar.SuperGridControl dgvDiagnoses;
-        private DevComponents.DotNetBar.SuperGridControl dgvZyzd;
-        private System.Windows.Forms.DataGridView dgvDiagnoses1;
-        private System.Windows.Forms.Splitter splitter1;
-        private System.Windows.Forms.SplitContainer splitContainer1;
-        private System.Windows.Forms.SplitContainer splitContainer2;
-        private System.Windows.Forms.Splitter splitter2;
-        private System.Windows.Forms.SplitContainer splitContainer3;
         #region Component Designer generated code
 
         /// <summary> 

@@ -7,13 +7,9 @@ using System.Text;
 using System.Windows.Forms;
 using Medical.Common.Data;
 using Medical.Common.Util;
-using Medical.Entity.Chronic;
 using System.Data.OracleClient;
-using Medical.Entity.CustomEntity;
 using Medical.Entity.Common;
-using Medical.Entity.ParamEntity;
 using Medical.Resident.ResidentControl;
-using Medical.Entity.DictionaryParam;
 
 
 
@@ -527,7 +523,7 @@ namespace Medical.Resident.Diagnoses
 
         private void btnExit_Click(object sender, EventArgs e)
         {
-            this.c(null, null);
+            mouseEventHandler?.Invoke(null, null);
         }
         private void dgvDiagnoses1_KeyDown(object sender, KeyEventArgs e)
         {

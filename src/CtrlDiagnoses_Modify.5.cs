@@ -7,19 +7,11 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Medical.Common.Common;
-using Medical.Common.CustomException;
 using Medical.Common.Data;
 using Medical.Common.Handler;
 using Medical.Common.Util;
 using Medical.Entity;
-using Medical.Entity.CommonEMREntity;
-using Medical.Entity.FileSignatureEntity;
-using Medical.Entity.InHospEntity;
-using Medical.Entity.ResidentEntity;
-using Medical.Entity.ResidentEntity.OperationRecord;
 using Medical.Resident.ResidentControl;
-using Medical.Resident.ResidentHandler;
 using DataGridView = System.Windows.Forms.DataGridView;
 using MessageBox = System.Windows.Forms.MessageBox;
 
@@ -375,12 +367,12 @@ namespace Medical.Resident.Diagnoses
             {
                 //模式窗体，所以不存在异步问题
                 IsUpdate = false;
-                deleFormUpdate();
+                commonEventHandler?.Invoke();
             }
             else
             {
                 IsUpdate = false;
-                deleFormClose();
+                commonEventHandler2?.Invoke();
             }
         }
 

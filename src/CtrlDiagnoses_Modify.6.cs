@@ -539,12 +539,9 @@ namespace Medical.Resident.Diagnoses
 
         private void dgvZyzd_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
-            // The flag follows this grid's dirty state both ways. The other grid can only set it
-            // to true.
+            // Like the Western grid, this grid only sets the flag; a successful save clears it.
             if (this.dgvZyzd.IsCurrentCellDirty)
                 isModefyZd = true;
-            else
-                isModefyZd = false;
         }
 
         private void dgvDiagnoses1_CurrentCellDirtyStateChanged(object sender, EventArgs e)
@@ -563,10 +560,10 @@ namespace Medical.Resident.Diagnoses
             {
                 if (row.IsNewRow) continue; //新增行不做判断
 
-                // A category "3" row whose code falls in the C00-C97 or D00-D48 ranges needs a
+                // A category "3" or "4" row whose code falls in the C00-C97 or D00-D48 ranges needs a
                 // morphology code, but only while that column is shown. The cell values are read
                 // with Value.ToString(), so a null cell would throw here.
-                if (Convert.ToString(row.Cells["clmZDLB00_"].Value).Trim() == "3" && string.IsNullOrEmpty(row.Cells["clmFZBM00_XY"].Value.ToString()) && dgvDiagnoses1.Columns["clmFZBM00_XY"].Visible
+                if ((Convert.ToString(row.Cells["clmZDLB00_"].Value).Trim() == "3" || Convert.ToString(row.Cells["clmZDLB00_"].Value).Trim() == "4") && string.IsNullOrEmpty(row.Cells["clmFZBM00_XY"].Value.ToString()) && dgvDiagnoses1.Columns["clmFZBM00_XY"].Visible
                      && isExistsICD10(row.Cells["clmZDM000_"].Value.ToString()))
                 {
                     row.Cells["clmFZBM00_XY"].ErrorText = "请输入肿瘤形态学码";

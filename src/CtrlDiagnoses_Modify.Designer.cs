@@ -115,8 +115,6 @@ namespace Medical.Resident.Diagnoses
         private System.Windows.Forms.DataGridViewTextBoxColumn id0000;
 
         private string zdType;
-        private string diagnoseTypeXy;
-        private string diagnoseTypeZy;
         private System.Windows.Forms.DataGridViewCell tempCell;
         private System.EventHandler<System.Windows.Forms.MouseEventArgs> mouseEventHandler;
         private Medical.Common.Handler.CommonEventHandler commonEventHandler;

@@ -5,10 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Medical.Resident.ResidentControl;
 using Medical.Entity;
-using Medical.Model;
-using Medical.DB;
-using Medical.BLL;
-using Medical.Control.EMR;
 using Medical.Control.DictionarySelector;
 
 namespace Medical.Resident.Diagnoses
