@@ -44,6 +44,24 @@ namespace HostExample
         {
             switch (screen)
             {
+                case "CtrlDiagnoses_Modify":
+                {
+                    // The front-page panel as FrmDiagnoses_Modify(inpatient, "1", "0", "0", true) holds it when
+                    // ZS_ZYBASEXZ is not Y (review mode), shown modally as ShowFrmDiagnoses_Modify shows it.
+                    Form dialog = new Form { Text = "诊断修改", ClientSize = new System.Drawing.Size(954, 662), AutoScroll = true, StartPosition = FormStartPosition.CenterScreen };
+                    CtrlDiagnoses_Modify panel = SystemUtil.GetSystemParameter("ZS_XBASY") == "Y"
+                        ? new CtrlDiagnoses_Modify(inpatient, "1", "0", "0", true, false)
+                        : new CtrlDiagnoses_Modify(inpatient, "1", "0", "0");
+                    panel.ICDNameReadOnly = true;
+                    panel.SetDiagnosesState();
+                    panel.ShowMrOk += delegate { dialog.DialogResult = DialogResult.OK; };
+                    panel.ShowMrCancel += delegate { dialog.DialogResult = DialogResult.Cancel; };
+                    panel.Dock = DockStyle.Fill;
+                    dialog.ControlBox = false;
+                    dialog.Controls.Add(panel);
+                    Console.WriteLine(dialog.ShowDialog());
+                    return null;
+                }
                 default:
                     Console.Error.WriteLine("Usage: HostExample.exe SCREEN [ADMISSION-ID]");
                     return null;
