@@ -583,6 +583,8 @@ namespace Medical.Resident.Diagnoses
                 {
                     return;
                 }
+                // As in CtrlDiagnoses_ZY, a save makes 退出 close the dialog with OK.
+                IsUpdate = true;
 
                 SaveOperation();
 
