@@ -62,6 +62,10 @@ namespace HostExample
                     Console.WriteLine(dialog.ShowDialog());
                     return null;
                 }
+                case "FrmDiagnosealia":
+                    return new FrmDiagnosealia();
+                case "FrmSetDiagnosealia":
+                    return new FrmSetDiagnosealia();
                 default:
                     Console.Error.WriteLine("Usage: HostExample.exe SCREEN [ADMISSION-ID]");
                     return null;
