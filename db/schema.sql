@@ -298,6 +298,9 @@ CREATE TABLE BA_BRZYXX (
   ZLBM00  VARCHAR2(20),          -- tumour morphology code
   ZLMC00  VARCHAR2(200),
   SSSFTB  VARCHAR2(1),           -- '0' theatre data not yet copied, '1' copied
+  BLH000  VARCHAR2(30),          -- pathology number
+  CYRQ00  VARCHAR2(8),           -- discharge date 'YYYYMMDD'
+  CYSJ00  VARCHAR2(8),           -- discharge time 'HH:MI'
   CONSTRAINT PK_BA_BRZYXX PRIMARY KEY (LSH000)
 );
 
@@ -582,18 +585,11 @@ SELECT a.ID0000, a.BRID00, a.ZYID00, a.ZDLB00, a.ZDM000, a.ZDMC00, a.ZDBZ00, a.F
   LEFT JOIN XT_ZDLB00 l ON a.ZDFS00 = '1' AND l.DM0000 = a.ZDLB00
   LEFT JOIN XT_ZD0000 z ON a.ZDFS00 = '0' AND z.ZDBM00 = 'ZYZDLB' AND z.DM0000 = a.ZDLB00;
 
--- Front-page summary (CtrlDiagnoses_Modify.2.cs:426). CYRQ00 'YYYYMMDD', CYSJ00 'HH:MI'.
-CREATE TABLE VW_ZS_BASYXX_DZBL (   -- STAND-IN TABLE
-  LSH000  NUMBER(12) NOT NULL,
-  BLZD00  VARCHAR2(200),
-  BLZDBM  VARCHAR2(20),
-  SSZDWY  VARCHAR2(200),
-  SSZDBM  VARCHAR2(20),
-  BLH000  VARCHAR2(30),
-  CYRQ00  VARCHAR2(8),
-  CYSJ00  VARCHAR2(8),
-  RYRQ00  VARCHAR2(8)
-);
+-- Front-page summary (CtrlDiagnoses_Modify.2.cs:426) over the front page that its 保存 writes
+-- (BLZDBM, SSZDBM: CtrlDiagnoses_Modify.5.cs SaveModify), so the codes show again on reopening.
+CREATE VIEW VW_ZS_BASYXX_DZBL AS
+SELECT b.LSH000, b.BLZD00, b.BLZDBM, b.SSZDWY, b.SSZDBM, b.BLH000, b.CYRQ00, b.CYSJ00, z.RYRQ00
+  FROM BA_BRZYXX b LEFT JOIN ZY_BRXXB0 z ON z.ZYID00 = b.LSH000;
 
 -- Theatre records (CtrBASDiagnoses_Modify.4.cs:429, CtrlDiagnoses_Modify.2.cs:77). Joined to
 -- SS_YW0000 and SS_YWMX00 on SSDH00. CZRQ00 holds 'YYYYMMDD' + time (substr 1-8 and 9-..).

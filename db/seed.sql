@@ -274,12 +274,9 @@ INSERT INTO ZY_BRXXB0 (ZYID00, BRID00, ZYH000, XM0000, RYRQ00, RYSJ00, DQKS00, D
  (101, 11, 'ZY0002', '王芳', '20241205', '14:00:00', 4, 41, NULL, '1');
 -- Front page: 100 has its pathology and its operations already taken (SSSFTB '1');
 -- 101 has nothing yet (SSSFTB '0': the theatre operation is imported on opening).
-INSERT INTO BA_BRZYXX (LSH000, ZYH000, BLZDBM, BLZD00, SSZDWY, SSZDBM, ZLBM00, ZLMC00, SSSFTB) VALUES
- (100, 'ZY0001', 'M8140/3', '胃腺癌', NULL, NULL, 'M8140/3', '腺癌', '1'),
- (101, 'ZY0002', NULL, NULL, NULL, NULL, NULL, NULL, '0');
-INSERT INTO VW_ZS_BASYXX_DZBL (LSH000, BLZD00, BLZDBM, SSZDWY, SSZDBM, BLH000, CYRQ00, CYSJ00, RYRQ00) VALUES
- (100, '胃腺癌', 'M8140/3', NULL, NULL, 'B2024-0123', NULL, NULL, '20241201'),
- (101, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '20241205');
+INSERT INTO BA_BRZYXX (LSH000, ZYH000, BLZDBM, BLZD00, SSZDWY, SSZDBM, ZLBM00, ZLMC00, SSSFTB, BLH000) VALUES
+ (100, 'ZY0001', 'M8140/3', '胃腺癌', NULL, NULL, 'M8140/3', '腺癌', '1', 'B2024-0123'),
+ (101, 'ZY0002', NULL, NULL, NULL, NULL, NULL, NULL, '0', NULL);
 -- Orders (none mentions 死亡).
 INSERT INTO VW_ZS_YZLL00_ZYDZBL (ZYID00, YZZT00, YZXX00) VALUES
  (100, '1', '一级护理'), (101, '1', '二级护理');
@@ -366,3 +363,27 @@ INSERT INTO BM_ZDZD00 (ZDID00, ZDMC00, CJR000, PYSM00, WBSM00, CJKS00, YXFW00, Y
 -- -------------------------------------------------------------------------------------
 INSERT INTO VW_ZY_LJ_MBXX_ZYDZBL (LJID00, LJZT00, SFZLJ0, ICD000) VALUES (1, '1', 0, 'K35.800');
 INSERT INTO LJ_MBJRTJ (LJID00, TJZT00) VALUES (1, '0');
+
+-- -------------------------------------------------------------------------------------
+-- Front-page diagnosis modification (CtrlDiagnoses_Modify; host example and
+-- tests/FrontPageModifyTests.cs, which put these rows back before each test):
+-- 106 周九 (BRID00 16, ZY0006, admitted 20241208): preliminary Western and TCM diagnoses
+-- and no outpatient ones, discharge diagnoses (a tumour with its morphology), pathology and
+-- injury-cause codes and a discharge date on the front page, and one theatre operation not
+-- yet on it (SSSFTB '0').
+-- -------------------------------------------------------------------------------------
+INSERT INTO ZY_BRXXB0 (ZYID00, BRID00, ZYH000, XM0000, RYRQ00, RYSJ00, DQKS00, DQBQ00, CYDJRQ, BRZT00) VALUES
+ (106, 16, 'ZY0006', '周九', '20241208', '08:30:00', 4, 41, NULL, '1');
+INSERT INTO BA_BRZYXX (LSH000, ZYH000, BLZDBM, BLZD00, SSZDWY, SSZDBM, ZLBM00, ZLMC00, SSSFTB, BLH000, CYRQ00, CYSJ00) VALUES
+ (106, 'ZY0006', 'M8140/3', '胃腺癌', '跌倒', 'W19.x00', NULL, NULL, '0', 'B2024-0456', '20241220', '10:30');
+INSERT INTO BQ_BRZDXX (ID0000, BRID00, ZYID00, ZDLB00, ZDM000, ZDMC00, ZDRQ00, ZDSJ00, SFYZ00, ZLXG00, LRR000, ZDFS00, PLXH00, RYBQ00, FZBM00, FZMC00, CJRQ00, CJSJ00) VALUES
+ (10601, 16, 106, '8', 'C16.900', '胃恶性肿瘤', '20241208', '08:30:00', '0', NULL, 7, '1', 1, NULL, NULL, NULL, '20241208', '09:00:00'),
+ (10602, 16, 106, '8', 'I10.x00',  '高血压',     '20241208', '08:30:00', '0', NULL, 7, '1', 2, NULL, NULL, NULL, '20241208', '09:00:00'),
+ (10603, 16, 106, '3', 'C16.900', '胃恶性肿瘤', '20241220', '10:00:00', '0', '2',  7, '1', 1, '有', 'M8140/3', '腺癌', '20241220', '10:00:00'),
+ (10604, 16, 106, '4', 'I10.x00',  '高血压',     '20241220', '10:00:00', '0', '2',  7, '1', 2, '有', NULL, NULL, '20241220', '10:00:00'),
+ (10605, 16, 106, 'h', 'BNP010',  '胃脘痛',     '20241208', '08:30:00', '0', NULL, 7, '0', 1, NULL, NULL, NULL, '20241208', '09:00:00'),
+ (10606, 16, 106, 'i', 'ZYX110',  '气滞血瘀证', '20241208', '08:30:00', '0', NULL, 7, '0', 2, NULL, NULL, NULL, '20241208', '09:00:00');
+INSERT INTO SS_YW0000 (SSDH00, SSZT00, CZY000) VALUES (556, '2', 7);
+INSERT INTO SS_YWMX00 (SSDH00, SFZSS0) VALUES (556, '1');
+INSERT INTO VW_SS_YW0000_DZBL (SSDH00, ZYGHID, SSXH00, SSBH00, SSDJMC, SSMC00, YYSSRQ, YYSSSJ, SSYS00, SSYSXM, SSZS00, SSZSXM, MZMC00, MZYS00, MZYSXM, QKDJMC, YHDJMC, CZRQ00, MZZYBZ, BASYXS) VALUES
+ (556, 106, 1, '43.7001', '三级', '远端胃大部切除术', '20241210', '09:00:00', '8', '王五', '9', '赵六', '全麻', '10', '钱七', 'II', '甲', '2024121012:00:00', '1', NULL);
