@@ -299,13 +299,14 @@ namespace Medical.Resident.Diagnoses.Tests
             }
             Assert.Equal("K29.700", One("select ZDM000 from BQ_BRZDXX where ID0000 = 10604"));
             Assert.Equal("BNF020", One("select ZDM000 from BQ_BRZDXX where ZYID00 = :Z and ZDLB00 = 'd' order by ID0000"));
-            Assert.Equal("47.0901", One("select SSM000 from BA_BRSSXX where LSH000 = :Z"));
+            Assert.Equal("47.0901 三级", One("select SSM000 || ' ' || SSZL00 from BA_BRSSXX where LSH000 = :Z"));
             Assert.Equal("C34.900 V89.900", One("select BLZDBM || ' ' || SSZDBM from BA_BRZYXX where LSH000 = :Z"));
             using (Form form = Open())
             {
                 Assert.Contains("K29.700", Column(form, "dgvDiagnoses1", "clmZDM000_"));
                 Assert.Contains("BNF020", Column(form, "dgvZyzd", "clmZDMZY0_"));
                 Assert.Equal(new[] { "47.0901" }, Column(form, "dgvSs", "clmSSM000_"));
+                Assert.Equal(new[] { "3" }, Column(form, "dgvSs", "cmlssdj00"));
                 Assert.Equal("C34.900", Ui.Find<TextBoxX>(form, "txtblbm").Text);
                 Assert.Equal("V89.900", Ui.Find<TextBoxX>(form, "txtbm").Text);
             }
