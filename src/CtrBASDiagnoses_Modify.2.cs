@@ -1,9 +1,4 @@
-using System;
-using System.Windows.Forms;
-using Medical.Control.DictionarySelector;
 using DevComponents.DotNetBar.Validator;
-using Medical.Resident.ResidentControl;
-using Medical.EDBQuery;
 using DevComponents.DotNetBar;
 
 

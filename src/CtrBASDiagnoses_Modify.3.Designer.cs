@@ -5,7 +5,6 @@ namespace Medical.Resident.Diagnoses
     using DevComponents.Editors;
     using DevComponents.Editors.DateTimeAdv;
     using System;
-    using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
 

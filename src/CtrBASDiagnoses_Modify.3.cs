@@ -7,7 +7,6 @@ namespace Medical.Resident.Diagnoses
     using System.Data;
     using System.Data.Common;
     using System.Data.OracleClient;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using Medical.Common.Util;
     using Medical.Entity.Common;
@@ -327,14 +326,15 @@ namespace Medical.Resident.Diagnoses
                         return;
                     }
                 }
-                // The save order is fixed: modifications first, then diagnoses. If the diagnoses
-                // save fails, it stops before pathology and operations are saved. Pathology and
-                // the related step run only when ZS_ZYBASYQZ is on.
-                this.SaveModify();
+                // The save order is fixed: diagnoses first, then the modifications (record fields
+                // and the queued SQL). If the diagnoses save fails, it stops before anything else
+                // is saved, and the queued updates of 设为门诊主要诊断 run after the diagnoses
+                // rows are rewritten. Pathology and the related step run only when ZS_ZYBASYQZ is on.
                 if (!this.SaveDiagnoses("0"))
                 {
                     return;
                 }
+                this.SaveModify();
                 if (SystemUtil.GetSystemParameter("ZS_ZYBASYQZ", "N").ToUpper() == "Y")
                 {
                     if (!this.SaveBlzd())

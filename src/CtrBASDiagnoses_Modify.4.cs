@@ -7,43 +7,17 @@ using System.Collections.Generic;
 
 using Medical.Control.DictionarySelector;
 
-using System.Linq;
-
 using Medical.Common.Data;
 
 using Medical.Common.Handler;
 
 using Medical.Common.Util;
 
-using Medical.Entity.BP.ZYBASYSP.Detail;
-
 using Medical.Entity.Common;
 
-using Medical.Entity.Common.EMRDATA.BaseData;
-
-using Medical.Entity.Resident;
-
-using Medical.Control.ChronicDisease;
-
-using Medical.Entity.Resident.Data;
-
-using Medical.Entity.Common.EMRDATA.Medical205Data.Medical205.Xml;
-
-
-using Medical.Entity.Resident.CaseBookEntity;
-
-using Medical.Control.DictionarySelector.BaseData;
 
 
 
-using Medical.Common.Ctrs.EMRControl;
-
-using Medical.Emr.BASDataElement;
-
-
-using Medical.Common.View.Ctrs;
-
-using Medical.Common.Ctrs.Findt;
 
 using System.Data;
 
@@ -52,8 +26,6 @@ using System.Data.Common;
 using System.Data.OracleClient;
 
 using System.Windows.Forms;
-
-using Medical.Common.BasicData.BasicDataMgr;
 
 
 

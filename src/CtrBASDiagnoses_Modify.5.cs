@@ -10,14 +10,6 @@ using DevComponents.DotNetBar;
 using Medical.Common.Data;
 using Medical.Common.Handler;
 using Medical.Common.Util;
-using Medical.EMR.EntityEMR;
-using Medical.EMR.EntityEMR.Diagnoses;
-using Medical.EMR.EntityEMR.Diagnoses.ZhuYuanBingAn;
-using Medical.Resident.ChronicDisease;
-using Medical.Resident.EMRView;
-using Medical.Resident.ResidentControl;
-
-using CommonControlLibrary;
 
 namespace Medical.Resident.Diagnoses
 {

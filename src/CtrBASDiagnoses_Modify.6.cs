@@ -11,12 +11,8 @@ using Medical.Common.Handler;
 using Medical.Common;
 using Medical.Common.Data;
 using System.Data.Common;
-using Infectious;
 using Medical.Control.DictionarySelector;
-using Medical.Emr.EntityEmr;
-using Common.Controls.ExpandControls;
 using System.Drawing;
-using ChronicDisease.UIFactory;
 
 namespace Medical.Resident.Diagnoses
 {

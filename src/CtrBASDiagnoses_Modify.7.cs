@@ -1,13 +1,10 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Data.OracleClient;
 using DevComponents.DotNetBar.Controls;
 
 using Medical.Common.Util;
 using Medical.Common.Handler;
-using Medical.Control.DictionarySelector;
-using Medical.Resident.ResidentControl;
 
 
 namespace Medical.Resident.Diagnoses
@@ -141,9 +138,8 @@ namespace Medical.Resident.Diagnoses
                         = PubInfo.frmDiagnoses_Category.vW_ZS_JBZDZD_DZBLEntity.JBMC00.Trim();
                     this.dgvDiagnoses1.CurrentCell = this.dgvDiagnoses1.CurrentRow.Cells["clmZDMC00_"];
                 }
-                // The name is written whether or not the user may only view names. The read-only
-                // branch only skips moving the current cell.
-                this.dgvDiagnoses1.CurrentRow.Cells["clmZDMC00_"].Value = PubInfo.frmDiagnoses_Category.vW_ZS_JBZDZD_DZBLEntity.JBMC00.Trim();
+                // Only the else branch writes the dictionary name: with read-only names the
+                // doctor's wording stays and only the code changes.
 
                 // Supplementary codes are kept only when the category is "3" or "4" and
                 // isExistsICD10 accepts the code. Any other category, or an unknown code, blanks

@@ -6,10 +6,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using Medical.Common.Util;
 using Medical.Common.Data;
-using Medical.Entity.Common;
-using Medical.Infectious;
 using System.Data.OracleClient;
-using Medical.ChronicDisease;
 
 namespace Medical.Resident.Diagnoses
 {

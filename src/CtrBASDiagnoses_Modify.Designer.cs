@@ -1,8 +1,5 @@
 namespace Medical.Resident.Diagnoses
 {
-    using System.Windows.Forms;
-    using System.Drawing;
-    using System;
     using DevComponents.DotNetBar;
 
     /// <summary>
