@@ -360,3 +360,52 @@ INSERT INTO BM_ZDZD00 (ZDID00, ZDMC00, CJR000, PYSM00, WBSM00, CJKS00, YXFW00, Y
 -- -------------------------------------------------------------------------------------
 INSERT INTO VW_ZY_LJ_MBXX_ZYDZBL (LJID00, LJZT00, SFZLJ0, ICD000) VALUES (1, '1', 0, 'K35.800');
 INSERT INTO LJ_MBJRTJ (LJID00, TJZT00) VALUES (1, '0');
+
+-- -------------------------------------------------------------------------------------
+-- 病案室诊断修改 / 医生原始诊断 (CtrBASDiagnoses_Modify, FormReload). Inpatient 7001 has
+-- records-room data (BQ_BASZDB, BA_BASSSB, BA_BASZYB, BA_BASBLB CZRLX0 '1'), the doctor-original
+-- copy (BQ_ZDYSB0 incl. categories 5 and 0, BA_SSYSB0, BA_BASBLB '2') and the ward front page
+-- that 同步 copies from (BA_BRZYXX, BA_BRSSXX, BA_BASBLB '0'), worded differently so each copy
+-- shows. Inpatient 7002 has none yet: only a theatre operation, imported on opening.
+-- The pathology code is an ICD-10 code (C00-D48 asks for the tumour morphology).
+-- -------------------------------------------------------------------------------------
+INSERT INTO XT_ICD100 (ICD100, JBMC00, PYSM00, WBSM00) VALUES ('C16.900', '胃恶性肿瘤', 'WEXZL', 'LGNEU');
+INSERT INTO ZY_BRXXB0 (ZYID00, BRID00, ZYH000, XM0000, RYRQ00, RYSJ00, DQKS00, DQBQ00, CYDJRQ, BRZT00) VALUES
+ (7001, 701, 'ZY7001', '周病案', '20240301', '09:00:00', 4, 41, '20240312', '1'),
+ (7002, 702, 'ZY7002', '吴未编', '20240307', '10:00:00', 4, 41, NULL, '1');
+INSERT INTO BQ_BASZDB (ID0000, BRID00, ZYID00, ZDLB00, ZDM000, ZDMC00, ZDRQ00, ZDSJ00, SFYZ00, ZLXG00, LRR000, ZDFS00, PLXH00, FZBM00, FZMC00, SHPJ00) VALUES
+ (70011, 701, 7001, '1', 'K29.700', '慢性胃炎', '20240301', '09:00:00', '0', NULL, 7, '1', 0, NULL, NULL, '0'),
+ (70012, 701, 7001, '1', 'R50.900', '发热待查', '20240301', '09:00:00', '0', NULL, 7, '1', 1, NULL, NULL, '0'),
+ (70013, 701, 7001, '3', 'C16.900', '胃窦腺癌', '20240312', '10:00:00', '0', '2', 7, '1', 1, 'M8140/3', '腺癌', '0'),
+ (70014, 701, 7001, '4', 'I10.x00', '高血压病3级', '20240312', '10:00:00', '0', '2', 7, '1', 2, NULL, NULL, '0'),
+ (70015, 701, 7001, 'a', 'BNP010', '胃脘痛', '20240312', '10:00:00', '0', '2', 7, '0', 1, NULL, NULL, '0'),
+ (70016, 701, 7001, 'b', 'ZYX110', '气滞血瘀证', '20240312', '10:00:00', '0', '2', 7, '0', 2, NULL, NULL, '0'),
+ (70017, 701, 7001, 'd', 'BNP010', '胃脘痛', '20240301', '09:00:00', '0', NULL, 7, '0', 1, NULL, NULL, '0'),
+ (70018, 701, 7001, 'j', 'ZYX110', '气滞血瘀证', '20240301', '09:00:00', '0', NULL, 7, '0', 1, NULL, NULL, '0');
+INSERT INTO BQ_ZDYSB0 (ID0000, BRID00, ZYID00, ZDLB00, ZDM000, ZDMC00, ZDRQ00, ZDSJ00, SFYZ00, ZLXG00, LRR000, ZDFS00, PLXH00, SHPJ00) VALUES
+ (70021, 701, 7001, '1', 'K29.700', '胃炎', '20240301', '09:00:00', '0', NULL, 7, '1', 0, '0'),
+ (70022, 701, 7001, '3', 'C16.900', '胃癌', '20240312', '10:00:00', '0', '2', 7, '1', 1, '0'),
+ (70023, 701, 7001, 'a', 'BNP010', '胃脘痛', '20240312', '10:00:00', '0', '2', 7, '0', 1, '0'),
+ (70024, 701, 7001, '5', 'C16.900', '胃癌（病理）', '20240312', '10:00:00', '0', NULL, 7, '1', 1, '0'),
+ (70025, 701, 7001, '0', 'M8140/3', '腺癌', '20240312', '10:00:00', '0', NULL, 7, '1', 1, '0');
+INSERT INTO BA_BASSSB (LSH000, SSXH00, SSLB00, SSM000, SSMC00, SSRQ00, SSSJ00, SSZL00, SSYS00, SSYSMC, IYS000, IYSMC0, IIYS00, IIYSMC, MZFS00, QKYHDJ, MZYS00, MZYSMC, CZRQ00, CZSJ00, CZY000, SHPJ00) VALUES
+ (7001, 1, '1', '43.7001', '远端胃大部切除术', '20240306', '09:00:00', '三级', '8', '王五', '9', '赵六', NULL, NULL, '全麻', 'II/甲', '10', '钱七', '20240313', '09:00:00', 7, '0'),
+ (7001, 2, '0', '0', '胃镜检查', '20240303', '14:00:00', '一级', '7', '张三', NULL, NULL, NULL, NULL, '局麻', NULL, NULL, NULL, '20240313', '09:00:00', 7, '0');
+INSERT INTO BA_SSYSB0 (LSH000, SSXH00, SSLB00, SSM000, SSMC00, SSRQ00, SSSJ00, SSZL00, SSYS00, SSYSMC, MZFS00, SHPJ00) VALUES
+ (7001, 1, '1', '43.7001', '胃大部切除', '20240306', '09:00:00', '三级', '8', '王五', '全麻', '0');
+INSERT INTO BA_BRSSXX (LSH000, SSXH00, SSLB00, SSM000, SSMC00, SSRQ00, SSSJ00, SSZL00, SSYS00, SSYSMC, MZFS00, MZYS00, MZYSMC, CZRQ00, CZSJ00, CZY000) VALUES
+ (7001, 1, '1', '43.7001', '腹腔镜远端胃大部切除术', '20240306', '09:00:00', '三级', '8', '王五', '全麻', '10', '钱七', '20240306', '13:00:00', 7),
+ (7001, 2, '0', '51.2301', '腹腔镜下胆囊切除术', '20240306', '11:30:00', '三级', '8', '王五', '全麻', '10', '钱七', '20240306', '13:00:00', 7);
+INSERT INTO BA_BRZYXX (LSH000, ZYH000, BLZDBM, BLZD00, SSZDWY, SSZDBM, ZLBM00, ZLMC00, SSSFTB) VALUES
+ (7001, 'ZY7001', 'C16.900', '胃窦低分化腺癌', NULL, NULL, 'M8140/3', '腺癌', '1'),
+ (7002, 'ZY7002', NULL, NULL, NULL, NULL, NULL, NULL, '0');
+INSERT INTO BA_BASZYB (LSH000, ZYH000, BLZDBM, BLZD00, SSZDWY, SSZDBM, ZLBM00, ZLMC00) VALUES
+ (7001, 'ZY7001', 'C16.900', '胃窦腺癌', NULL, NULL, 'M8140/3', '腺癌');
+INSERT INTO BA_BASBLB (ID0000, LSH000, ZYH000, BLZDBM, BLZD00, ZLBM00, ZLMC00, BLH000, ZDLX00, CZRLX0, SFZZD0, ZT0000, CJRQ00, CJSJ00) VALUES
+ (7001, 7001, 'ZY7001', 'C16.900', '胃窦腺癌', 'M8140/3', '腺癌', 'BL24-0311', '0', '1', '1', '0', '20240313', '09:00:00'),
+ (7002, 7001, 'ZY7001', 'C16.900', '胃窦低分化腺癌', 'M8140/3', '腺癌', 'BL24-0311', '0', '0', '1', '0', '20240311', '16:00:00'),
+ (7003, 7001, 'ZY7001', 'C16.900', '胃癌', 'M8140/3', '腺癌', 'BL24-0311', '0', '2', '1', '0', '20240311', '16:00:00');
+INSERT INTO SS_YW0000 (SSDH00, SSZT00, CZY000) VALUES (7002, '2', 7);
+INSERT INTO SS_YWMX00 (SSDH00, SFZSS0) VALUES (7002, '1');
+INSERT INTO VW_SS_YW0000_DZBL (SSDH00, ZYGHID, SSXH00, SSBH00, SSDJMC, SSMC00, YYSSRQ, YYSSSJ, SSYS00, SSYSXM, SSZS00, SSZSXM, MZMC00, MZYS00, MZYSXM, QKDJMC, YHDJMC, CZRQ00, MZZYBZ, BASYXS) VALUES
+ (7002, 7002, 1, '47.0901', '二级', '阑尾切除术', '20240308', '08:30:00', '8', '王五', '9;11', '赵六;孙八', '腰麻', '10', '钱七', 'II', '甲', '2024030810:15:00', '1', NULL);

@@ -132,8 +132,6 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    public class DataGridViewX : DataGridView { public bool HighlightSelectedColumnHeaders { get; set; } }
-
     public class ListViewEx : ListView { public ElementStyle Border { get; } = new ElementStyle(); public eRenderMode RenderMode { get; set; } }
 
     /// <summary>A text column bound by DataPropertyName: the cells keep the bound DateTime values.</summary>
