@@ -224,8 +224,8 @@ namespace Medical.Resident.Diagnoses
             {
                 return false;
             }
-            (this.adapter as OracleDataAdapter).SelectCommand.CommandText = this.sql + this.inHospitalId;
-            (this.adapter as OracleDataAdapter).Update(this.dataSet, "Diagnoses");
+            (this.adapter as System.Data.Common.DbDataAdapter).SelectCommand.CommandText = this.sql + this.inHospitalId;
+            (this.adapter as System.Data.Common.DbDataAdapter).Update(this.dataSet, "Diagnoses");
             // Only a passing check leads to Update. A failing check leaves the table unsaved and
             // the rows still pending.
             return true;

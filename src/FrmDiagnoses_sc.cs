@@ -352,8 +352,8 @@ namespace Medical.Resident.Diagnoses
                 }
             }
 
-            ((OracleDataAdapter)adapter).SelectCommand.CommandText = sql + inHospitalId;
-            ((OracleDataAdapter)adapter).Update(dataSet, "Diagnoses");
+            ((System.Data.Common.DbDataAdapter)adapter).SelectCommand.CommandText = sql + inHospitalId;
+            ((System.Data.Common.DbDataAdapter)adapter).Update(dataSet, "Diagnoses");
 
             return true;
         }

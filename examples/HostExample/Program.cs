@@ -44,6 +44,23 @@ namespace HostExample
         {
             switch (screen)
             {
+                case "FrmDiagnoses_sc":
+                    // 病人诊断信息维护, opened for one diagnosis type (2 = 出院诊断) with 全部诊断 to show all
+                    using (FrmDiagnoses_sc form = new FrmDiagnoses_sc(inpatient.InHospitalId, "2"))
+                    {
+                        form.ShowDialog();
+                    }
+                    return null;
+                case "FrmDiagnoses_sc_All":
+                    using (FrmDiagnoses_sc form = new FrmDiagnoses_sc(inpatient.InHospitalId))
+                    {
+                        form.ShowDialog();
+                    }
+                    return null;
+                case "CtrlDiagnoses":
+                    return Host(new CtrlDiagnoses(inpatient.InHospitalId), "诊断");
+                case "CtrlDiagnoses_ZY_Browse":
+                    return Host(new CtrlDiagnoses_ZY_Browse(inpatient, "0", "0"), "诊断浏览");
                 default:
                     Console.Error.WriteLine("Usage: HostExample.exe SCREEN [ADMISSION-ID]");
                     return null;
