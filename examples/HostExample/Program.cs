@@ -61,6 +61,10 @@ namespace HostExample
                     return Host(new CtrlDiagnoses(inpatient.InHospitalId), "诊断");
                 case "CtrlDiagnoses_ZY_Browse":
                     return Host(new CtrlDiagnoses_ZY_Browse(inpatient, "0", "0"), "诊断浏览");
+                case "FrmDiagnosealia":
+                    return new FrmDiagnosealia();
+                case "FrmSetDiagnosealia":
+                    return new FrmSetDiagnosealia();
                 default:
                     Console.Error.WriteLine("Usage: HostExample.exe SCREEN [ADMISSION-ID]");
                     return null;
