@@ -46,30 +46,9 @@ namespace Medical.Resident.Diagnoses.Tests
             }
         }
 
-        /// <summary>
-        /// The dialog as ResidentDiagnoses.ShowFrmDiagnoses_Modify(inpatient, flag, xy, zy, icdNameReadOnly) gets it
-        /// from FrmDiagnoses_Modify when ZS_ZYBASEXZ is not Y: this body is that constructor's, until
-        /// FrmDiagnoses_Modify is in the build and it becomes new FrmDiagnoses_Modify(inpatient, flag, xy, zy, icdNameReadOnly).
-        /// </summary>
-        internal static Form NewFrmDiagnoses_Modify(InpatientEntity inpatient, string flag, string xy, string zy, bool icdNameReadOnly)
-        {
-            Form form = new Form { AutoScaleDimensions = new SizeF(6F, 12F), AutoScaleMode = AutoScaleMode.Font, AutoScroll = true, ClientSize = new Size(954, 662), Name = "FrmDiagnoses_Modify", StartPosition = FormStartPosition.CenterScreen, Text = "诊断修改" };
-            CtrlDiagnoses_Modify panel = SystemUtil.GetSystemParameter("ZS_XBASY") != null && SystemUtil.GetSystemParameter("ZS_XBASY") == "Y"
-                ? new CtrlDiagnoses_Modify(inpatient, "1", xy, zy, true, false)
-                : new CtrlDiagnoses_Modify(inpatient, "1", xy, zy);
-            panel.ICDNameReadOnly = icdNameReadOnly;
-            panel.SetDiagnosesState();
-            panel.ShowMrOk += delegate { form.DialogResult = DialogResult.OK; };
-            panel.ShowMrCancel += delegate { form.DialogResult = DialogResult.Cancel; };
-            panel.Dock = DockStyle.Fill;
-            form.ControlBox = false;
-            form.Controls.Add(panel);
-            return form;
-        }
-
         private static Form New()
         {
-            return NewFrmDiagnoses_Modify(new InpatientHandler().GetInpatientBasicInfo(Zyid), "1", "0", "0", true);
+            return new FrmDiagnoses_Modify(new InpatientHandler().GetInpatientBasicInfo(Zyid), "1", "0", "0", true);
         }
 
         private static Form Open()
