@@ -40,7 +40,7 @@ namespace Medical.Resident.Diagnoses
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.btnExit = new System.Windows.Forms.ToolStripButton();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
-            this.dgvDiagnoses = new System.Windows.Forms.DataGridView();
+            this.dgvDiagnoses = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.clmZYID00 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmZDXH00 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmZDLX00 = new System.Windows.Forms.DataGridViewComboBoxColumn();
@@ -437,7 +437,7 @@ namespace Medical.Resident.Diagnoses
         private System.Windows.Forms.ToolStripButton btnSave;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripButton btnExit;
-        private System.Windows.Forms.DataGridView dgvDiagnoses;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dgvDiagnoses;
         private System.Windows.Forms.ImageList imageList1;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmZYID00;

@@ -16,8 +16,11 @@ namespace DevComponents.DotNetBar.Controls
     /// when the table is assigned again after a reload (Mono loses rows added after a Clear, and enters rows that do not
     /// match the table's while it reloads: no RowEnter then); a value written to its new row is dropped (Mono throws).
     /// When the user enters its new row (mouse or keyboard) a row
-    /// is added to the table first, as .NET's AddNew does, so that RowEnter can fill it in, and it goes again if the user
-    /// leaves it without an edit (Mono's own AddNew adds rows that never show their values).
+    /// is added to the table first, as .NET's AddNew does, so that RowEnter can fill it in (its empty cells read null
+    /// there, as .NET's new row does), and it goes again if the user leaves it without an edit (Mono's own AddNew adds
+    /// rows that never show their values). Code that moves onto the new row leaves it the new row, as .NET does (Mono
+    /// moves back to the last row): values written to it then (RowEnter defaults, presets) are held and shown, editing
+    /// it adds a row with them to the table, and that row goes again if it is left without a changed value.
     /// </summary>
     public class DataGridViewX : DataGridView
     {
@@ -26,6 +29,9 @@ namespace DevComponents.DotNetBar.Controls
         bool userMove;
         DataRow addedRow;
         bool addedRowEdited;
+        bool addedRowHeld;
+        int enteredRow = -1;
+        object[] held;
         readonly System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, object[]> raised = new System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, object[]>();
 
         public bool HighlightSelectedColumnHeaders { get; set; }
@@ -65,9 +71,11 @@ namespace DevComponents.DotNetBar.Controls
                 {
                     // Left without an edit: the row goes again, as .NET cancels the AddNew of an untouched new row.
                     DataRow drop = addedRow;
+                    if (IsCurrentCellInEditMode) EndEdit();
                     Rebind(table, delegate { table.Rows.Remove(drop); }, added);
                     addedRow = null;
                     if (rowIndex > added) rowIndex--;
+                    if (rowIndex >= Rows.Count) return false;
                 }
                 if (rowIndex >= 0 && rowIndex == NewRowIndex && rowIndex == Rows.Count - 1 && table.DefaultView.Count == rowIndex
                     && userMove)
@@ -78,15 +86,73 @@ namespace DevComponents.DotNetBar.Controls
                     Rebind(table, delegate { table.Rows.Add(row); }, rowIndex);
                     addedRow = row;
                     addedRowEdited = false;
+                    addedRowHeld = false;
+                    enteredRow = rowIndex;
+                    try
+                    {
+                        return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                    }
+                    finally
+                    {
+                        enteredRow = -1;
+                    }
+                }
+                if (HeldRow(rowIndex) && BindingContext != null)
+                {
+                    // Mono moves the list position onto the new row, which the list does not have; the position stays on
+                    // the last row and Mono's position handler would move the current cell back there.
+                    CurrencyManager manager = (CurrencyManager)BindingContext[base.DataSource, DataMember];
+                    EventHandler handler = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), this,
+                        typeof(DataGridView).GetMethod("OnListPositionChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic));
+                    manager.PositionChanged -= handler;
+                    try
+                    {
+                        return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                    }
+                    finally
+                    {
+                        manager.PositionChanged += handler;
+                    }
                 }
             }
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
 
+        /// <summary>Editing the new row that code moved onto adds a row with the values it holds; the edit goes on there.</summary>
+        public override bool BeginEdit(bool selectAll)
+        {
+            DataTable table = base.DataSource as DataTable;
+            DataGridViewCell cell = base.CurrentCell;
+            if (table != null && cell != null && HeldRow(cell.RowIndex))
+            {
+                DataRow row = table.NewRow();
+                for (int c = 0; held != null && c < held.Length && c < ColumnCount; c++)
+                {
+                    string name = Columns[c].DataPropertyName;
+                    if (held[c] != null && !string.IsNullOrEmpty(name) && table.Columns.Contains(name)) row[name] = held[c];
+                }
+                int rowIndex = cell.RowIndex;
+                int columnIndex = cell.ColumnIndex;
+                Rebind(table, delegate { table.Rows.Add(row); }, rowIndex);
+                addedRow = row;
+                addedRowEdited = false;
+                addedRowHeld = true;
+                addingRow = true;
+                try { base.CurrentCell = base[columnIndex, rowIndex]; } finally { addingRow = false; }
+            }
+            return base.BeginEdit(selectAll);
+        }
+
+        /// <summary>The new row of a table-bound grid, which holds the values written to it.</summary>
+        private bool HeldRow(int rowIndex)
+        {
+            return base.DataSource is DataTable && AllowUserToAddRows && rowIndex >= 0 && rowIndex == NewRowIndex && !addingRow;
+        }
+
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             DataTable table = base.DataSource as DataTable;
-            if (addedRow != null && table != null && e.RowIndex == IndexOfRow(table, addedRow))
+            if (addedRow != null && !addedRowHeld && table != null && e.RowIndex == IndexOfRow(table, addedRow))
             {
                 addedRowEdited = true;
             }
@@ -97,14 +163,18 @@ namespace DevComponents.DotNetBar.Controls
         {
             // While a reload of the table is under way Mono moves onto rows that do not match the table's yet.
             DataTable table = base.DataSource as DataTable;
-            if (table != null && Rows.Count - (NewRowIndex >= 0 ? 1 : 0) != table.DefaultView.Count)
+            if (table != null && (addingRow || Rows.Count - (NewRowIndex >= 0 ? 1 : 0) != table.DefaultView.Count))
             {
                 return;
+            }
+            if (HeldRow(e.RowIndex))
+            {
+                held = null;
             }
             base.OnRowEnter(e);
         }
 
-        /// <summary>Text and combo cells that take a value written to the new row of a bound grid (see NewRowCell).</summary>
+        /// <summary>Text and combo cells that take a value written to the new row of a bound grid (see Held).</summary>
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
             DataGridViewColumn column = e.Column;
@@ -124,23 +194,37 @@ namespace DevComponents.DotNetBar.Controls
 
         /// <summary>
         /// Mono writes a value of the new row of a bound grid to a data item that does not exist yet, and throws; .NET holds
-        /// it in the pending new row and drops it unless the user edits the row. Mono shows the new row empty whatever it
-        /// holds, so the value is dropped here.
+        /// it in the pending new row. The grid holds it here and the cell shows it. While RowEnter runs for the row just
+        /// added for the user, its empty cells read null, as the cells of .NET's new row do.
         /// </summary>
-        private static bool NewRowCell(DataGridViewCell cell, int rowIndex)
+        private static bool Held(DataGridViewCell cell, int rowIndex, bool set, ref object value)
         {
-            DataGridView grid = cell.DataGridView;
-            return grid != null && grid.DataSource != null && rowIndex >= 0 && rowIndex == grid.NewRowIndex;
+            DataGridViewX grid = cell.DataGridView as DataGridViewX;
+            if (grid == null || !grid.HeldRow(rowIndex) || cell.ColumnIndex < 0)
+            {
+                return false;
+            }
+            if (grid.held == null || grid.held.Length != grid.ColumnCount) grid.held = new object[grid.ColumnCount];
+            if (set) grid.held[cell.ColumnIndex] = value; else value = grid.held[cell.ColumnIndex];
+            return true;
+        }
+
+        private static object Entered(DataGridViewCell cell, int rowIndex, object value)
+        {
+            DataGridViewX grid = cell.DataGridView as DataGridViewX;
+            return grid != null && rowIndex >= 0 && rowIndex == grid.enteredRow && value == DBNull.Value ? null : value;
         }
 
         private class NewRowTextBoxCell : DataGridViewTextBoxCell
         {
-            protected override bool SetValue(int rowIndex, object value) { return NewRowCell(this, rowIndex) || base.SetValue(rowIndex, value); }
+            protected override bool SetValue(int rowIndex, object value) { return Held(this, rowIndex, true, ref value) || base.SetValue(rowIndex, value); }
+            protected override object GetValue(int rowIndex) { object value = null; return Held(this, rowIndex, false, ref value) ? value : Entered(this, rowIndex, base.GetValue(rowIndex)); }
         }
 
         private class NewRowComboBoxCell : DataGridViewComboBoxCell
         {
-            protected override bool SetValue(int rowIndex, object value) { return NewRowCell(this, rowIndex) || base.SetValue(rowIndex, value); }
+            protected override bool SetValue(int rowIndex, object value) { return Held(this, rowIndex, true, ref value) || base.SetValue(rowIndex, value); }
+            protected override object GetValue(int rowIndex) { object value = null; return Held(this, rowIndex, false, ref value) ? value : Entered(this, rowIndex, base.GetValue(rowIndex)); }
         }
 
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
@@ -165,6 +249,7 @@ namespace DevComponents.DotNetBar.Controls
             {
                 base.DataSource = null;
                 change();
+                held = null;
                 base.DataSource = table;
                 for (int r = 0; r < tags.Length && r < Rows.Count; r++)
                 {
@@ -200,6 +285,11 @@ namespace DevComponents.DotNetBar.Controls
 
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
+            DataTable bound = base.DataSource as DataTable;
+            if (addedRow != null && bound != null && !addingRow && e.RowIndex >= 0 && e.RowIndex == IndexOfRow(bound, addedRow))
+            {
+                addedRowEdited = true;
+            }
             // Raised only when a cell's value really changes, as on .NET: Mono raises it again when an equal value (another
             // string instance) is set, so a handler that rewrites cells of its row would call itself for ever.
             if (DataSource == null && e.RowIndex >= 0 && e.ColumnIndex >= 0)
