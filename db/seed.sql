@@ -471,3 +471,27 @@ INSERT INTO SS_YW0000 (SSDH00, SSZT00, CZY000) VALUES (7002, '2', 7);
 INSERT INTO SS_YWMX00 (SSDH00, SFZSS0) VALUES (7002, '1');
 INSERT INTO VW_SS_YW0000_DZBL (SSDH00, ZYGHID, SSXH00, SSBH00, SSDJMC, SSMC00, YYSSRQ, YYSSSJ, SSYS00, SSYSXM, SSZS00, SSZSXM, MZMC00, MZYS00, MZYSXM, QKDJMC, YHDJMC, CZRQ00, MZZYBZ, BASYXS) VALUES
  (7002, 7002, 1, '47.0901', '二级', '阑尾切除术', '20240308', '08:30:00', '8', '王五', '9;11', '赵六;孙八', '腰麻', '10', '钱七', 'II', '甲', '2024030810:15:00', '1', NULL);
+
+-- -------------------------------------------------------------------------------------
+-- Patient diagnosis maintenance (FrmDiagnoses_sc, CtrlDiagnoses, CtrlDiagnoses_ZY_Browse; host
+-- example and tests/MaintenanceScreensTests.cs). 800 孙一 has Western admission and discharge
+-- diagnoses and TCM discharge ones in BQ_BRZDXX and a Western and a TCM row in the old-style
+-- BA_BRZD01; 801-806 are admissions for the tests, which write their own rows.
+-- -------------------------------------------------------------------------------------
+INSERT INTO ZY_BRXXB0 (ZYID00, BRID00, ZYH000, XM0000, RYRQ00, RYSJ00, DQKS00, DQBQ00, CYDJRQ, BRZT00) VALUES
+ (800, 80, 'ZY0800', '孙一', '20241215', '09:00:00', 3, 31, NULL, '1'),
+ (801, 81, 'ZY0801', '测试庚', '20241216', '09:00:00', 3, 31, NULL, '1'),
+ (802, 82, 'ZY0802', '测试辛', '20241216', '09:00:00', 3, 31, NULL, '1'),
+ (803, 83, 'ZY0803', '测试壬', '20241216', '09:00:00', 3, 31, NULL, '1'),
+ (804, 84, 'ZY0804', '测试癸', '20241216', '09:00:00', 3, 31, NULL, '1'),
+ (805, 85, 'ZY0805', '测试子', '20241216', '09:00:00', 3, 31, NULL, '1'),
+ (806, 86, 'ZY0806', '测试丑', '20241216', '09:00:00', 3, 31, NULL, '1');
+INSERT INTO BQ_BRZDXX (ID0000, BRID00, ZYID00, ZDLB00, ZDM000, ZDMC00, ZDRQ00, ZDSJ00, SFYZ00, ZLXG00, LRR000, ZDFS00, PLXH00, RYBQ00) VALUES
+ (SQ_BQ_BRZDXX_ID0000.nextval, 80, 800, '2', 'J18.900', '肺炎',   '20241215', '09:00:00', '0', '2', 7, '1', 1, '有'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 80, 800, '3', 'J18.900', '肺炎',   '20241225', '10:00:00', '0', '1', 7, '1', 1, '有'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 80, 800, '4', 'I10.x00', '高血压', '20241225', '10:00:00', '0', '2', 7, '1', 2, '有'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 80, 800, 'a', 'BNF020',  '咳嗽',   '20241225', '10:00:00', '0', '1', 7, '0', 1, NULL),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 80, 800, 'b', 'ZBF020',  '风热证', '20241225', '10:00:00', '0', '1', 7, '0', 2, NULL);
+INSERT INTO BA_BRZD01 (ZYID00, ZDXH00, ZDLX00, ZDLB00, ZYZDLX, ZDBM00, ZDMC00, FZBM00, ZDRQ00, ZDSJ00, ZLXGDM, SFYZDM, YS0000, ZWXM00, CZRQ00, CZSJ00, CZY000) VALUES
+ (800, 1, '1', '3', '0', 'J18.900', '肺炎', ' ', '20241225', '10:00:00', '1', '0', 7, '张三', '20241225', '10:00:00', 7),
+ (800, 2, '0', '3', '1', 'BNF020',  '咳嗽', ' ', '20241225', '10:00:00', '1', '0', 7, '张三', '20241225', '10:00:00', 7);
