@@ -29,9 +29,11 @@ namespace DevComponents.DotNetBar.Controls
         bool userMove;
         DataRow addedRow;
         bool addedRowEdited;
-        bool addedRowHeld;
+        object[] addedValues;
         int enteredRow = -1;
         object[] held;
+        bool sameRow;
+        int enteredFor = -1;
         readonly System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, object[]> raised = new System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, object[]>();
 
         public bool HighlightSelectedColumnHeaders { get; set; }
@@ -63,17 +65,17 @@ namespace DevComponents.DotNetBar.Controls
 
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
+            bool same = rowIndex >= 0 && rowIndex == CurrentCellAddress.Y;
             DataTable table = base.DataSource as DataTable;
             if (table != null && !addingRow)
             {
                 int added = addedRow == null ? -1 : IndexOfRow(table, addedRow);
-                if (added >= 0 && !addedRowEdited && rowIndex != added)
+                // (A row added from held values is dropped here only when the move goes up: Mono goes on selecting the
+                // row index it was given; moves from code further down drop it in CurrentCell.)
+                if (added >= 0 && rowIndex >= 0 && rowIndex != added && (addedValues == null || rowIndex < added) && !Disposing && Untouched())
                 {
-                    // Left without an edit: the row goes again, as .NET cancels the AddNew of an untouched new row.
-                    DataRow drop = addedRow;
-                    if (IsCurrentCellInEditMode) EndEdit();
-                    Rebind(table, delegate { table.Rows.Remove(drop); }, added);
-                    addedRow = null;
+                    Drop(table, added);
+                    same = false;
                     if (rowIndex > added) rowIndex--;
                     if (rowIndex >= Rows.Count) return false;
                 }
@@ -86,11 +88,12 @@ namespace DevComponents.DotNetBar.Controls
                     Rebind(table, delegate { table.Rows.Add(row); }, rowIndex);
                     addedRow = row;
                     addedRowEdited = false;
-                    addedRowHeld = false;
+                    addedValues = null;
+                    same = false;
                     enteredRow = rowIndex;
                     try
                     {
-                        return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                        return Move(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick, same);
                     }
                     finally
                     {
@@ -107,7 +110,7 @@ namespace DevComponents.DotNetBar.Controls
                     manager.PositionChanged -= handler;
                     try
                     {
-                        return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                        return Move(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick, same);
                     }
                     finally
                     {
@@ -115,7 +118,25 @@ namespace DevComponents.DotNetBar.Controls
                     }
                 }
             }
-            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            return Move(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick, same);
+        }
+
+        /// <summary>
+        /// Mono raises RowLeave and RowEnter on every move of the current cell; .NET only when the row changes (a move
+        /// within the row whose RowEnter was raised raises neither).
+        /// </summary>
+        private bool Move(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick, bool same)
+        {
+            bool was = sameRow;
+            sameRow = same;
+            try
+            {
+                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            }
+            finally
+            {
+                sameRow = was;
+            }
         }
 
         /// <summary>Editing the new row that code moved onto adds a row with the values it holds; the edit goes on there.</summary>
@@ -136,11 +157,54 @@ namespace DevComponents.DotNetBar.Controls
                 Rebind(table, delegate { table.Rows.Add(row); }, rowIndex);
                 addedRow = row;
                 addedRowEdited = false;
-                addedRowHeld = true;
+                addedValues = row.ItemArray;
                 addingRow = true;
                 try { base.CurrentCell = base[columnIndex, rowIndex]; } finally { addingRow = false; }
             }
             return base.BeginEdit(selectAll);
+        }
+
+        /// <summary>A current cell set further down than a row added from held values that is left untouched drops it first.</summary>
+        public new DataGridViewCell CurrentCell
+        {
+            get { return base.CurrentCell; }
+            set
+            {
+                DataTable table = base.DataSource as DataTable;
+                int added = addedRow == null || table == null || addingRow ? -1 : IndexOfRow(table, addedRow);
+                if (value != null && added >= 0 && addedValues != null && value.RowIndex > added && Untouched())
+                {
+                    int columnIndex = value.ColumnIndex;
+                    int rowIndex = value.RowIndex - 1;
+                    Drop(table, added);
+                    value = base[columnIndex, rowIndex];
+                }
+                base.CurrentCell = value;
+            }
+        }
+
+        /// <summary>Left without an edit, the added row goes again, as .NET cancels the AddNew of an untouched new row.</summary>
+        private bool Untouched()
+        {
+            return !addedRowEdited && Unchanged(addedRow, addedValues);
+        }
+
+        private void Drop(DataTable table, int added)
+        {
+            DataRow drop = addedRow;
+            if (IsCurrentCellInEditMode) EndEdit();
+            Rebind(table, delegate { table.Rows.Remove(drop); }, added);
+            addedRow = null;
+        }
+
+        /// <summary>Whether a row added from the held values still has them (null: a row added for the user).</summary>
+        private static bool Unchanged(DataRow row, object[] values)
+        {
+            for (int c = 0; values != null && c < values.Length; c++)
+            {
+                if (Convert.ToString(row[c]) != Convert.ToString(values[c])) return false;
+            }
+            return true;
         }
 
         /// <summary>The new row of a table-bound grid, which holds the values written to it.</summary>
@@ -152,7 +216,7 @@ namespace DevComponents.DotNetBar.Controls
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             DataTable table = base.DataSource as DataTable;
-            if (addedRow != null && !addedRowHeld && table != null && e.RowIndex == IndexOfRow(table, addedRow))
+            if (addedRow != null && addedValues == null && table != null && e.RowIndex == IndexOfRow(table, addedRow))
             {
                 addedRowEdited = true;
             }
@@ -163,14 +227,15 @@ namespace DevComponents.DotNetBar.Controls
         {
             // While a reload of the table is under way Mono moves onto rows that do not match the table's yet.
             DataTable table = base.DataSource as DataTable;
-            if (table != null && (addingRow || Rows.Count - (NewRowIndex >= 0 ? 1 : 0) != table.DefaultView.Count))
+            if (sameRow && enteredFor == e.RowIndex || table != null && (addingRow || Rows.Count - (NewRowIndex >= 0 ? 1 : 0) != table.DefaultView.Count))
             {
                 return;
             }
-            if (HeldRow(e.RowIndex))
+            if (HeldRow(e.RowIndex) && !sameRow)
             {
                 held = null;
             }
+            enteredFor = e.RowIndex;
             base.OnRowEnter(e);
         }
 
@@ -227,6 +292,48 @@ namespace DevComponents.DotNetBar.Controls
             protected override object GetValue(int rowIndex) { object value = null; return Held(this, rowIndex, false, ref value) ? value : Entered(this, rowIndex, base.GetValue(rowIndex)); }
         }
 
+        protected override DataGridViewRowCollection CreateRowsInstance()
+        {
+            return new BoundRowCollection(this);
+        }
+
+        /// <summary>Removing a row of a table-bound grid deletes its table row, as .NET does (Mono removes only the grid's row).</summary>
+        private class BoundRowCollection : DataGridViewRowCollection
+        {
+            public BoundRowCollection(DataGridView grid) : base(grid)
+            {
+            }
+
+            public override void Remove(DataGridViewRow dataGridViewRow)
+            {
+                DataRowView item = dataGridViewRow.IsNewRow || !(DataGridView.DataSource is DataTable) ? null : dataGridViewRow.DataBoundItem as DataRowView;
+                if (item != null)
+                {
+                    item.Delete();
+                    return;
+                }
+                base.Remove(dataGridViewRow);
+            }
+
+            public override void RemoveAt(int index)
+            {
+                Remove(this[index]);
+            }
+        }
+
+        // After the bound table is cleared Mono keeps a current cell that is gone (its row, or column -1), and leaving it throws.
+        protected override void OnCellLeave(DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < Rows.Count && e.ColumnIndex >= 0) base.OnCellLeave(e);
+        }
+
+        protected override void OnRowLeave(DataGridViewCellEventArgs e)
+        {
+            if (sameRow && enteredFor == e.RowIndex || e.RowIndex >= Rows.Count) return;
+            enteredFor = -1;
+            base.OnRowLeave(e);
+        }
+
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
             if (!(base.DataSource is DataTable))
@@ -250,10 +357,11 @@ namespace DevComponents.DotNetBar.Controls
                 base.DataSource = null;
                 change();
                 held = null;
+                enteredFor = -1;
                 base.DataSource = table;
                 for (int r = 0; r < tags.Length && r < Rows.Count; r++)
                 {
-                    for (int c = 0; c < ColumnCount; c++) base[c, r].Tag = tags[r][c];
+                    for (int c = 0; c < ColumnCount && c < tags[r].Length; c++) base[c, r].Tag = tags[r][c];
                 }
             }
             finally
@@ -285,11 +393,6 @@ namespace DevComponents.DotNetBar.Controls
 
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
-            DataTable bound = base.DataSource as DataTable;
-            if (addedRow != null && bound != null && !addingRow && e.RowIndex >= 0 && e.RowIndex == IndexOfRow(bound, addedRow))
-            {
-                addedRowEdited = true;
-            }
             // Raised only when a cell's value really changes, as on .NET: Mono raises it again when an equal value (another
             // string instance) is set, so a handler that rewrites cells of its row would call itself for ever.
             if (DataSource == null && e.RowIndex >= 0 && e.ColumnIndex >= 0)
