@@ -79,9 +79,17 @@ namespace Com.Obvivio.Common.Exceptions
         public static string GetWBSM(string text)
         {
             if (string.IsNullOrEmpty(text)) return "";
+            // One parameter per character, so the lookup goes through the key of XT_HZWB00 (70000
+            // rows): the grids call this on every cell change.
+            List<string> marks = new List<string>();
+            List<OracleParameter> chars = new List<OracleParameter>();
+            for (int i = 0; i < text.Length; i += char.IsSurrogatePair(text, i) ? 2 : 1)
+            {
+                marks.Add(":c" + chars.Count);
+                chars.Add(new OracleParameter(":c" + chars.Count, text.Substring(i, char.IsSurrogatePair(text, i) ? 2 : 1)));
+            }
             DataSet ds = OracleDataAccess.ExecuteDataSet(
-                "select HZ0000, WBSM00 from XT_HZWB00 where instr(:text, HZ0000) > 0",
-                new OracleParameter(":text", text));
+                "select HZ0000, WBSM00 from XT_HZWB00 where HZ0000 in (" + string.Join(", ", marks) + ")", chars.ToArray());
             Dictionary<string, string> codes = new Dictionary<string, string>(StringComparer.Ordinal);
             foreach (DataRow row in ds.Tables[0].Rows)
                 codes[Convert.ToString(row["HZ0000"])] = Convert.ToString(row["WBSM00"]);

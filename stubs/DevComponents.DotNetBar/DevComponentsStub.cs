@@ -133,10 +133,15 @@ namespace DevComponents.DotNetBar.Controls
     }
 
     /// <summary>
-    /// Raises CellValueChanged only when a cell's value really changes, as DataGridView does on .NET. Mono's
-    /// DataGridViewCell.SetValue raises it again when an equal value (another string instance) is set, so a
-    /// handler that rewrites cells of its row (initials computed from the name) would call itself for ever.
-    /// Each cell's value is compared with the one last raised for it; a bound grid passes every event on.
+    /// The grid as DotNetBar's DataGridViewX behaves on .NET. Mono's DataGridView differs in three ways that the
+    /// module's grids meet, mended here:
+    /// - CellValueChanged is raised again when an equal value (another string instance) is set, so a handler that
+    ///   rewrites cells of its row (initials computed from the name) would call itself for ever: each cell's value
+    ///   is compared with the one last raised for it (unbound grids; a bound grid passes every event on);
+    /// - a combo-box column bound to a list (DataSource, ValueMember, DisplayMember) shows and stores the display
+    ///   text: the value is shown as its display text and a chosen text is stored as its value;
+    /// - a check-box column with TrueValue/FalseValue (such as "1"/"0") shows every such value unchecked and a click
+    ///   stores a bool: the box is drawn from TrueValue and a click stores TrueValue or FalseValue.
     /// </summary>
     public class DataGridViewX : DataGridView
     {
@@ -157,6 +162,91 @@ namespace DevComponents.DotNetBar.Controls
                 raised.Add(cell, new[] { cell.Value });
             }
             base.OnCellValueChanged(e);
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            object text;
+            if (!e.FormattingApplied && e.ColumnIndex >= 0 && Lookup(Columns[e.ColumnIndex] as DataGridViewComboBoxColumn, e.Value, true, out text))
+            {
+                e.Value = text;
+                e.FormattingApplied = true;
+            }
+        }
+
+        protected override void OnCellParsing(DataGridViewCellParsingEventArgs e)
+        {
+            base.OnCellParsing(e);
+            object value;
+            if (!e.ParsingApplied && e.ColumnIndex >= 0 && Lookup(Columns[e.ColumnIndex] as DataGridViewComboBoxColumn, e.Value, false, out value))
+            {
+                e.Value = value;
+                e.ParsingApplied = true;
+            }
+        }
+
+        /// <summary>A combo-box column's display text of a value (toText) or value of a display text.</summary>
+        static bool Lookup(DataGridViewComboBoxColumn column, object key, bool toText, out object found)
+        {
+            found = null;
+            System.Collections.IList list = column == null ? null : column.DataSource as System.Collections.IList;
+            if (list == null || key == null || string.IsNullOrEmpty(column.ValueMember) || string.IsNullOrEmpty(column.DisplayMember))
+            {
+                return false;
+            }
+            foreach (object item in list)
+            {
+                PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(item);
+                object value = properties[column.ValueMember].GetValue(item), text = properties[column.DisplayMember].GetValue(item);
+                if (Equals(Convert.ToString(toText ? value : text), Convert.ToString(key)))
+                {
+                    found = toText ? text : value;
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        static DataGridViewCheckBoxColumn Valued(DataGridViewColumn column)
+        {
+            DataGridViewCheckBoxColumn check = column as DataGridViewCheckBoxColumn;
+            return check != null && check.TrueValue != null ? check : null;
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            // The click below stores the value itself, so Mono's bool editing value is never committed.
+            e.Cancel = e.ColumnIndex >= 0 && Valued(Columns[e.ColumnIndex]) != null;
+            if (!e.Cancel)
+            {
+                base.OnCellBeginEdit(e);
+            }
+        }
+
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            DataGridViewCheckBoxColumn check = e.ColumnIndex >= 0 && e.RowIndex >= 0 ? Valued(Columns[e.ColumnIndex]) : null;
+            if (check != null && !this[e.ColumnIndex, e.RowIndex].ReadOnly)
+            {
+                this[e.ColumnIndex, e.RowIndex].Value = Equals(Convert.ToString(this[e.ColumnIndex, e.RowIndex].Value), Convert.ToString(check.TrueValue)) ? check.FalseValue : check.TrueValue;
+            }
+            base.OnCellContentClick(e);
+        }
+
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            DataGridViewCheckBoxColumn check = !e.Handled && e.ColumnIndex >= 0 && e.RowIndex >= 0 ? Valued(Columns[e.ColumnIndex]) : null;
+            if (check == null)
+            {
+                return;
+            }
+            e.PaintBackground(e.ClipBounds, (e.State & DataGridViewElementStates.Selected) != 0);
+            Rectangle box = new Rectangle(e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2, 13, 13);
+            bool on = Equals(Convert.ToString(e.Value), Convert.ToString(check.TrueValue));
+            ControlPaint.DrawCheckBox(e.Graphics, box, on ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
+            e.Handled = true;
         }
     }
 
