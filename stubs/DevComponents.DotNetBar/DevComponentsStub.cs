@@ -139,9 +139,16 @@ namespace DevComponents.DotNetBar.Controls
     ///   rewrites cells of its row (initials computed from the name) would call itself for ever: each cell's value
     ///   is compared with the one last raised for it (unbound grids; a bound grid passes every event on);
     /// - a combo-box column bound to a list (DataSource, ValueMember, DisplayMember) shows and stores the display
-    ///   text: the value is shown as its display text and a chosen text is stored as its value;
+    ///   text and lists its items by ToString(): the value is shown as its display text, the editor lists the
+    ///   display texts with the cell's item chosen, and a chosen text is stored as its value;
     /// - a check-box column with TrueValue/FalseValue (such as "1"/"0") shows every such value unchecked and a click
-    ///   stores a bool: the box is drawn from TrueValue and a click stores TrueValue or FalseValue.
+    ///   stores a bool: the box is drawn from TrueValue and a click stores TrueValue or FalseValue;
+    /// - ReadOnly = true keeps the rows' and columns' own ReadOnly flags, and a row can be made read-only while the
+    ///   grid is: on .NET the first clears them and the second is ignored (so rows locked while loading a read-only
+    ///   grid are editable once the grid's ReadOnly is turned off);
+    /// - the form's BindingContext is made when first asked for, by the first combo-box editor, and a new
+    ///   BindingContext makes the grid drop its current cell, so the edit never starts: it is asked for as soon as
+    ///   the grid is shown.
     /// </summary>
     public class DataGridViewX : DataGridView
     {
@@ -150,6 +157,12 @@ namespace DevComponents.DotNetBar.Controls
 
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
+            object value;
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && Lookup(Columns[e.ColumnIndex] as DataGridViewComboBoxColumn, this[e.ColumnIndex, e.RowIndex].Value, false, out value))
+            {
+                this[e.ColumnIndex, e.RowIndex].Value = value;
+                return;
+            }
             if (DataSource == null && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 DataGridViewCell cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
@@ -164,6 +177,51 @@ namespace DevComponents.DotNetBar.Controls
             base.OnCellValueChanged(e);
         }
 
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (BindingContext == null)
+            {
+                return;
+            }
+        }
+
+        protected override void OnReadOnlyChanged(EventArgs e)
+        {
+            if (ReadOnly)
+            {
+                foreach (DataGridViewColumn column in Columns) column.ReadOnly = false;
+                foreach (DataGridViewRow row in Rows) row.ReadOnly = false;
+            }
+            base.OnReadOnlyChanged(e);
+        }
+
+        protected override void OnRowStateChanged(int rowIndex, DataGridViewRowStateChangedEventArgs e)
+        {
+            if (ReadOnly && (e.Row.State & DataGridViewElementStates.ReadOnly) != 0)
+            {
+                e.Row.ReadOnly = false;
+            }
+            base.OnRowStateChanged(rowIndex, e);
+        }
+
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            DataGridViewComboBoxColumn column = CurrentCell == null ? null : Columns[CurrentCell.ColumnIndex] as DataGridViewComboBoxColumn;
+            ComboBox editor = e.Control as ComboBox;
+            object text;
+            if (editor != null && column != null && column.DataSource != null)
+            {
+                editor.DisplayMember = column.DisplayMember;
+                editor.ValueMember = column.ValueMember;
+                if (Lookup(column, CurrentCell.Value, true, out text))
+                {
+                    editor.SelectedIndex = editor.FindStringExact(Convert.ToString(text));
+                }
+            }
+            base.OnEditingControlShowing(e);
+        }
+
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);
@@ -172,17 +230,6 @@ namespace DevComponents.DotNetBar.Controls
             {
                 e.Value = text;
                 e.FormattingApplied = true;
-            }
-        }
-
-        protected override void OnCellParsing(DataGridViewCellParsingEventArgs e)
-        {
-            base.OnCellParsing(e);
-            object value;
-            if (!e.ParsingApplied && e.ColumnIndex >= 0 && Lookup(Columns[e.ColumnIndex] as DataGridViewComboBoxColumn, e.Value, false, out value))
-            {
-                e.Value = value;
-                e.ParsingApplied = true;
             }
         }
 
