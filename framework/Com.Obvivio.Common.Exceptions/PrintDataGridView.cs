@@ -1,5 +1,7 @@
-// Stand-in for printing: a printer is a device that can't be had here, so Print shows the page
+// Stand-in for printing: a printer is a device that can't be had here, so Print shows the pages
 // that would be printed (the title, the subtitle and the grid's visible rows) in a print preview.
+// The pages are drawn on A4-sized bitmaps: Mono's PrintPreviewDialog draws nothing without an
+// installed printer.
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -14,9 +16,7 @@ namespace Com.Obvivio.Common.Exceptions
         {
             DataGridViewColumn[] columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToArray();
             int next = 0;
-            PrintDocument document = new PrintDocument { DocumentName = title };
-            document.BeginPrint += delegate { next = 0; };
-            document.PrintPage += delegate (object sender, PrintPageEventArgs e)
+            PrintPageEventHandler printPage = delegate (object sender, PrintPageEventArgs e)
             {
                 using (Font titleFont = new Font(grid.Font.FontFamily, 14, FontStyle.Bold))
                 {
@@ -41,8 +41,24 @@ namespace Com.Obvivio.Common.Exceptions
                     e.HasMorePages = next < grid.Rows.Count;
                 }
             };
-            using (PrintPreviewDialog preview = new PrintPreviewDialog { Document = document, Text = title, Width = 900, Height = 700 })
+            FlowLayoutPanel pages = new FlowLayoutPanel { Name = "pages", Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.Gray };
+            Rectangle page = new Rectangle(0, 0, 827, 1169), margins = new Rectangle(60, 60, 707, 1049);
+            PrintPageEventArgs args;
+            do
             {
+                Bitmap bitmap = new Bitmap(page.Width, page.Height);
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    g.Clear(Color.White);
+                    args = new PrintPageEventArgs(g, margins, page, null);
+                    printPage(null, args);
+                }
+                pages.Controls.Add(new PictureBox { Image = bitmap, Size = page.Size, Margin = new Padding(12) });
+            }
+            while (args.HasMorePages);
+            using (Form preview = new Form { Text = title, Width = 900, Height = 700, StartPosition = FormStartPosition.CenterScreen })
+            {
+                preview.Controls.Add(pages);
                 preview.ShowDialog();
             }
         }
