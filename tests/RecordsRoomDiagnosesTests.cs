@@ -1,0 +1,403 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OracleClient;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using Medical.Common.Data;
+using Medical.Common.Handler;
+using Medical.Common.Util;
+using Medical.Control.DictionarySelector;
+using Medical.Entity.Common;
+using Xunit;
+
+namespace Medical.Resident.Diagnoses.Tests
+{
+    /// <summary>
+    /// 病案室诊断修改 / 医生原始诊断 (CtrBASDiagnoses_Modify, FormReload) on inpatient 7001 (records-room
+    /// data) and 7002 (none yet). Each test restores the parameters and the rows of both inpatients.
+    /// </summary>
+    [Collection("db")]
+    public class RecordsRoomDiagnosesTests : IDisposable
+    {
+        private static readonly string[] Tables = { "BQ_BASZDB:ZYID00", "BA_BASSSB:LSH000", "BA_BASZYB:LSH000", "BA_BASBLB:LSH000", "BA_BRZYXX:LSH000" };
+        private readonly Dictionary<string, string> saved = new Dictionary<string, string>();
+        private readonly Dictionary<string, DataTable> rows = new Dictionary<string, DataTable>();
+        private readonly List<Form> forms = new List<Form>();
+
+        public RecordsRoomDiagnosesTests()
+        {
+            foreach (string t in Tables)
+            {
+                rows[t] = Query("select * from " + t.Split(':')[0] + " where " + t.Split(':')[1] + " in (7001, 7002)");
+            }
+            Param("ZS_ZYBASEXZ", "Y");
+        }
+
+        public void Dispose()
+        {
+            forms.ForEach(f => f.Dispose());
+            foreach (KeyValuePair<string, string> p in saved)
+            {
+                Exec("update XT_XTCS00 set VALUE0 = :v where NAME00 = :n", p.Value, p.Key);
+            }
+            foreach (KeyValuePair<string, DataTable> t in rows)
+            {
+                string[] tk = t.Key.Split(':');
+                Exec("delete from " + tk[0] + " where " + tk[1] + " in (7001, 7002)");
+                string[] cols = t.Value.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray();
+                foreach (DataRow r in t.Value.Rows)
+                {
+                    OracleDataAccess.ExecuteNoneQuery("insert into " + tk[0] + " (" + string.Join(",", cols) + ") values (" + string.Join(",", cols.Select(c => ":" + c)) + ")",
+                        cols.Select(c => new OracleParameter(":" + c, r[c])).ToArray());
+                }
+            }
+        }
+
+        private void Param(string name, string value)
+        {
+            if (!saved.ContainsKey(name))
+            {
+                saved[name] = SystemUtil.GetSystemParameter(name);
+            }
+            Exec("update XT_XTCS00 set VALUE0 = :v where NAME00 = :n", value, name);
+        }
+
+        private static DataTable Query(string sql)
+        {
+            return OracleDataAccess.ExecuteDataSet(sql).Tables[0];
+        }
+
+        private static string[] Column(string sql)
+        {
+            return Query(sql).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).ToArray();
+        }
+
+        private static void Exec(string sql, params string[] values)
+        {
+            OracleDataAccess.ExecuteNoneQuery(sql, values.Select((v, i) => new OracleParameter(":" + (i == 0 ? "v" : "n"), (object)v ?? DBNull.Value)).ToArray());
+        }
+
+        /// <summary>
+        /// The panel as new FrmDiagnoses_Modify(inpatient, flag, "", "", icdNameReadOnly) holds it
+        /// when ZS_ZYBASEXZ = Y (FrmDiagnoses_Modify.cs:43-68), shown.
+        /// </summary>
+        private Form Open(int zyid, bool icdNameReadOnly, string flag = "1")
+        {
+            InpatientEntity inpatient = new InpatientHandler().GetInpatientBasicInfo(zyid);
+            Form form = new Form { Text = icdNameReadOnly ? "病案室诊断修改" : "医生原始诊断", ClientSize = new Size(954, 662), AutoScroll = true };
+            CtrBASDiagnoses_Modify panel = SystemUtil.GetSystemParameter("ZS_XBASY") == "Y"
+                ? new CtrBASDiagnoses_Modify(inpatient, flag, "", "", true, false)
+                : new CtrBASDiagnoses_Modify(inpatient, flag, "", "");
+            panel.ICDNameReadOnly = icdNameReadOnly;
+            panel.SetDiagnosesState();
+            panel.ShowMrOk += delegate { form.DialogResult = DialogResult.OK; };
+            panel.ShowMrCancel += delegate { form.DialogResult = DialogResult.Cancel; };
+            panel.Dock = DockStyle.Fill;
+            form.Controls.Add(panel);
+            forms.Add(form);
+            form.Show();
+            Ui.Pump();
+            return form;
+        }
+
+        private static DataGridViewX Grid(Form form, string name)
+        {
+            return Ui.Find<DataGridViewX>(form, name);
+        }
+
+        private static string[] Cells(DataGridView grid, string column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
+        }
+
+        /// <summary>Clicks a toolbar item with the grid focused; returns the text of every dialog it opened.</summary>
+        private static List<string> Click(Form form, string item, DataGridView focus = null, Func<Form, bool> answer = null)
+        {
+            if (focus != null)
+            {
+                form.Activate();
+                focus.Focus();
+                Ui.Pump();
+            }
+            ButtonItem button = (ButtonItem)Ui.Find<Bar>(form, "bar1").Items[item];
+            return Dialogs(() => button.PerformClick(), answer);
+        }
+
+        /// <summary>
+        /// Runs action; every modal window it opens is recorded (a message box by its message) and
+        /// answered by answer or, when that leaves it, by its Yes or OK button; closed if still open.
+        /// </summary>
+        private static List<string> Dialogs(Action action, Func<Form, bool> answer = null)
+        {
+            List<string> seen = new List<string>();
+            List<Form> done = new List<Form>(Application.OpenForms.Cast<Form>());
+            Form waiting = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !done.Contains(f));
+                // It is answered on the tick after the one that finds it, once its Shown has run.
+                if (dialog == null || dialog != waiting)
+                {
+                    waiting = dialog;
+                    return;
+                }
+                done.Add(dialog);
+                FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                seen.Add(message != null ? Convert.ToString(message.GetValue(dialog)) : dialog.Text + "|" + string.Join("|", Texts(dialog)));
+                if (answer == null || !answer(dialog))
+                {
+                    // A message box's first button is its OK or Yes.
+                    Button yes = All(dialog).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK || b.DialogResult == DialogResult.None);
+                    if (yes != null)
+                    {
+                        yes.PerformClick();
+                    }
+                }
+                if (dialog.Visible)
+                {
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+                Ui.Pump();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return seen;
+        }
+
+        private static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control c)
+        {
+            return c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        private static IEnumerable<string> Texts(System.Windows.Forms.Control c)
+        {
+            return All(c).Select(x => x.Text).Where(t => !string.IsNullOrEmpty(t));
+        }
+
+        /// <summary>Starts editing the cell and raises KeyUp of its editor as typing key would.</summary>
+        private static void Type(DataGridView grid, int row, string column, string text, Keys key)
+        {
+            grid.Focus();
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            Ui.Pump();
+            grid.EditingControl.Text = text;
+            KeyUp(grid.EditingControl, key);
+        }
+
+        private static void KeyUp(System.Windows.Forms.Control control, Keys key)
+        {
+            typeof(System.Windows.Forms.Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(key) });
+            Ui.Pump();
+        }
+
+        /// <summary>Chooses the row of the open selector list whose column holds value.</summary>
+        private static void Pick(SelectBox box, string column, string value)
+        {
+            Assert.True(box.IsListShown);
+            box.SelectRow(box.ListData.Rows.Cast<DataRow>().ToList().FindIndex(r => Convert.ToString(r[column]) == value));
+            Ui.Pump();
+        }
+
+        [Fact]
+        public void OpensTheRecordsRoomCopyAndTheDoctorsOriginal()
+        {
+            Form form = Open(7001, true);
+            Assert.Equal(new[] { "K29.700", "R50.900", "C16.900", "I10.x00" }, Cells(Grid(form, "dgvDiagnoses1"), "clmZDM000_"));
+            Assert.Contains("胃窦腺癌", Cells(Grid(form, "dgvDiagnoses1"), "clmZDMC00_"));
+            Assert.Equal(new[] { "远端胃大部切除术", "胃镜检查" }, Cells(Grid(form, "dgvSs"), "clmSSMC00_"));
+            Assert.Equal("胃窦腺癌", Ui.Find<TextBoxX>(form, "txtBlzd").Text);
+            Assert.True(Grid(form, "dgvDiagnoses1").Columns["clmFZBM00_XY"].Visible);
+
+            form = Open(7001, false);
+            Assert.Equal(new[] { "胃炎", "胃癌" }, Cells(Grid(form, "dgvDiagnoses1"), "clmZDMC00_"));
+            Assert.Equal(new[] { "胃大部切除" }, Cells(Grid(form, "dgvSs"), "clmSSMC00_"));
+            Assert.Equal("胃癌（病理）", Ui.Find<TextBoxX>(form, "txtBlzd").Text);
+            Assert.Equal("M8140/3", Ui.Find<TextBoxX>(form, "txtZLBM").Text);
+        }
+
+        [Fact]
+        public void ArchivedFlagLocksEverything()
+        {
+            Form form = Open(7001, true, "2");
+            Bar bar = Ui.Find<Bar>(form, "bar1");
+            Assert.All(new[] { "btn_Save", "btnCopy", "btnDel", "btnMainDiagnoses", "btnReload" }, b => Assert.False(bar.Items[b].Enabled));
+            Assert.True(bar.Items["btnCancel"].Enabled);
+            Assert.All(new[] { "dgvZyzd", "dgvDiagnoses1", "dgvSs" }, g => Assert.True(Grid(form, g).ReadOnly));
+            Assert.False(Grid(form, "dgvDiagnoses1").Columns["XYSHPJ00"].Visible);
+            Assert.False(Ui.Find<PanelEx>(form, "panelEx1").Enabled);
+        }
+
+        [Fact]
+        public void OpeningAnInpatientWithNoneImportsTheTheatreOperation()
+        {
+            Form form = Open(7002, true);
+            Assert.Equal(new[] { "阑尾切除术" }, Cells(Grid(form, "dgvSs"), "clmSSMC00_"));
+            Assert.Equal(new[] { "47.0901|1|赵六|孙八|20240308|20240308|7" },
+                Column("select SSM000||'|'||SSLB00||'|'||IYSMC0||'|'||IIYSMC||'|'||SSRQ00||'|'||CZRQ00||'|'||CZY000 from BA_BASSSB where LSH000 = 7002"));
+            Assert.Equal(new[] { "1" }, Column("select SSSFTB from BA_BRZYXX where LSH000 = 7002"));
+            Assert.Empty(Cells(Grid(form, "dgvDiagnoses1"), "clmZDM000_"));
+
+            Exec("delete from BA_BASSSB where LSH000 = 7002");
+            Open(7002, true);
+            Assert.Empty(Column("select SSXH00 from BA_BASSSB where LSH000 = 7002"));
+        }
+
+        /// <summary>Answers the shared ICD picker (PubInfo.frmDiagnoses_Category): searches pinyin, takes the first row.</summary>
+        private static Func<Form, bool> Icd(string pinyin)
+        {
+            return f =>
+            {
+                if (!(f is FrmDiagnoses_Browse))
+                {
+                    return false;
+                }
+                Ui.Find<TextBoxX>(f, "textBoxX1").Text = pinyin;
+                DataGridViewX list = Ui.Find<DataGridViewX>(f, "dataGridViewX1");
+                list.CurrentCell = list.Rows[0].Cells[1];
+                Ui.Pump();
+                // Under Mono the modal picker's buttons report Visible false, so PerformClick would not click.
+                typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find<ButtonX>(f, "btnOk"), new object[] { EventArgs.Empty });
+                return true;
+            };
+        }
+
+        [Fact]
+        public void WesternRowTakesTheIcdCodeSiteSideAndMorphology()
+        {
+            Form form = Open(7001, true);
+            DataGridViewX grid = Grid(form, "dgvDiagnoses1");
+            Dialogs(() => Type(grid, 2, "clmZDM000_", "f", Keys.F), Icd("FEXZL"));
+            Assert.Equal("C34.900", grid.Rows[2].Cells["clmZDM000_"].Value);
+            Assert.Equal("胃窦腺癌", grid.Rows[2].Cells["clmZDMC00_"].Value);
+            Assert.Equal("M8140/3", grid.Rows[2].Cells["clmFZBM00_XY"].Value);
+
+            Type(grid, 2, "clmXYFW0000", "", Keys.Space);
+            Pick(Ui.Find<SelectBox>(form, "selZDFWMC_xy"), "MC0000", "左侧");
+            Type(grid, 2, "clmXYBW0000", "", Keys.Space);
+            Pick(Ui.Find<SelectBox>(form, "selZDBWMC_xy"), "MC0000", "腹部");
+            Assert.Equal(new object[] { "左侧", "腹部" }, new[] { grid.Rows[2].Cells["clmXYFW0000"].Value, grid.Rows[2].Cells["clmXYBW0000"].Value });
+
+            Param("ZS_XBASY", "Y");
+            form = Open(7001, false);
+            grid = Grid(form, "dgvDiagnoses1");
+            Dialogs(() => Type(grid, 1, "clmZDM000_", "f", Keys.F), Icd("FEXZL"));
+            Assert.Equal(new object[] { "C34.900", "肺恶性肿瘤" }, new[] { grid.Rows[1].Cells["clmZDM000_"].Value, grid.Rows[1].Cells["clmZDMC00_"].Value });
+            Type(grid, 1, "clmFZBM00_XY", "", Keys.Space);
+            Pick(Ui.Find<SelectBox>(form, "selFZMC00_XY"), "ICD100", "M8070/3");
+            Assert.Equal(new object[] { "M8070/3", "鳞状细胞癌" }, new[] { grid.Rows[1].Cells["clmFZBM00_XY"].Value, grid.Rows[1].Cells["clmFZMC00_XY"].Value });
+        }
+
+        [Fact]
+        public void TcmRowsTakeDiseaseAndSyndrome()
+        {
+            Form form = Open(7001, true);
+            DataGridViewX grid = Grid(form, "dgvZyzd");
+            int disease = Array.IndexOf(Cells(grid, "clmZYZDLB_"), "a"), syndrome = Array.IndexOf(Cells(grid, "clmZYZDLB_"), "b");
+            Type(grid, disease, "clmZDMZY0_", "k", Keys.K);
+            Pick(Ui.Find<SelectBox>(form, "selectorZyzd"), "JBBH00", "BNF020");
+            Type(grid, syndrome, "clmZDMZY0_", "f", Keys.F);
+            Pick(Ui.Find<SelectBox>(form, "selectorZyzh"), "ZHBH00", "ZBF020");
+            Assert.Equal(new object[] { "BNF020", "咳嗽", "ZBF020", "风热证" }, new[] { grid.Rows[disease].Cells["clmZDMZY0_"].Value, grid.Rows[disease].Cells["clmZDMCZY_"].Value,
+                grid.Rows[syndrome].Cells["clmZDMZY0_"].Value, grid.Rows[syndrome].Cells["clmZDMCZY_"].Value });
+            Type(grid, disease, "clmZYFWMC00", "", Keys.Space);
+            Pick(Ui.Find<SelectBox>(form, "selZDFWMC_zy"), "MC0000", "右侧");
+            Assert.Equal("右侧", grid.Rows[disease].Cells["clmZYFWMC00"].Value);
+        }
+
+        [Fact]
+        public void OperationRowTakesCodeSurgeonSiteAndOneMainOperation()
+        {
+            Form form = Open(7001, true);
+            DataGridViewX grid = Grid(form, "dgvSs");
+            Type(grid, 1, "clmSSM000_", "l", Keys.L);
+            Pick(Ui.Find<SelectBox>(form, "opsSelector1"), "CM3000", "47.0901");
+            Type(grid, 1, "clmSSYSMC_", "z", Keys.Z);
+            Pick(Ui.Find<SelectBox>(form, "doctorSelector"), "ZWXM00", "赵六");
+            Type(grid, 1, "clmFWMC00_", "", Keys.Space);
+            Pick(Ui.Find<SelectBox>(form, "selSSFWMC"), "MC0000", "右侧");
+            Assert.Equal(new object[] { "47.0901", "阑尾切除术", "9", "赵六", "右侧" }, new[] { "clmSSM000_", "clmSSMC00_", "clmSSYS00_", "clmSSYSMC_", "clmFWMC00_" }.Select(c => grid.Rows[1].Cells[c].Value));
+
+            // 主要手术或操作 is single-select: ticking row 1 clears row 0.
+            grid.CurrentCell = grid.Rows[1].Cells["clmZYSSCZ"];
+            grid.BeginEdit(true);
+            ((DataGridViewCheckBoxCell)grid.CurrentCell).EditingCellFormattedValue = true;
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["clmZYSSCZ"].Index, 1) });
+            grid.EndEdit();
+            Assert.Equal(new[] { "0", "1" }, Cells(grid, "clmZYSSCZ"));
+
+            // With ZS_SSSRFFS = Y the code comes from FrmOperation_Category, with its grade.
+            Param("ZS_SSSRFFS", "Y");
+            Dialogs(() => Type(grid, 0, "clmSSM000_", "f", Keys.F), f =>
+            {
+                Ui.Find<TextBox>(f, "txtSearch").Text = "FQJXDNQCS";
+                Ui.Pump();
+                Ui.Find<Button>(f, "btnOk").PerformClick();
+                return true;
+            });
+            Assert.Equal(new object[] { "51.2301", "腹腔镜下胆囊切除术", "3" }, new[] { "clmSSM000_", "clmSSMC00_", "cmlssdj00" }.Select(c => grid.Rows[0].Cells[c].Value));
+        }
+
+        [Fact]
+        public void PathologyInjuryCauseAndMorphologyFieldsTakeTheirPicks()
+        {
+            Form form = Open(7001, true);
+            TextBoxX blbm = Ui.Find<TextBoxX>(form, "txtblbm"), bm = Ui.Find<TextBoxX>(form, "txtbm"), zlbm = Ui.Find<TextBoxX>(form, "txtZLBM");
+            KeyUp(blbm, Keys.Space);
+            Pick(Ui.Find<SelectBox>(form, "selBLZD"), "ICD100", "M8070/3");
+            KeyUp(bm, Keys.Space);
+            Pick(Ui.Find<SelectBox>(form, "selSSZDWBYS"), "ICD900", "S06.000");
+            zlbm.Text = "";
+            KeyUp(Ui.Find<TextBoxX>(form, "txtZLMC"), Keys.Space);
+            Pick(Ui.Find<SelectBox>(form, "selZLBM"), "ICD100", "M8890/0");
+            Assert.Equal(new[] { "M8070/3", "S06.000", "脑震荡", "M8890/0", "平滑肌瘤" },
+                new[] { blbm.Text, bm.Text, Ui.Find<TextBoxX>(form, "txtSszdwbys").Text, zlbm.Text, Ui.Find<TextBoxX>(form, "txtZLMC").Text });
+            bm.Text = "";
+            Assert.Equal("", Ui.Find<TextBoxX>(form, "txtSszdwbys").Text);
+        }
+
+        [Fact]
+        public void SeveralPathologyDiagnosesAreEditedCopiedAndDeleted()
+        {
+            Param("ZS_ZYBASYQZ", "Y");
+            Form form = Open(7001, true);
+            DataGridViewX grid = Grid(form, "dgvBlzd");
+            Assert.Equal(new[] { "胃窦腺癌" }, Cells(grid, "BLZD00"));
+            Assert.False(Ui.Find<TextBoxX>(form, "txtblbm").Enabled);
+
+            List<string> shown = Click(form, "btnCopy", grid);
+            Assert.Empty(shown);
+            Assert.Equal(new[] { "胃窦腺癌", "胃窦腺癌" }, Cells(grid, "BLZD00"));
+            Assert.Equal(new[] { "1", "0" }, Cells(grid, "SFZZD0"));
+
+            Type(grid, 1, "ZLBM00", "l", Keys.L);
+            Pick(Ui.Find<SelectBox>(form, "selZLBM2"), "ICD100", "M8070/3");
+            Type(grid, 1, "BLZDBM", "w", Keys.W);
+            Pick(Ui.Find<SelectBox>(form, "selBLZD2"), "ICD900", "C16.900");
+            grid.Rows[1].Cells["BLZD00"].Value = "胃窦鳞癌";
+            Assert.Contains("保存成功！", Click(form, "btn_Save"));
+            Assert.Equal(new[] { "胃窦腺癌|M8140/3|1", "胃窦鳞癌|M8070/3|0" }, Column("select BLZD00||'|'||ZLBM00||'|'||SFZZD0 from BA_BASBLB where LSH000 = 7001 and CZRLX0 = '1' and ZT0000 = '0' order by SFZZD0 desc"));
+
+            grid = Grid(Open(7001, true), "dgvBlzd");
+            shown = Dialogs(() => typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(0, 1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) }));
+            Assert.Equal(new[] { "确定删除当前病理诊断记录？" }, shown);
+            Assert.Equal(new[] { "胃窦腺癌" }, Cells(grid, "BLZD00"));
+            Assert.Equal(new[] { "1" }, Column("select ZT0000 from BA_BASBLB where LSH000 = 7001 and BLZD00 = '胃窦鳞癌'"));
+        }
+    }
+}
