@@ -75,7 +75,8 @@ CREATE TABLE BQ_BRZDXX (
   RYBQ00  VARCHAR2(20),          -- admission condition, stored as the NAME text (ValueMember = "Name")
   ZDJB00  VARCHAR2(10),          -- guess
   ZDBZ00  VARCHAR2(200),         -- diagnosis remark
-  CRDJID  NUMBER(12),            -- infectious-disease card id (CR_CRBDJ0.DJID00)
+  CRDJID  VARCHAR2(20),          -- infectious-disease card id (CR_CRBDJ0.DJID00); text: moving a row up or down
+                                 -- writes every cell back as text (CtrlDiagnoses_ZY.7.cs DataGridRowUpDown)
   M16800  VARCHAR2(20),          -- guess
   FWMC00  VARCHAR2(50),          -- side (BM_TYZD00 '诊断方位')
   BWMC00  VARCHAR2(50),          -- site (BM_TYZD00 '诊断部位')
@@ -298,6 +299,9 @@ CREATE TABLE BA_BRZYXX (
   ZLBM00  VARCHAR2(20),          -- tumour morphology code
   ZLMC00  VARCHAR2(200),
   SSSFTB  VARCHAR2(1),           -- '0' theatre data not yet copied, '1' copied
+  BLH000  VARCHAR2(30),          -- pathology number
+  CYRQ00  VARCHAR2(8),           -- discharge date 'YYYYMMDD'
+  CYSJ00  VARCHAR2(8),           -- discharge time 'HH:MI'
   CONSTRAINT PK_BA_BRZYXX PRIMARY KEY (LSH000)
 );
 
@@ -519,6 +523,7 @@ CREATE TABLE BM_TYZD00 (
   XSXH00  NUMBER(4),
   BZ0000  VARCHAR2(10),          -- '1','2' filter in CtrlDiagnoses_Modify.cs selectors
   PYSM00  VARCHAR2(50),          -- assumption (selector search field)
+  WBSM00  VARCHAR2(50),          -- the selectors' fourth search field (CtrlDiagnoses_ZY.resx)
   CONSTRAINT PK_BM_TYZD00 PRIMARY KEY (ZDMC00, MC0000)
 );
 CREATE TABLE BM_YGBM00 (            -- staff
@@ -539,6 +544,7 @@ CREATE TABLE BM_ZYJB00 (            -- TCM diseases
   JBMC00  VARCHAR2(200),
   SYBZ00  VARCHAR2(1),
   PYSM00  VARCHAR2(50),          -- assumption (selector search field)
+  WBSM00  VARCHAR2(50),          -- the selectors' fourth search field (CtrlDiagnoses_ZY.resx)
   CONSTRAINT PK_BM_ZYJB00 PRIMARY KEY (JBBH00)
 );
 CREATE TABLE BM_ZYZH00 (            -- TCM syndromes
@@ -546,6 +552,7 @@ CREATE TABLE BM_ZYZH00 (            -- TCM syndromes
   ZHMC00  VARCHAR2(200),
   SYBZ00  VARCHAR2(1),
   PYSM00  VARCHAR2(50),          -- assumption (selector search field)
+  WBSM00  VARCHAR2(50),          -- the selectors' fourth search field (CtrlDiagnoses_ZY.resx)
   CONSTRAINT PK_BM_ZYZH00 PRIMARY KEY (ZHBH00)
 );
 -- User diagnosis aliases (FrmDiagnosealia / FrmSetDiagnosealia)
@@ -582,18 +589,11 @@ SELECT a.ID0000, a.BRID00, a.ZYID00, a.ZDLB00, a.ZDM000, a.ZDMC00, a.ZDBZ00, a.F
   LEFT JOIN XT_ZDLB00 l ON a.ZDFS00 = '1' AND l.DM0000 = a.ZDLB00
   LEFT JOIN XT_ZD0000 z ON a.ZDFS00 = '0' AND z.ZDBM00 = 'ZYZDLB' AND z.DM0000 = a.ZDLB00;
 
--- Front-page summary (CtrlDiagnoses_Modify.2.cs:426). CYRQ00 'YYYYMMDD', CYSJ00 'HH:MI'.
-CREATE TABLE VW_ZS_BASYXX_DZBL (   -- STAND-IN TABLE
-  LSH000  NUMBER(12) NOT NULL,
-  BLZD00  VARCHAR2(200),
-  BLZDBM  VARCHAR2(20),
-  SSZDWY  VARCHAR2(200),
-  SSZDBM  VARCHAR2(20),
-  BLH000  VARCHAR2(30),
-  CYRQ00  VARCHAR2(8),
-  CYSJ00  VARCHAR2(8),
-  RYRQ00  VARCHAR2(8)
-);
+-- Front-page summary (CtrlDiagnoses_Modify.2.cs:426) over the front page that its 保存 writes
+-- (BLZDBM, SSZDBM: CtrlDiagnoses_Modify.5.cs SaveModify), so the codes show again on reopening.
+CREATE VIEW VW_ZS_BASYXX_DZBL AS
+SELECT b.LSH000, b.BLZD00, b.BLZDBM, b.SSZDWY, b.SSZDBM, b.BLH000, b.CYRQ00, b.CYSJ00, z.RYRQ00
+  FROM BA_BRZYXX b LEFT JOIN ZY_BRXXB0 z ON z.ZYID00 = b.LSH000;
 
 -- Theatre records (CtrBASDiagnoses_Modify.4.cs:429, CtrlDiagnoses_Modify.2.cs:77). Joined to
 -- SS_YW0000 and SS_YWMX00 on SSDH00. CZRQ00 holds 'YYYYMMDD' + time (substr 1-8 and 9-..).
@@ -652,9 +652,9 @@ CREATE TABLE VW_BM_ICD100_DZBLTree (   -- STAND-IN TABLE (lower_case_table_names
 -- WhereClause / OrderClause / ReturnObject[...] keys. The selector's FieldList (search columns) is
 -- in the absent .resx files, so PYSM00/WBSM00 are assumptions.
 CREATE VIEW VW_BM_ZYJBZD_ZYDZBL AS      -- selectorZyzd: JBBH00, JBMC00
-SELECT JBBH00, JBMC00, PYSM00 FROM BM_ZYJB00 WHERE SYBZ00 = '1';
+SELECT JBBH00, JBMC00, PYSM00, WBSM00 FROM BM_ZYJB00 WHERE SYBZ00 = '1';
 CREATE VIEW VW_BM_ZYZHZD_ZYDZBL AS      -- selectorZyzh: ZHBH00, ZHMC00
-SELECT ZHBH00, ZHMC00, PYSM00 FROM BM_ZYZH00 WHERE SYBZ00 = '1';
+SELECT ZHBH00, ZHMC00, PYSM00, WBSM00 FROM BM_ZYZH00 WHERE SYBZ00 = '1';
 CREATE VIEW VW_ZS_YSXX00 AS             -- doctor selectors: YGBH00 (IdField), ZWXM00 (NameField)
 SELECT YGBH00, ZWXM00, PYSM00 FROM BM_YGBM00;
 CREATE VIEW VW_ZS_CM3000_ZYDZBL AS      -- opsSelector1: CM3000, SSMC00 (OrderClause SSMC00 DESC)

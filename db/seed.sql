@@ -171,6 +171,11 @@ INSERT INTO XT_ICD900 (BH0000, ICD900, JBMC00, PYSM00, WBSM00, SFCRB0, SYBZ00, P
  (SQ_XT_ICD900_BH0000.nextval,'A01.000','肠伤寒','CSH','EWP','2','1',NULL,'0','1','0','A01.000','伤寒'),
  (SQ_XT_ICD900_BH0000.nextval,'A01.000','伤寒杆菌感染','SHGJGR','WPSADI','2','1','10','0','1','0','A01.000','伤寒');
 
+-- 西医诊断维护 (DiagnosisAliasMaintain): a stopped (SYBZ00 '2') user-defined entry, listed only
+-- with 是否显示停用诊断 checked.
+INSERT INTO XT_ICD900 (BH0000, ICD900, JBMC00, PYSM00, WBSM00, SFCRB0, SYBZ00, PXH000, SFMXB0, SFYX00, XTBZ00, DYBZBM, DYJBMC) VALUES
+ (SQ_XT_ICD900_BH0000.nextval,'R50.900','不明原因发热','BMYYFR','GJDLNR','0','2',NULL,'0','1','0','R50.900','发热');
+
 -- ICD-10 chapter tree (VW_BM_ICD100_DZBLTree): chapters have a 3-character BH0000, blocks the
 -- chapter's BH0000 + 4, categories the block's + 4. ICD000 is the node's range 'A00-B99'
 -- (7 characters) or a 3-character category.
@@ -274,12 +279,9 @@ INSERT INTO ZY_BRXXB0 (ZYID00, BRID00, ZYH000, XM0000, RYRQ00, RYSJ00, DQKS00, D
  (101, 11, 'ZY0002', '王芳', '20241205', '14:00:00', 4, 41, NULL, '1');
 -- Front page: 100 has its pathology and its operations already taken (SSSFTB '1');
 -- 101 has nothing yet (SSSFTB '0': the theatre operation is imported on opening).
-INSERT INTO BA_BRZYXX (LSH000, ZYH000, BLZDBM, BLZD00, SSZDWY, SSZDBM, ZLBM00, ZLMC00, SSSFTB) VALUES
- (100, 'ZY0001', 'M8140/3', '胃腺癌', NULL, NULL, 'M8140/3', '腺癌', '1'),
- (101, 'ZY0002', NULL, NULL, NULL, NULL, NULL, NULL, '0');
-INSERT INTO VW_ZS_BASYXX_DZBL (LSH000, BLZD00, BLZDBM, SSZDWY, SSZDBM, BLH000, CYRQ00, CYSJ00, RYRQ00) VALUES
- (100, '胃腺癌', 'M8140/3', NULL, NULL, 'B2024-0123', NULL, NULL, '20241201'),
- (101, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '20241205');
+INSERT INTO BA_BRZYXX (LSH000, ZYH000, BLZDBM, BLZD00, SSZDWY, SSZDBM, ZLBM00, ZLMC00, SSSFTB, BLH000) VALUES
+ (100, 'ZY0001', 'M8140/3', '胃腺癌', NULL, NULL, 'M8140/3', '腺癌', '1', 'B2024-0123'),
+ (101, 'ZY0002', NULL, NULL, NULL, NULL, NULL, NULL, '0', NULL);
 -- Orders (none mentions 死亡).
 INSERT INTO VW_ZS_YZLL00_ZYDZBL (ZYID00, YZZT00, YZXX00) VALUES
  (100, '1', '一级护理'), (101, '1', '二级护理');
@@ -353,6 +355,12 @@ INSERT INTO BM_ZDZD00 (ZDID00, ZDMC00, CJR000, PYSM00, WBSM00, CJKS00, YXFW00, Y
  (SQ_BM_ZDZD00_ZDID00.nextval, '老慢支', 7, 'LMZ', 'FNF', 3, '1', '1', 'J44.900', NULL, 'N'),
  (SQ_BM_ZDZD00_ZDID00.nextval, '糖尿病', 7, 'TNB', 'ONU', 3, '0', '0', 'E11.900', NULL, 'N'),
  (SQ_BM_ZDZD00_ZDID00.nextval, '肺痨',   8, 'FL',  'EU',  3, '2', '1', 'A15.000', NULL, 'N');
+-- FrmDiagnosealia / FrmSetDiagnosealia: one more of user 8 in another department, and one by a
+-- creator (12) and in a department (5) that are no longer in BM_YGBM00 / BM_BMBM00: the (+)
+-- joins keep it, with 创建人 and 创建科室 empty.
+INSERT INTO BM_ZDZD00 (ZDID00, ZDMC00, CJR000, PYSM00, WBSM00, CJKS00, YXFW00, YXBZ00, ICD100, BZ0000, SFBZ00) VALUES
+ (SQ_BM_ZDZD00_ZDID00.nextval, '阑尾炎', 8, 'LWY', 'UNO', 4, '1', '1', 'K35.800', NULL, 'N'),
+ (SQ_BM_ZDZD00_ZDID00.nextval, '陈旧性肺结核', 12, 'CJXFJH', 'BHNEXS', 5, '2', '1', 'A15.000', NULL, 'N');
 
 -- -------------------------------------------------------------------------------------
 -- Clinical pathway: one template for acute appendicitis (read by an unused count query
@@ -362,6 +370,60 @@ INSERT INTO VW_ZY_LJ_MBXX_ZYDZBL (LJID00, LJZT00, SFZLJ0, ICD000) VALUES (1, '1'
 INSERT INTO LJ_MBJRTJ (LJID00, TJZT00) VALUES (1, '0');
 
 -- -------------------------------------------------------------------------------------
+-- Diagnosis entry (FrmDiagnoses_TY, CtrlDiagnoses_ZY). 500 赵一 has Western and TCM diagnoses
+-- in every stage (门诊, 初步, 入院, 出院); 501 钱二 is the other patient a page switches to;
+-- 510-515 are admissions without diagnoses for the tests (515 has an order mentioning 死亡).
+-- The selectors search WBSM00 too: it is filled from the wubi table here.
+-- -------------------------------------------------------------------------------------
+UPDATE BM_TYZD00 SET WBSM00 = SF_YJ_GETWBSM(MC0000);
+UPDATE BM_ZYJB00 SET WBSM00 = SF_YJ_GETWBSM(JBMC00);
+UPDATE BM_ZYZH00 SET WBSM00 = SF_YJ_GETWBSM(ZHMC00);
+INSERT INTO ZY_BRXXB0 (ZYID00, BRID00, ZYH000, XM0000, RYRQ00, RYSJ00, DQKS00, DQBQ00, CYDJRQ, BRZT00) VALUES
+ (500, 50, 'ZY0500', '赵一', '20241210', '08:30:00', 3, 31, NULL, '1'),
+ (501, 51, 'ZY0501', '钱二', '20241211', '09:00:00', 3, 31, NULL, '1'),
+ (510, 60, 'ZY0510', '测试甲', '20241212', '10:00:00', 3, 31, NULL, '1'),
+ (511, 61, 'ZY0511', '测试乙', '20241212', '10:00:00', 3, 31, NULL, '1'),
+ (512, 62, 'ZY0512', '测试丙', '20241212', '10:00:00', 3, 31, NULL, '1'),
+ (513, 63, 'ZY0513', '测试丁', '20241212', '10:00:00', 3, 31, NULL, '1'),
+ (514, 64, 'ZY0514', '测试戊', '20241212', '10:00:00', 3, 31, NULL, '1'),
+ (515, 65, 'ZY0515', '测试己', '20241212', '10:00:00', 3, 31, NULL, '1');
+INSERT INTO VW_ZS_YZLL00_ZYDZBL (ZYID00, YZZT00, YZXX00) VALUES (500, '1', '一级护理'), (515, '1', '今日死亡');
+INSERT INTO BQ_BRZDXX (ID0000, BRID00, ZYID00, ZDLB00, ZDM000, ZDMC00, ZDRQ00, ZDSJ00, SFYZ00, ZLXG00, LRR000, ZDFS00, PLXH00, RYBQ00, ZDJB00, CJRQ00, CJSJ00) VALUES
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, '1', 'I10.x00', '高血压',    '20241210', '08:30:00', '0', '2', 7, '1', 1, '有', '1', '20241210', '08:30:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, '8', 'J18.900', '肺炎',      '20241210', '08:30:00', '0', '2', 7, '1', 1, '有', '1', '20241210', '08:40:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, '2', 'J18.900', '肺炎',      '20241210', '08:30:00', '0', '2', 7, '1', 1, '有', '1', '20241210', '09:00:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, '2', 'I10.x00', '高血压',    '20241210', '08:30:00', '0', '2', 7, '1', 2, '有', '1', '20241210', '09:00:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, '3', 'J18.900', '肺炎',      '20241220', '10:00:00', '0', '1', 7, '1', 1, '有', '1', '20241220', '10:00:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, '4', 'I10.x00', '高血压',    '20241220', '10:00:00', '0', '2', 7, '1', 2, '有', '1', '20241220', '10:00:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, 'd', 'BNF020',  '咳嗽',      '20241210', '08:30:00', '0', '2', 7, '0', 1, '有', '0', '20241210', '08:30:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, 'h', 'BNF020',  '咳嗽',      '20241210', '08:30:00', '0', '2', 7, '0', 1, '有', '0', '20241210', '08:40:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, 'i', 'ZBF020',  '风热证',    '20241210', '08:30:00', '0', '2', 7, '0', 2, '有', '0', '20241210', '08:40:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, 'a', 'BNF020',  '咳嗽',      '20241220', '10:00:00', '0', '1', 7, '0', 1, '有', '0', '20241220', '10:00:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, 'b', 'ZBF020',  '风热证',    '20241220', '10:00:00', '0', '1', 7, '0', 2, '有', '0', '20241220', '10:00:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 51, 501, '8', 'E11.900', '2型糖尿病', '20241211', '09:00:00', '0', '2', 7, '1', 1, '有', '1', '20241211', '09:10:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 51, 501, 'h', 'BNV060',  '消渴',      '20241211', '09:00:00', '0', '2', 7, '0', 1, '有', '0', '20241211', '09:10:00');
+-- Front-page diagnosis modification (CtrlDiagnoses_Modify; host example and
+-- tests/FrontPageModifyTests.cs, which put these rows back before each test):
+-- 106 周九 (BRID00 16, ZY0006, admitted 20241208): preliminary Western and TCM diagnoses
+-- and no outpatient ones, discharge diagnoses (a tumour with its morphology), pathology and
+-- injury-cause codes and a discharge date on the front page, and one theatre operation not
+-- yet on it (SSSFTB '0').
+-- -------------------------------------------------------------------------------------
+INSERT INTO ZY_BRXXB0 (ZYID00, BRID00, ZYH000, XM0000, RYRQ00, RYSJ00, DQKS00, DQBQ00, CYDJRQ, BRZT00) VALUES
+ (106, 16, 'ZY0006', '周九', '20241208', '08:30:00', 4, 41, NULL, '1');
+INSERT INTO BA_BRZYXX (LSH000, ZYH000, BLZDBM, BLZD00, SSZDWY, SSZDBM, ZLBM00, ZLMC00, SSSFTB, BLH000, CYRQ00, CYSJ00) VALUES
+ (106, 'ZY0006', 'M8140/3', '胃腺癌', '跌倒', 'W19.x00', NULL, NULL, '0', 'B2024-0456', '20241220', '10:30');
+INSERT INTO BQ_BRZDXX (ID0000, BRID00, ZYID00, ZDLB00, ZDM000, ZDMC00, ZDRQ00, ZDSJ00, SFYZ00, ZLXG00, LRR000, ZDFS00, PLXH00, RYBQ00, FZBM00, FZMC00, CJRQ00, CJSJ00) VALUES
+ (10601, 16, 106, '8', 'C16.900', '胃恶性肿瘤', '20241208', '08:30:00', '0', NULL, 7, '1', 1, NULL, NULL, NULL, '20241208', '09:00:00'),
+ (10602, 16, 106, '8', 'I10.x00',  '高血压',     '20241208', '08:30:00', '0', NULL, 7, '1', 2, NULL, NULL, NULL, '20241208', '09:00:00'),
+ (10603, 16, 106, '3', 'C16.900', '胃恶性肿瘤', '20241220', '10:00:00', '0', '2',  7, '1', 1, '有', 'M8140/3', '腺癌', '20241220', '10:00:00'),
+ (10604, 16, 106, '4', 'I10.x00',  '高血压',     '20241220', '10:00:00', '0', '2',  7, '1', 2, '有', NULL, NULL, '20241220', '10:00:00'),
+ (10605, 16, 106, 'h', 'BNP010',  '胃脘痛',     '20241208', '08:30:00', '0', NULL, 7, '0', 1, NULL, NULL, NULL, '20241208', '09:00:00'),
+ (10606, 16, 106, 'i', 'ZYX110',  '气滞血瘀证', '20241208', '08:30:00', '0', NULL, 7, '0', 2, NULL, NULL, NULL, '20241208', '09:00:00');
+INSERT INTO SS_YW0000 (SSDH00, SSZT00, CZY000) VALUES (556, '2', 7);
+INSERT INTO SS_YWMX00 (SSDH00, SFZSS0) VALUES (556, '1');
+INSERT INTO VW_SS_YW0000_DZBL (SSDH00, ZYGHID, SSXH00, SSBH00, SSDJMC, SSMC00, YYSSRQ, YYSSSJ, SSYS00, SSYSXM, SSZS00, SSZSXM, MZMC00, MZYS00, MZYSXM, QKDJMC, YHDJMC, CZRQ00, MZZYBZ, BASYXS) VALUES
+ (556, 106, 1, '43.7001', '三级', '远端胃大部切除术', '20241210', '09:00:00', '8', '王五', '9', '赵六', '全麻', '10', '钱七', 'II', '甲', '2024121012:00:00', '1', NULL);
 -- 病案室诊断修改 / 医生原始诊断 (CtrBASDiagnoses_Modify, FormReload). Inpatient 7001 has
 -- records-room data (BQ_BASZDB, BA_BASSSB, BA_BASZYB, BA_BASBLB CZRLX0 '1'), the doctor-original
 -- copy (BQ_ZDYSB0 incl. categories 5 and 0, BA_SSYSB0, BA_BASBLB '2') and the ward front page
