@@ -524,6 +524,7 @@ CREATE TABLE BM_TYZD00 (
   BZ0000  VARCHAR2(10),          -- '1','2' filter in CtrlDiagnoses_Modify.cs selectors
   PYSM00  VARCHAR2(50),          -- assumption (selector search field)
   WBSM00  VARCHAR2(50),          -- the selectors' fourth search field (CtrlDiagnoses_ZY.resx)
+  BM0000  VARCHAR2(20),          -- the selectors' first search field, code (CtrBASDiagnoses_Modify.resx)
   CONSTRAINT PK_BM_TYZD00 PRIMARY KEY (ZDMC00, MC0000)
 );
 CREATE TABLE BM_YGBM00 (            -- staff
@@ -532,6 +533,7 @@ CREATE TABLE BM_YGBM00 (            -- staff
   YGXZ00  VARCHAR2(10),          -- staff type string, matched with LIKE '%1%'
   CZBZ00  VARCHAR2(1),
   PYSM00  VARCHAR2(50),          -- assumption (selector search field)
+  WBSM00  VARCHAR2(50),          -- the doctor selectors' fourth search field (CtrBASDiagnoses_Modify.resx)
   CONSTRAINT PK_BM_YGBM00 PRIMARY KEY (YGBH00)
 );
 CREATE TABLE BM_BMBM00 (            -- departments
@@ -656,7 +658,7 @@ SELECT JBBH00, JBMC00, PYSM00, WBSM00 FROM BM_ZYJB00 WHERE SYBZ00 = '1';
 CREATE VIEW VW_BM_ZYZHZD_ZYDZBL AS      -- selectorZyzh: ZHBH00, ZHMC00
 SELECT ZHBH00, ZHMC00, PYSM00, WBSM00 FROM BM_ZYZH00 WHERE SYBZ00 = '1';
 CREATE VIEW VW_ZS_YSXX00 AS             -- doctor selectors: YGBH00 (IdField), ZWXM00 (NameField)
-SELECT YGBH00, ZWXM00, PYSM00 FROM BM_YGBM00;
+SELECT YGBH00, ZWXM00, PYSM00, WBSM00 FROM BM_YGBM00;
 CREATE VIEW VW_ZS_CM3000_ZYDZBL AS      -- opsSelector1: CM3000, SSMC00 (OrderClause SSMC00 DESC)
 SELECT CM3000, SSMC00, PYSM00, WBSM00 FROM XT_CM3000;
 CREATE VIEW VW_ZS_BASCM3_ZYDZBL AS      -- FrmOperation_Category (absent form) returns Ssm000/Ssmc00/Ssdjbh
@@ -722,12 +724,3 @@ END;
 
 DELIMITER ;
 
--- Search fields of the dictionary selectors (SelectFieldList in the designers' .resx files: code,
--- name, pinyin and wubi initials). IF NOT EXISTS / OR REPLACE, as other screens use them too.
-ALTER TABLE BM_TYZD00 ADD COLUMN IF NOT EXISTS BM0000 VARCHAR2(20), ADD COLUMN IF NOT EXISTS WBSM00 VARCHAR2(50);
-ALTER TABLE BM_YGBM00 ADD COLUMN IF NOT EXISTS WBSM00 VARCHAR2(50);
-ALTER TABLE BM_ZYJB00 ADD COLUMN IF NOT EXISTS WBSM00 VARCHAR2(50);
-ALTER TABLE BM_ZYZH00 ADD COLUMN IF NOT EXISTS WBSM00 VARCHAR2(50);
-CREATE OR REPLACE VIEW VW_ZS_YSXX00 AS SELECT YGBH00, ZWXM00, PYSM00, WBSM00 FROM BM_YGBM00;
-CREATE OR REPLACE VIEW VW_BM_ZYJBZD_ZYDZBL AS SELECT JBBH00, JBMC00, PYSM00, WBSM00 FROM BM_ZYJB00 WHERE SYBZ00 = '1';
-CREATE OR REPLACE VIEW VW_BM_ZYZHZD_ZYDZBL AS SELECT ZHBH00, ZHMC00, PYSM00, WBSM00 FROM BM_ZYZH00 WHERE SYBZ00 = '1';

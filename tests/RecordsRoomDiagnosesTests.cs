@@ -82,23 +82,10 @@ namespace Medical.Resident.Diagnoses.Tests
             OracleDataAccess.ExecuteNoneQuery(sql, values.Select((v, i) => new OracleParameter(":" + (i == 0 ? "v" : "n"), (object)v ?? DBNull.Value)).ToArray());
         }
 
-        /// <summary>
-        /// The panel as new FrmDiagnoses_Modify(inpatient, flag, "", "", icdNameReadOnly) holds it
-        /// when ZS_ZYBASEXZ = Y (FrmDiagnoses_Modify.cs:43-68), shown.
-        /// </summary>
+        /// <summary>病案室诊断修改 (ICD names read-only) or 医生原始诊断, as ResidentDiagnoses opens it (ZS_ZYBASEXZ = Y).</summary>
         private Form Open(int zyid, bool icdNameReadOnly, string flag = "1")
         {
-            InpatientEntity inpatient = new InpatientHandler().GetInpatientBasicInfo(zyid);
-            Form form = new Form { Text = icdNameReadOnly ? "病案室诊断修改" : "医生原始诊断", ClientSize = new Size(954, 662), AutoScroll = true };
-            CtrBASDiagnoses_Modify panel = SystemUtil.GetSystemParameter("ZS_XBASY") == "Y"
-                ? new CtrBASDiagnoses_Modify(inpatient, flag, "", "", true, false)
-                : new CtrBASDiagnoses_Modify(inpatient, flag, "", "");
-            panel.ICDNameReadOnly = icdNameReadOnly;
-            panel.SetDiagnosesState();
-            panel.ShowMrOk += delegate { form.DialogResult = DialogResult.OK; };
-            panel.ShowMrCancel += delegate { form.DialogResult = DialogResult.Cancel; };
-            panel.Dock = DockStyle.Fill;
-            form.Controls.Add(panel);
+            Form form = new FrmDiagnoses_Modify(new InpatientHandler().GetInpatientBasicInfo(zyid), flag, "", "", icdNameReadOnly);
             forms.Add(form);
             form.Show();
             Ui.Pump();
@@ -217,6 +204,7 @@ namespace Medical.Resident.Diagnoses.Tests
         public void OpensTheRecordsRoomCopyAndTheDoctorsOriginal()
         {
             Form form = Open(7001, true);
+            Assert.Equal("病案室诊断修改", form.Text);
             Assert.Equal(new[] { "K29.700", "R50.900", "C16.900", "I10.x00" }, Cells(Grid(form, "dgvDiagnoses1"), "clmZDM000_"));
             Assert.Contains("胃窦腺癌", Cells(Grid(form, "dgvDiagnoses1"), "clmZDMC00_"));
             Assert.Equal(new[] { "远端胃大部切除术", "胃镜检查" }, Cells(Grid(form, "dgvSs"), "clmSSMC00_"));
@@ -224,6 +212,7 @@ namespace Medical.Resident.Diagnoses.Tests
             Assert.True(Grid(form, "dgvDiagnoses1").Columns["clmFZBM00_XY"].Visible);
 
             form = Open(7001, false);
+            Assert.Equal("医生原始诊断", form.Text);
             Assert.Equal(new[] { "胃炎", "胃癌" }, Cells(Grid(form, "dgvDiagnoses1"), "clmZDMC00_"));
             Assert.Equal(new[] { "胃大部切除" }, Cells(Grid(form, "dgvSs"), "clmSSMC00_"));
             Assert.Equal("胃癌（病理）", Ui.Find<TextBoxX>(form, "txtBlzd").Text);
