@@ -45,6 +45,12 @@ namespace Medical.Resident.Diagnoses.Tests
             {
                 Exec("update XT_XTCS00 set VALUE0 = :v where NAME00 = :n", p.Value, p.Key);
             }
+            RestoreRows();
+        }
+
+        /// <summary>Puts back the rows of inpatients 7001 and 7002 as they were when the test began.</summary>
+        private void RestoreRows()
+        {
             foreach (KeyValuePair<string, DataTable> t in rows)
             {
                 string[] tk = t.Key.Split(':');
@@ -387,6 +393,141 @@ namespace Medical.Resident.Diagnoses.Tests
             Assert.Equal(new[] { "确定删除当前病理诊断记录？" }, shown);
             Assert.Equal(new[] { "胃窦腺癌" }, Cells(grid, "BLZD00"));
             Assert.Equal(new[] { "1" }, Column("select ZT0000 from BA_BASBLB where LSH000 = 7001 and BLZD00 = '胃窦鳞癌'"));
+        }
+
+        [Fact]
+        public void SaveWritesEveryPartAndTheScreenShowsItAgain()
+        {
+            Form form = Open(7001, true);
+            DataGridViewX dx = Grid(form, "dgvDiagnoses1"), ss = Grid(form, "dgvSs");
+            dx.CurrentCell = dx.Rows[3].Cells["clmZDM000_"];
+            dx.Rows[3].Cells["clmZDMC00_"].Value = "原发性高血压";
+            dx.Rows[3].Cells["XYSHPJ00"].Value = "2";
+            ss.CurrentCell = ss.Rows[1].Cells["clmBCSM00_"];
+            ss.Rows[1].Cells["clmBCSM00_"].Value = "术前活检";
+            Ui.Find<TextBoxX>(form, "txtBlzd").Text = "胃窦中分化腺癌";
+            Assert.Equal(new[] { "保存成功！" }, Click(form, "btn_Save"));
+
+            Assert.Equal(new[] { "原发性高血压|2|I10.x00" }, Column("select ZDMC00||'|'||SHPJ00||'|'||ZDM000 from BQ_BASZDB where ID0000 = 70014"));
+            Assert.Equal(new[] { "术前活检|一级" }, Column("select BCSM00||'|'||SSZL00 from BA_BASSSB where LSH000 = 7001 and SSXH00 = 2"));
+            Assert.Equal(new[] { "胃窦中分化腺癌" }, Column("select BLZD00 from BA_BASZYB where LSH000 = 7001"));
+
+            form = Open(7001, true);
+            Assert.Contains("原发性高血压", Cells(Grid(form, "dgvDiagnoses1"), "clmZDMC00_"));
+            Assert.Equal(new[] { "", "术前活检" }, Cells(Grid(form, "dgvSs"), "clmBCSM00_"));
+            Assert.Equal(new[] { "3", "1" }, Cells(Grid(form, "dgvSs"), "cmlssdj00"));
+            Assert.Equal("胃窦中分化腺癌", Ui.Find<TextBoxX>(form, "txtBlzd").Text);
+        }
+
+        [Fact]
+        public void SaveChecksRefuseAndSaveNothing()
+        {
+            // Each breaks one rule of btn_Save_Click or CheckDgvDiagnosesData; the pathology text and the
+            // queued delete of the first outpatient diagnosis show whether they were saved (slip F5).
+            Dictionary<string, Action<Form>> cases = new Dictionary<string, Action<Form>>
+            {
+                { "只能勾选一个主要手术或操作。", f => Grid(f, "dgvSs").Rows[1].Cells["clmZYSSCZ"].Value = "1" },
+                { "请勾选一个主要手术或操作。", f => Grid(f, "dgvSs").Rows[0].Cells["clmZYSSCZ"].Value = "0" },
+                { "西医只能有一个出院主要诊断。", f => Grid(f, "dgvDiagnoses1").Rows[2].Cells["clmZDLB00_"].Value = "3" },
+                { "中医只能有一个出院主要疾病", f => Grid(f, "dgvZyzd").Rows[3].Cells["clmZYZDLB_"].Value = "a" },
+                { "当“病理诊断”的编码出现C00-C97、D00-D48开头的编码时，后方跟的新增的“肿瘤形态”必须填写！", f => Ui.Find<TextBoxX>(f, "txtZLBM").Text = "" },
+                { "请输入损伤中毒原因！", f => Grid(f, "dgvDiagnoses1").Rows[1].Cells["clmZDM000_"].Value = "S72.000" },
+                { "请填写肿瘤形态学码！", f => Grid(f, "dgvDiagnoses1").Rows[1].Cells["clmFZBM00_XY"].Value = "" },
+                { "当所有出院西医诊断中出现O80-O84编码，且未出现O00-O08的流产编码时，其他出院西医诊断编码中必须有分娩结局编码Z37！", f => Grid(f, "dgvDiagnoses1").Rows[2].Cells["clmZDM000_"].Value = "O80.000" },
+            };
+            foreach (KeyValuePair<string, Action<Form>> c in cases)
+            {
+                Form form = Open(7001, true);
+                Ui.Find<TextBoxX>(form, "txtBlzd").Text = "改过的病理";
+                Grid(form, "dgvDiagnoses1").CurrentCell = Grid(form, "dgvDiagnoses1").Rows[0].Cells["clmZDM000_"];
+                Assert.Equal(new[] { "确定删除当前选择的诊断？" }, Click(form, "btnDel", Grid(form, "dgvDiagnoses1")));
+                c.Value(form);
+                Assert.Equal(new[] { c.Key }, Click(form, "btn_Save"));
+                Assert.Equal(new[] { "胃窦腺癌" }, Column("select BLZD00 from BA_BASZYB where LSH000 = 7001"));
+                Assert.Single(Column("select ID0000 from BQ_BASZDB where ID0000 = 70011"));
+                form.Dispose();
+                RestoreRows();
+            }
+
+            // With the injury cause filled in the S/T principal diagnosis saves; a morphology code on a
+            // row that is no tumour is wiped.
+            Form ok = Open(7001, true);
+            DataGridViewX dx = Grid(ok, "dgvDiagnoses1");
+            dx.CurrentCell = dx.Rows[2].Cells["clmZDM000_"];
+            dx.Rows[2].Cells["clmZDM000_"].Value = "S72.000";
+            dx.CurrentCell = dx.Rows[3].Cells["clmZDM000_"];
+            dx.Rows[3].Cells["clmFZBM00_XY"].Value = "M8140/3";
+            Ui.Find<TextBoxX>(ok, "txtSszdwbys").Text = "跌倒";
+            Assert.Equal(new[] { "保存成功！" }, Click(ok, "btn_Save"));
+            Assert.Equal(new[] { "S72.000|", "I10.x00|" }, Column("select ZDM000||'|'||FZBM00 from BQ_BASZDB where ID0000 in (70013, 70014) order by ID0000"));
+            Assert.Equal(new[] { "跌倒" }, Column("select SSZDWY from BA_BASZYB where LSH000 = 7001"));
+        }
+
+        [Fact]
+        public void CopyDeleteAndMainOutpatientDiagnosisTakeEffectOnSave()
+        {
+            Form form = Open(7001, true);
+            DataGridViewX dx = Grid(form, "dgvDiagnoses1"), ss = Grid(form, "dgvSs");
+
+            // 复制: a principal diagnosis is copied as another discharge diagnosis, saved as a new row;
+            // an operation is copied in the database at once.
+            dx.CurrentCell = dx.Rows[2].Cells["clmZDM000_"];
+            Assert.Empty(Click(form, "btnCopy", dx));
+            Assert.Equal(new[] { "1", "1", "3", "4", "4" }, Cells(dx, "clmZDLB00_"));
+            ss.CurrentCell = ss.Rows[0].Cells["clmSSMC00_"];
+            Assert.Empty(Click(form, "btnCopy", ss));
+            Assert.Equal(new[] { "1|远端胃大部切除术", "2|胃镜检查", "3|远端胃大部切除术" }, Column("select SSXH00||'|'||SSMC00 from BA_BASSSB where LSH000 = 7001 order by SSXH00"));
+
+            // 删除 of an operation waits for 保存.
+            ss.CurrentCell = ss.Rows[2].Cells["clmSSMC00_"];
+            Assert.Equal(new[] { "确定删除当前选择的手术？" }, Click(form, "btnDel", ss));
+            Assert.Equal(new[] { "远端胃大部切除术", "远端胃大部切除术" }, Cells(ss, "clmSSMC00_"));
+            Assert.Equal(3, Column("select SSXH00 from BA_BASSSB where LSH000 = 7001").Length);
+
+            // 设为门诊主要诊断 on the second outpatient diagnosis; 保存 keeps it (slip F5).
+            dx.CurrentCell = dx.Rows[1].Cells["clmZDM000_"];
+            Assert.Equal(new[] { "设置成功，请点击保存" }, Click(form, "btnMainDiagnoses", dx));
+            Grid(form, "dgvSs").Rows[1].Cells["clmZYSSCZ"].Value = "0";
+            Assert.Equal(new[] { "保存成功！" }, Click(form, "btn_Save"));
+            Assert.Equal(new[] { "70011|1", "70012|0" }, Column("select ID0000||'|'||PLXH00 from BQ_BASZDB where ZDLB00 = '1' and ZYID00 = 7001 order by ID0000"));
+            Assert.Equal(new[] { "C16.900|4" }, Column("select ZDM000||'|'||ZDLB00 from BQ_BASZDB where ZYID00 = 7001 and ZDM000 = 'C16.900' and ID0000 < 70000"));
+            Assert.Equal(new[] { "1|远端胃大部切除术", "3|远端胃大部切除术" }, Column("select SSXH00||'|'||SSMC00 from BA_BASSSB where LSH000 = 7001 order by SSXH00"));
+        }
+
+        /// <summary>Answers FormReload (R1): unticks the items named, then presses button.</summary>
+        private static Func<Form, bool> Reload(string button, params string[] untick)
+        {
+            return f =>
+            {
+                if (!(f is FormReload))
+                {
+                    return false;
+                }
+                Ui.Find<ListView>(f, "list").Items.Cast<ListViewItem>().Where(i => untick.Contains(i.Text)).ToList().ForEach(i => i.Checked = false);
+                Ui.Find<ButtonX>(f, button).PerformClick();
+                return true;
+            };
+        }
+
+        [Fact]
+        public void SyncTakesTheChosenPartsFromTheDoctorsFrontPage()
+        {
+            Param("ZS_ZYBASYQZ", "Y");
+            Form form = Open(7001, true);
+            Assert.Equal("同步成功！", Click(form, "btnReload", null, Reload("btnSave", "手术")).Last());
+            // The records room's pathology diagnoses are replaced by copies of the ward's; BlzdSync builds an update of
+            // BA_BASZYB but never runs it (inventory/sql.md B2), so the single pathology fields stay.
+            Assert.Equal(new[] { "胃窦腺癌" }, Column("select BLZD00 from BA_BASZYB where LSH000 = 7001"));
+            Assert.Equal(new[] { "胃窦低分化腺癌|1" }, Column("select BLZD00||'|'||SFZZD0 from BA_BASBLB where LSH000 = 7001 and CZRLX0 = '1' and ZT0000 = '0'"));
+            Assert.Equal(new[] { "胃窦低分化腺癌" }, Cells(Grid(form, "dgvBlzd"), "BLZD00"));
+            Assert.Equal(new[] { "远端胃大部切除术", "胃镜检查" }, Cells(Grid(form, "dgvSs"), "clmSSMC00_"));
+
+            // 取消 syncs nothing; both items replace the operations with the front page's.
+            Assert.Single(Click(form, "btnReload", null, Reload("btnCancle")));
+            Assert.Equal(new[] { "远端胃大部切除术", "胃镜检查" }, Cells(Grid(form, "dgvSs"), "clmSSMC00_"));
+            Assert.Contains("同步成功！", Click(form, "btnReload", null, Reload("btnSave")));
+            Assert.Equal(new[] { "腹腔镜远端胃大部切除术", "腹腔镜下胆囊切除术" }, Cells(Grid(form, "dgvSs"), "clmSSMC00_"));
+            Assert.Equal(new[] { "1|1|三级|0", "2|0|三级|0" }, Column("select SSXH00||'|'||SSLB00||'|'||SSZL00||'|'||SHPJ00 from BA_BASSSB where LSH000 = 7001 order by SSXH00"));
         }
     }
 }

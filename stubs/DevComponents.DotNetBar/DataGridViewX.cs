@@ -19,6 +19,7 @@ namespace DevComponents.DotNetBar.Controls
     /// is added to the table first, as .NET's AddNew does, so that RowEnter can fill it in, and it goes again if the user
     /// leaves it without an edit (Mono's own AddNew adds rows that never show their values). A check-box column with a
     /// TrueValue and a FalseValue shows them ticked or not and stores them (Mono shows them unticked and stores a bool).
+    /// Rows.Remove deletes the removed rows' items of a bound table, as on .NET.
     /// </summary>
     public class DataGridViewX : DataGridView
     {
@@ -142,6 +143,23 @@ namespace DevComponents.DotNetBar.Controls
         private class NewRowComboBoxCell : DataGridViewComboBoxCell
         {
             protected override bool SetValue(int rowIndex, object value) { return NewRowCell(this, rowIndex) || base.SetValue(rowIndex, value); }
+        }
+
+        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+        {
+            // Rows.Remove on a grid bound to a table: .NET deletes the rows' items too; Mono drops only grid rows and then
+            // shows the table's rows by position, so the wrong row seems gone. The row's item is deleted here and the
+            // table bound again, the remaining rows keeping their cells' tags. (A rebinding clears all rows, the new row
+            // too: not this case.)
+            DataTable table = base.DataSource as DataTable;
+            if (table != null && !addingRow && e.RowIndex >= 0 && e.RowCount == 1 && Rows.Count > 0
+                && Rows.Count - (NewRowIndex >= 0 ? 1 : 0) == table.DefaultView.Count - e.RowCount)
+            {
+                DataRow[] gone = new DataRow[e.RowCount];
+                for (int i = 0; i < e.RowCount; i++) gone[i] = table.DefaultView[e.RowIndex + i].Row;
+                Rebind(table, delegate { foreach (DataRow row in gone) row.Delete(); }, Rows.Count);
+            }
+            base.OnRowsRemoved(e);
         }
 
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
