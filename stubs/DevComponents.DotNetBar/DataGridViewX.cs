@@ -19,7 +19,7 @@ namespace DevComponents.DotNetBar.Controls
     /// is added to the table first, as .NET's AddNew does, so that RowEnter can fill it in, and it goes again if the user
     /// leaves it without an edit (Mono's own AddNew adds rows that never show their values). A check-box column with a
     /// TrueValue and a FalseValue shows them ticked or not and stores them (Mono shows them unticked and stores a bool).
-    /// Rows.Remove deletes the removed rows' items of a bound table, as on .NET.
+    /// Rows.Remove deletes the removed row's item of a bound table, as on .NET.
     /// </summary>
     public class DataGridViewX : DataGridView
     {
@@ -145,21 +145,43 @@ namespace DevComponents.DotNetBar.Controls
             protected override bool SetValue(int rowIndex, object value) { return NewRowCell(this, rowIndex) || base.SetValue(rowIndex, value); }
         }
 
-        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+        protected override DataGridViewRowCollection CreateRowsInstance()
         {
-            // Rows.Remove on a grid bound to a table: .NET deletes the rows' items too; Mono drops only grid rows and then
-            // shows the table's rows by position, so the wrong row seems gone. The row's item is deleted here and the
-            // table bound again, the remaining rows keeping their cells' tags. (A rebinding clears all rows, the new row
-            // too: not this case.)
-            DataTable table = base.DataSource as DataTable;
-            if (table != null && !addingRow && e.RowIndex >= 0 && e.RowCount == 1 && Rows.Count > 0
-                && Rows.Count - (NewRowIndex >= 0 ? 1 : 0) == table.DefaultView.Count - e.RowCount)
+            return new BoundRowCollection(this);
+        }
+
+        /// <summary>
+        /// Rows.Remove on a grid bound to a table: .NET deletes the row's item too; Mono drops only the grid row and then
+        /// shows the table's rows by position, so the wrong row seems gone. Here the item is deleted and the table bound
+        /// again, the other rows keeping their cells' tags.
+        /// </summary>
+        private class BoundRowCollection : DataGridViewRowCollection
+        {
+            public BoundRowCollection(DataGridView grid) : base(grid) { }
+
+            public override void Remove(DataGridViewRow dataGridViewRow)
             {
-                DataRow[] gone = new DataRow[e.RowCount];
-                for (int i = 0; i < e.RowCount; i++) gone[i] = table.DefaultView[e.RowIndex + i].Row;
-                Rebind(table, delegate { foreach (DataRow row in gone) row.Delete(); }, Rows.Count);
+                DataGridViewX grid = (DataGridViewX)DataGridView;
+                DataTable table = grid.DataSource as DataTable;
+                int index = dataGridViewRow.Index;
+                if (table == null || dataGridViewRow.IsNewRow || index < 0 || index >= table.DefaultView.Count)
+                {
+                    base.Remove(dataGridViewRow);
+                    return;
+                }
+                DataRow gone = table.DefaultView[index].Row;
+                object[][] tags = new object[grid.Rows.Count][];
+                for (int r = 0; r < tags.Length; r++)
+                {
+                    tags[r] = new object[grid.ColumnCount];
+                    for (int c = 0; c < grid.ColumnCount; c++) tags[r][c] = grid[c, r].Tag;
+                }
+                grid.Rebind(table, delegate { gone.Delete(); }, 0);
+                for (int r = 0; r < grid.Rows.Count && (r < index ? r : r + 1) < tags.Length; r++)
+                {
+                    for (int c = 0; c < grid.ColumnCount; c++) grid[c, r].Tag = tags[r < index ? r : r + 1][c];
+                }
             }
-            base.OnRowsRemoved(e);
         }
 
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
