@@ -529,5 +529,55 @@ namespace Medical.Resident.Diagnoses.Tests
             Assert.Equal(new[] { "腹腔镜远端胃大部切除术", "腹腔镜下胆囊切除术" }, Cells(Grid(form, "dgvSs"), "clmSSMC00_"));
             Assert.Equal(new[] { "1|1|三级|0", "2|0|三级|0" }, Column("select SSXH00||'|'||SSLB00||'|'||SSZL00||'|'||SHPJ00 from BA_BASSSB where LSH000 = 7001 order by SSXH00"));
         }
+
+        [Fact]
+        public void SavingRenumbersTheOperationsWhenAsked()
+        {
+            Param("ZS_BASSSFLX", "Y");
+            Form form = Open(7001, true);
+            DataGridViewX ss = Grid(form, "dgvSs");
+            ss.Rows[0].Cells["clmZYSSCZ"].Value = "0";
+            ss.Rows[1].Cells["clmZYSSCZ"].Value = "1";
+            Assert.Equal(new[] { "保存成功！" }, Click(form, "btn_Save"));
+            Assert.Equal(new[] { "1|胃镜检查|1", "2|远端胃大部切除术|0" }, Column("select SSXH00||'|'||SSMC00||'|'||SSLB00 from BA_BASSSB where LSH000 = 7001 order by SSXH00"));
+            Assert.Equal(new[] { "胃镜检查", "远端胃大部切除术" }, Cells(Grid(Open(7001, true), "dgvSs"), "clmSSMC00_"));
+        }
+
+        [Fact]
+        public void PathologyGridNeedsMorphologyNumberAndOneMainDiagnosis()
+        {
+            Param("ZS_ZYBASYQZ", "Y");
+            Dictionary<string, Action<DataGridView>> cases = new Dictionary<string, Action<DataGridView>>
+            {
+                { "肿瘤形态学码不允许为空！", g => g.Rows[0].Cells["ZLBM00"].Value = "" },
+                { "病理号不允许为空！", g => g.Rows[1].Cells["BLH000"].Value = "" },
+                { "只能勾选一个主要病理诊断。", g => g.Rows[1].Cells["SFZZD0"].Value = "1" },
+                { "请勾选一个主要病理诊断。", g => g.Rows[0].Cells["SFZZD0"].Value = "0" },
+            };
+            foreach (KeyValuePair<string, Action<DataGridView>> c in cases)
+            {
+                Form form = Open(7001, true);
+                DataGridViewX grid = Grid(form, "dgvBlzd");
+                Click(form, "btnCopy", grid);
+                c.Value(grid);
+                Assert.Equal(new[] { c.Key }, Click(form, "btn_Save"));
+                Assert.Equal(new[] { "M8140/3|BL24-0311|1", "M8140/3|BL24-0311|0" }, Column("select ZLBM00||'|'||BLH000||'|'||SFZZD0 from BA_BASBLB where LSH000 = 7001 and CZRLX0 = '1' order by SFZZD0 desc"));
+                form.Dispose();
+                RestoreRows();
+            }
+        }
+
+        [Fact]
+        public void ExitClosesTheWindowOnceVersion90OutcomesAreChosen()
+        {
+            Param("XT_HISXTDBB", "9.0");
+            Form form = Open(7001, true);
+            Assert.Equal(new[] { "请选择治疗效果" }, Click(form, "btnCancel"));
+            Assert.Contains("请选择治疗效果", Grid(form, "dgvDiagnoses1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["clmZLXG00_"].ErrorText));
+            Assert.True(form.Visible);
+            Param("XT_HISXTDBB", null);
+            Assert.Empty(Click(form, "btnCancel"));
+            Assert.True(form.IsDisposed);
+        }
     }
 }
