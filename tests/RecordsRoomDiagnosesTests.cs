@@ -329,8 +329,6 @@ namespace Medical.Resident.Diagnoses.Tests
 
             // 主要手术或操作 is single-select: ticking row 1 clears row 0.
             grid.CurrentCell = grid.Rows[1].Cells["clmZYSSCZ"];
-            grid.BeginEdit(true);
-            ((DataGridViewCheckBoxCell)grid.CurrentCell).EditingCellFormattedValue = true;
             typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["clmZYSSCZ"].Index, 1) });
             grid.EndEdit();
             Assert.Equal(new[] { "0", "1" }, Cells(grid, "clmZYSSCZ"));

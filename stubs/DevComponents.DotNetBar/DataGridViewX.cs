@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar.Controls
@@ -121,7 +122,46 @@ namespace DevComponents.DotNetBar.Controls
                 cell.Items.AddRange(old.Items);
                 column.CellTemplate = cell;
             }
+            else if (column.CellTemplate != null && column.CellTemplate.GetType() == typeof(DataGridViewCheckBoxCell))
+            {
+                DataGridViewCheckBoxCell old = (DataGridViewCheckBoxCell)column.CellTemplate;
+                column.CellTemplate = new ValueCheckBoxCell { TrueValue = old.TrueValue, FalseValue = old.FalseValue, ThreeState = old.ThreeState };
+            }
             base.OnColumnAdded(e);
+        }
+
+        /// <summary>
+        /// A check box whose TrueValue/FalseValue are not bools: Mono draws and toggles it by its value as a bool only, so
+        /// such a value shows unticked and a click always ticks. Here it is drawn and toggled by TrueValue.
+        /// </summary>
+        private class ValueCheckBoxCell : DataGridViewCheckBoxCell
+        {
+            private bool Ticked(object value)
+            {
+                object editing = IsInEditMode ? EditingCellFormattedValue : null;
+                return editing is bool ? (bool)editing : value is bool ? (bool)value : TrueValue != null && Convert.ToString(value) == Convert.ToString(TrueValue);
+            }
+
+            protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState,
+                object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+            {
+                base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~DataGridViewPaintParts.ContentForeground);
+                if ((paintParts & DataGridViewPaintParts.ContentForeground) != 0)
+                {
+                    CheckBoxRenderer.DrawCheckBox(graphics, new Point(cellBounds.X + (cellBounds.Width - 13) / 2, cellBounds.Y + (cellBounds.Height - 13) / 2),
+                        Ticked(value) ? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal);
+                }
+            }
+
+            protected override void OnContentClick(DataGridViewCellEventArgs e)
+            {
+                bool ticked = Ticked(Value);
+                base.OnContentClick(e);
+                if (!ReadOnly && IsInEditMode)
+                {
+                    EditingCellFormattedValue = !ticked;
+                }
+            }
         }
 
         /// <summary>
