@@ -500,9 +500,15 @@ namespace Medical.Resident.Diagnoses.Tests
                 Assert.Contains("是否覆盖原来的诊断", seen[0]);
                 Assert.Contains("复制成功", seen[1]);
                 Assert.Contains("a:BNF020:咳嗽", Shown(Tcm(form)));
+                Assert.Equal(new[] { "3:J18.900:肺炎", "4:I10.x00:高血压", "8:J18.900:肺炎", "8:I10.x00:高血压" }, Lines(514, "1"));
+                Assert.Equal(new[] { "a:BNF020:咳嗽", "b:ZBF020:风热证", "h:BNF020:咳嗽", "i:ZBF020:风热证" }, Lines(514, "0"));
+                // Into a stage other than 出院 every row takes the stage's secondary category, none is promoted.
+                from.SelectedIndex = 1;
+                to.SelectedIndex = 4;
+                Answer(() => Ui.Find<ButtonX>(form, "buttonX1").PerformClick(), Press(DialogResult.Yes));
             }
-            Assert.Equal(new[] { "3:J18.900:肺炎", "4:I10.x00:高血压", "8:J18.900:肺炎", "8:I10.x00:高血压" }, Lines(514, "1"));
-            Assert.Equal(new[] { "a:BNF020:咳嗽", "b:ZBF020:风热证", "h:BNF020:咳嗽", "i:ZBF020:风热证" }, Lines(514, "0"));
+            Assert.Equal(new[] { "1:J18.900:肺炎", "1:I10.x00:高血压" }, Lines(514, "1").Where(l => l.StartsWith("1")).ToArray());
+            Assert.Equal(new[] { "d:BNF020:咳嗽", "j:ZBF020:风热证" }, Lines(514, "0").Where(l => l[0] == 'd' || l[0] == 'j').ToArray());
         }
 
         [Fact]
