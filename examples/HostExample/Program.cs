@@ -80,10 +80,69 @@ namespace HostExample
                 case "CtrlDiagnoses_ZY_Nurse":
                     // the nurses' read-only view
                     return Host(new CtrlDiagnoses_ZY(inpatient, "0", "护士"), "诊断");
+                case "CtrlDiagnoses_Modify":
+                {
+                    // The front-page panel as FrmDiagnoses_Modify(inpatient, "1", "0", "0", true) holds it when
+                    // ZS_ZYBASEXZ is not Y (review mode), shown modally as ShowFrmDiagnoses_Modify shows it.
+                    Form dialog = new Form { Text = "诊断修改", ClientSize = new System.Drawing.Size(954, 662), AutoScroll = true, StartPosition = FormStartPosition.CenterScreen };
+                    CtrlDiagnoses_Modify panel = SystemUtil.GetSystemParameter("ZS_XBASY") == "Y"
+                        ? new CtrlDiagnoses_Modify(inpatient, "1", "0", "0", true, false)
+                        : new CtrlDiagnoses_Modify(inpatient, "1", "0", "0");
+                    panel.ICDNameReadOnly = true;
+                    panel.SetDiagnosesState();
+                    panel.ShowMrOk += delegate { dialog.DialogResult = DialogResult.OK; };
+                    panel.ShowMrCancel += delegate { dialog.DialogResult = DialogResult.Cancel; };
+                    panel.Dock = DockStyle.Fill;
+                    dialog.ControlBox = false;
+                    dialog.Controls.Add(panel);
+                    Console.WriteLine(dialog.ShowDialog());
+                    return null;
+                }
+                case "FrmDiagnoses_sc":
+                    // 病人诊断信息维护, opened for one diagnosis type (2 = 出院诊断) with 全部诊断 to show all
+                    using (FrmDiagnoses_sc form = new FrmDiagnoses_sc(inpatient.InHospitalId, "2"))
+                    {
+                        form.ShowDialog();
+                    }
+                    return null;
+                case "FrmDiagnoses_sc_All":
+                    using (FrmDiagnoses_sc form = new FrmDiagnoses_sc(inpatient.InHospitalId))
+                    {
+                        form.ShowDialog();
+                    }
+                    return null;
+                case "CtrlDiagnoses":
+                    return Host(new CtrlDiagnoses(inpatient.InHospitalId), "诊断");
+                case "CtrlDiagnoses_ZY_Browse":
+                    return Host(new CtrlDiagnoses_ZY_Browse(inpatient, "0", "0"), "诊断浏览");
                 case "FrmDiagnosealia":
                     return new FrmDiagnosealia();
                 case "FrmSetDiagnosealia":
                     return new FrmSetDiagnosealia();
+                case "DiagnosisAliasMaintain":
+                    // 西医诊断维护: takes no inpatient.
+                    return new DiagnosisAliasMaintain();
+                case "CtrBASDiagnoses_Modify":
+                case "CtrBASDiagnoses_Modify_Doctor":
+                {
+                    // The panel as FrmDiagnoses_Modify holds it when ZS_ZYBASEXZ = Y: 病案室诊断修改
+                    // (ICD names read-only) or 医生原始诊断; an optional third argument is the
+                    // flag ("2" = archived by the records room), "1" otherwise.
+                    bool icdNameReadOnly = screen == "CtrBASDiagnoses_Modify";
+                    string[] all = Environment.GetCommandLineArgs();
+                    string flag = all.Length > 3 ? all[3] : "1";
+                    Form form = new Form { Text = icdNameReadOnly ? "病案室诊断修改" : "医生原始诊断", ClientSize = new System.Drawing.Size(954, 662), StartPosition = FormStartPosition.CenterScreen, AutoScroll = true };
+                    CtrBASDiagnoses_Modify panel = SystemUtil.GetSystemParameter("ZS_XBASY") == "Y"
+                        ? new CtrBASDiagnoses_Modify(inpatient, flag, "", "", true, false)
+                        : new CtrBASDiagnoses_Modify(inpatient, flag, "", "");
+                    panel.ICDNameReadOnly = icdNameReadOnly;
+                    panel.SetDiagnosesState();
+                    panel.ShowMrOk += delegate { form.DialogResult = DialogResult.OK; };
+                    panel.ShowMrCancel += delegate { form.DialogResult = DialogResult.Cancel; };
+                    panel.Dock = DockStyle.Fill;
+                    form.Controls.Add(panel);
+                    return form;
+                }
                 default:
                     Console.Error.WriteLine("Usage: HostExample.exe SCREEN [ADMISSION-ID]");
                     return null;
