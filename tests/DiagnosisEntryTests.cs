@@ -14,8 +14,8 @@ using Xunit;
 namespace Medical.Resident.Diagnoses.Tests
 {
     /// <summary>
-    /// Diagnosis entry (jobs H1, H3, H4, Z1-Z15): FrmDiagnoses_TY and the CtrlDiagnoses_ZY panel, created as
-    /// ResidentDiagnoses creates them, on the seeded inpatients 500/501 and the empty admissions 510-515.
+    /// Diagnosis entry (jobs H1, H3, H4, Z1-Z15): FrmDiagnoses_TY and the CtrlDiagnoses_ZY panel, opened through
+    /// ResidentDiagnoses as the workstation opens them, on the seeded inpatients 500/501 and the empty admissions 510-515.
     /// </summary>
     [Collection("db")]
     public class DiagnosisEntryTests
@@ -75,8 +75,10 @@ namespace Medical.Resident.Diagnoses.Tests
             }
         }
 
+        private static readonly ResidentDiagnoses Module = new ResidentDiagnoses();
+
         /// <summary>The panel in a window of the host, as the workstation's pages hold it.</summary>
-        private static Form Host(CtrlDiagnoses_ZY panel)
+        private static Form Host(System.Windows.Forms.Control panel)
         {
             Form form = new Form { Width = 1000, Height = 700 };
             panel.Dock = DockStyle.Fill;
@@ -192,15 +194,12 @@ namespace Medical.Resident.Diagnoses.Tests
             Clear(510);
             DialogResult result = DialogResult.None;
             List<string> saved = null;
-            using (FrmDiagnoses_TY form = new FrmDiagnoses_TY(Inpatient(510), "2", "7"))
+            Answer(() => result = Module.ShowFrmDiagnoses_TY(Inpatient(510), "2", "7"), f =>
             {
-                Answer(() => result = form.ShowDialog(), f =>
-                {
-                    DataGridViewRow row = Type(Western(f), "clmZDM000_", "J18.900", "clmZDMC00_", "肺炎");
-                    Assert.Equal("3", row.Cells["clmZDLB00_"].Value);
-                    saved = Answer(() => Tool(f, "btnSave").PerformClick());
-                });
-            }
+                DataGridViewRow row = Type(Western(f), "clmZDM000_", "J18.900", "clmZDMC00_", "肺炎");
+                Assert.Equal("3", row.Cells["clmZDLB00_"].Value);
+                saved = Answer(() => Tool(f, "btnSave").PerformClick());
+            });
             Assert.Equal(DialogResult.OK, result);
             Assert.Contains("保存成功", saved[0]);
             Assert.Equal(new[] { "3:J18.900:肺炎" }, Lines(510, "1"));
@@ -211,21 +210,15 @@ namespace Medical.Resident.Diagnoses.Tests
         {
             Clear(511);
             DialogResult result = DialogResult.None;
-            using (FrmDiagnoses_TY form = new FrmDiagnoses_TY(Inpatient(511), "2", "7"))
-            {
-                Answer(() => result = form.ShowDialog(), f => Tool(f, "btnCancel").PerformClick());
-            }
+            Answer(() => result = Module.ShowFrmDiagnoses_TY(Inpatient(511), "2", "7"), f => Tool(f, "btnCancel").PerformClick());
             Assert.Equal(DialogResult.Cancel, result);
-            using (FrmDiagnoses_TY form = new FrmDiagnoses_TY(Inpatient(511), "2", "7"))
+            Answer(() => result = Module.ShowFrmDiagnoses_TY(Inpatient(511), "2", "7"), f =>
             {
-                Answer(() => result = form.ShowDialog(), f =>
-                {
-                    Type(Western(f), "clmZDMC00_", "肺炎");
-                    Answer(() => Tool(f, "btn_Save").PerformClick());
-                    Assert.True(f.Visible);
-                    Tool(f, "btnCancel").PerformClick();
-                });
-            }
+                Type(Western(f), "clmZDMC00_", "肺炎");
+                Answer(() => Tool(f, "btn_Save").PerformClick());
+                Assert.True(f.Visible);
+                Tool(f, "btnCancel").PerformClick();
+            });
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal(new[] { "3::肺炎" }, Lines(511, "1"));
         }
@@ -233,32 +226,31 @@ namespace Medical.Resident.Diagnoses.Tests
         [Fact]
         public void PanelOverloadsLockSwitchPatientAndShowToNurses()
         {
-            ResidentControl.ResidentControl panel = new CtrlDiagnoses_ZY(Inpatient(500), "0", "0", "0");
-            using (Form form = Host((CtrlDiagnoses_ZY)panel))
+            ResidentControl.ResidentControl panel = Module.GetCtrlDiagnoses_ZYForm(Inpatient(500), "0", "0", "0");
+            using (Form form = Host(panel))
             {
-                CtrlDiagnoses_ZY ctrl = (CtrlDiagnoses_ZY)panel;
                 Assert.Equal("保存", Tool(form, "btnSave").Text);
                 Assert.False(Tool(form, "btnCancel").Visible);
-                ctrl.SetControlEnable(false);
+                Module.CtrlDiagnoses_ZYSetControlEnable(panel, false);
                 Assert.False(Ui.Find<Bar>(form, "bar1").Visible);
                 Assert.True(Western(form).ReadOnly && Tcm(form).ReadOnly);
-                ctrl.SetControlEnable(true);
+                Module.CtrlDiagnoses_ZYSetControlEnable(panel, true);
                 Assert.False(Western(form).ReadOnly);
                 InpatientEntity other = Inpatient(501);
-                ctrl.ResetInpatient(other.InHospitalId, other.Id);
+                Module.CtrlDiagnoses_ZYResetInpatient(panel, other.InHospitalId, other.Id);
                 Assert.Equal(new[] { "8:E11.900:2型糖尿病" }, Shown(Western(form)));
                 Assert.Equal(new[] { "h:BNV060:消渴" }, Shown(Tcm(form)));
             }
-            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(500), "0", "0", "0", false, false)))
+            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(500), "0", "0", "0", false, false)))
             {
                 Assert.False(Western(form).Columns["clmZLXG00_"].Visible || Tcm(form).Columns["clmZLXGZY_"].Visible);
             }
-            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(500), "0")))
+            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(500), "0")))
             {
                 Assert.Equal(0, Ui.Find<ComboBoxEx>(form, "cmbXyPlLr").SelectedIndex);
                 Assert.Equal(6, Shown(Western(form)).Length);
             }
-            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(500), "0", "护士")))
+            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(500), "0", "护士")))
             {
                 Assert.False(Ui.Find<Bar>(form, "bar1").Visible || Ui.Find<PanelEx>(form, "panelEx2").Visible);
                 Assert.True(Western(form).ReadOnly && Tcm(form).ReadOnly);
@@ -288,7 +280,7 @@ namespace Medical.Resident.Diagnoses.Tests
         public void WesternRowTakesIcdSideAndSiteFromThePickers()
         {
             Clear(512);
-            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(512), "0", "2", "7")))
+            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(512), "0", "2", "7")))
             {
                 DataGridViewX grid = Western(form);
                 Click(grid, "clmZDM000_", grid.NewRowIndex);
@@ -316,7 +308,7 @@ namespace Medical.Resident.Diagnoses.Tests
         public void TcmDiseaseAndSyndromeRowsTakeTheirDictionaries()
         {
             Clear(512);
-            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(512), "0", "2", "7")))
+            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(512), "0", "2", "7")))
             {
                 DataGridViewX grid = Tcm(form);
                 DataGridViewRow disease = Type(grid, "clmZYZDLB_", "出院主病");
@@ -336,7 +328,7 @@ namespace Medical.Resident.Diagnoses.Tests
         public void BatchLinesBecomeDiagnosesOfTheStage()
         {
             Clear(513);
-            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(513), "0", "2", "7")))
+            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(513), "0", "2", "7")))
             {
                 TextBox batch = Ui.Find<TextBox>(form, "txtXyzd");
                 batch.Text = "1、肺炎\r\n\r\nA.B型\r\n2.高血压\r\n  高血压肾病";
@@ -364,7 +356,7 @@ namespace Medical.Resident.Diagnoses.Tests
         private static string SaveTyped(string[] western, string[] tcm)
         {
             Clear(514);
-            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(514), "0", "0", "0")))
+            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(514), "0", "0", "0")))
             {
                 foreach (string w in western)
                 {
@@ -402,7 +394,7 @@ namespace Medical.Resident.Diagnoses.Tests
         public void DialogWithoutTcmStageSavesWesternAndOutcomeRuleFollowsXbasy()
         {
             Clear(514);
-            using (FrmDiagnoses_TY form = new FrmDiagnoses_TY(Inpatient(514), "2", ""))
+            using (Form form = Module.GetFrmDiagnoses_TYForm(Inpatient(514), "2", ""))
             {
                 form.Show();
                 Ui.Pump();
@@ -414,7 +406,7 @@ namespace Medical.Resident.Diagnoses.Tests
             Clear(514);
             WithParameter("ZS_XBASY", "Y", () =>
             {
-                using (FrmDiagnoses_TY form = new FrmDiagnoses_TY(Inpatient(514), "2", "7"))
+                using (Form form = Module.GetFrmDiagnoses_TYForm(Inpatient(514), "2", "7"))
                 {
                     form.Show();
                     Ui.Pump();
@@ -433,7 +425,7 @@ namespace Medical.Resident.Diagnoses.Tests
         {
             Clear(515);
             Seed(515, "3:A15.000:肺结核");
-            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(515), "0", "2", "7")))
+            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(515), "0", "2", "7")))
             {
                 List<string> seen = Answer(() => Tool(form, "btnSave").PerformClick(), null, Press(DialogResult.Yes), null);
                 Assert.Contains("是否现在登记传染病报告卡", seen[1]);
@@ -455,7 +447,7 @@ namespace Medical.Resident.Diagnoses.Tests
         {
             Clear(513);
             Seed(513, "4:I10.x00:高血压", "4:J18.900:肺炎", "4:E11.900:2型糖尿病");
-            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(513), "0", "2", "7")))
+            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(513), "0", "2", "7")))
             {
                 DataGridViewX grid = Western(form);
                 grid.Focus();
@@ -489,7 +481,7 @@ namespace Medical.Resident.Diagnoses.Tests
         {
             Clear(514);
             Seed(514, "8:J18.900:肺炎", "8:I10.x00:高血压", "h:BNF020:咳嗽", "i:ZBF020:风热证", "4::旧诊断");
-            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(514), "0", "0", "0")))
+            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(514), "0", "0", "0")))
             {
                 ComboBoxEx from = Ui.Find<ComboBoxEx>(form, "comboBoxEx1"), to = Ui.Find<ComboBoxEx>(form, "cmbZyPlLr1");
                 from.SelectedIndex = 3;
@@ -520,7 +512,7 @@ namespace Medical.Resident.Diagnoses.Tests
             // old one gives it no ReturnObject).
             WithParameter("ZS_XBASY", "Y", () =>
             {
-                using (FrmDiagnoses_TY form = new FrmDiagnoses_TY(Inpatient(514), "0", "0", true))
+                using (Form form = Module.GetFrmDiagnoses_TYForm(Inpatient(514), "0", "0", true))
                 {
                     form.Show();
                     Ui.Pump();
@@ -553,7 +545,7 @@ namespace Medical.Resident.Diagnoses.Tests
             Clear(515);
             Seed(515, "a:BNF020:咳嗽", "h:BNF020:咳嗽");
             OracleDataAccess.ExecuteNoneQuery("update BQ_BRZDXX set ZLXG00 = null where ZYID00 = 515");
-            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(515), "0", "0", "0")))
+            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(515), "0", "0", "0")))
             {
                 // A TCM discharge row without an outcome gets 死亡 when an order mentions death (slip F8).
                 DataGridViewX grid = Tcm(form);
@@ -568,7 +560,7 @@ namespace Medical.Resident.Diagnoses.Tests
         [Fact]
         public void StagesShowTheirDiagnoses()
         {
-            using (Form form = Host(new CtrlDiagnoses_ZY(Inpatient(500), "0", "0", "0")))
+            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(500), "0", "0", "0")))
             {
                 DataGridViewX western = Western(form), tcm = Tcm(form);
                 Assert.Equal(6, Shown(western).Length);

@@ -45,41 +45,42 @@ namespace HostExample
             switch (screen)
             {
                 case "FrmDiagnoses_TY":
-                    // 诊断录入 as ResidentDiagnoses.ShowFrmDiagnoses_TY opens it (all stages)
-                    Console.WriteLine(new FrmDiagnoses_TY(inpatient, "0", "0").ShowDialog());
+                    // 诊断录入 (all stages), as the workstation opens it
+                    Console.WriteLine(new ResidentDiagnoses().ShowFrmDiagnoses_TY(inpatient, "0", "0"));
                     return null;
                 case "FrmDiagnoses_TY_Review":
                     // the ICDNameReadOnly overload: the coder's review of the discharge diagnoses
-                    Console.WriteLine(new FrmDiagnoses_TY(inpatient, "0", "0", true).ShowDialog());
+                    Console.WriteLine(new ResidentDiagnoses().ShowFrmDiagnoses_TY(inpatient, "0", "0", true));
                     return null;
                 case "CtrlDiagnoses_ZY":
                 {
                     // the panel embedded in a workstation page, with the page's lock, patient switch and close
-                    CtrlDiagnoses_ZY panel = new CtrlDiagnoses_ZY(inpatient, "0", "0", "0");
+                    ResidentDiagnoses module = new ResidentDiagnoses();
+                    Control panel = module.GetCtrlDiagnoses_ZYForm(inpatient, "0", "0", "0");
                     Form form = Host(panel, "诊断");
-                    panel.RemoveClose += delegate { form.Close(); };
+                    module.CtrlDiagnoses_ZYRemoveClose(panel, delegate { form.Close(); });
                     ToolStrip strip = new ToolStrip();
                     ToolStripTextBox other = new ToolStripTextBox { Name = "txtZyid", ToolTipText = "住院ID" };
-                    strip.Items.Add(new ToolStripButton("锁定", null, delegate { panel.SetControlEnable(false); }) { Name = "btnLock" });
-                    strip.Items.Add(new ToolStripButton("解锁", null, delegate { panel.SetControlEnable(true); }) { Name = "btnUnlock" });
+                    strip.Items.Add(new ToolStripButton("锁定", null, delegate { module.CtrlDiagnoses_ZYSetControlEnable(panel, false); }) { Name = "btnLock" });
+                    strip.Items.Add(new ToolStripButton("解锁", null, delegate { module.CtrlDiagnoses_ZYSetControlEnable(panel, true); }) { Name = "btnUnlock" });
                     strip.Items.Add(other);
                     strip.Items.Add(new ToolStripButton("换病人", null, delegate
                     {
                         InpatientEntity next = new InpatientHandler().GetInpatientBasicInfo(int.Parse(other.Text));
-                        panel.ResetInpatient(next.InHospitalId, next.Id);
+                        module.CtrlDiagnoses_ZYResetInpatient(panel, next.InHospitalId, next.Id);
                     }) { Name = "btnReset" });
                     form.Controls.Add(strip);
                     return form;
                 }
                 case "CtrlDiagnoses_ZY_Outcome":
                     // six-argument panel: treatment-outcome columns hidden and not required
-                    return Host(new CtrlDiagnoses_ZY(inpatient, "0", "0", "0", false, false), "诊断");
+                    return Host(new ResidentDiagnoses().GetCtrlDiagnoses_ZYForm(inpatient, "0", "0", "0", false, false), "诊断");
                 case "CtrlDiagnoses_ZY_All":
                     // two-argument panel: no preset stage, 全部 selected
-                    return Host(new CtrlDiagnoses_ZY(inpatient, "0"), "诊断");
+                    return Host(new ResidentDiagnoses().GetCtrlDiagnoses_ZYForm(inpatient, "0"), "诊断");
                 case "CtrlDiagnoses_ZY_Nurse":
                     // the nurses' read-only view
-                    return Host(new CtrlDiagnoses_ZY(inpatient, "0", "护士"), "诊断");
+                    return Host(new ResidentDiagnoses().GetCtrlDiagnoses_ZYForm(inpatient, "0", "护士"), "诊断");
                 case "CtrlDiagnoses_Modify":
                 {
                     // The front-page panel as FrmDiagnoses_Modify(inpatient, "1", "0", "0", true) holds it when
