@@ -81,24 +81,16 @@ namespace HostExample
                 case "CtrlDiagnoses_ZY_Nurse":
                     // the nurses' read-only view
                     return Host(new ResidentDiagnoses().GetCtrlDiagnoses_ZYForm(inpatient, "0", "护士"), "诊断");
-                case "CtrlDiagnoses_Modify":
-                {
-                    // The front-page panel as FrmDiagnoses_Modify(inpatient, "1", "0", "0", true) holds it when
-                    // ZS_ZYBASEXZ is not Y (review mode), shown modally as ShowFrmDiagnoses_Modify shows it.
-                    Form dialog = new Form { Text = "诊断修改", ClientSize = new System.Drawing.Size(954, 662), AutoScroll = true, StartPosition = FormStartPosition.CenterScreen };
-                    CtrlDiagnoses_Modify panel = SystemUtil.GetSystemParameter("ZS_XBASY") == "Y"
-                        ? new CtrlDiagnoses_Modify(inpatient, "1", "0", "0", true, false)
-                        : new CtrlDiagnoses_Modify(inpatient, "1", "0", "0");
-                    panel.ICDNameReadOnly = true;
-                    panel.SetDiagnosesState();
-                    panel.ShowMrOk += delegate { dialog.DialogResult = DialogResult.OK; };
-                    panel.ShowMrCancel += delegate { dialog.DialogResult = DialogResult.Cancel; };
-                    panel.Dock = DockStyle.Fill;
-                    dialog.ControlBox = false;
-                    dialog.Controls.Add(panel);
-                    Console.WriteLine(dialog.ShowDialog());
+                case "FrmDiagnoses_Modify":
+                    // 诊断修改 as ShowFrmDiagnoses_Modify opens it: the front page (CtrlDiagnoses_Modify), or with
+                    // ZS_ZYBASEXZ = Y the records room's screen (CtrBASDiagnoses_Modify); optional arguments: the
+                    // flag ("2" = archived by the records room) and ICDNameReadOnly (false: 医生原始诊断)
+                    Console.WriteLine(new ResidentDiagnoses().ShowFrmDiagnoses_Modify(inpatient, Argument(2, "1"), "0", "0", Argument(3, "true") == "true"));
                     return null;
-                }
+                case "FrmDiagnoses_Modify2":
+                    // the same window, modeless (ShowFrmDiagnoses_Modify2)
+                    new ResidentDiagnoses().ShowFrmDiagnoses_Modify2(inpatient, Argument(2, "1"), "0", "0", Argument(3, "true") == "true");
+                    return Application.OpenForms[Application.OpenForms.Count - 1];
                 case "FrmDiagnoses_sc":
                     // 病人诊断信息维护, opened for one diagnosis type (2 = 出院诊断) with 全部诊断 to show all
                     using (FrmDiagnoses_sc form = new FrmDiagnoses_sc(inpatient.InHospitalId, "2"))
@@ -148,6 +140,15 @@ namespace HostExample
                     Console.Error.WriteLine("Usage: HostExample.exe SCREEN [ADMISSION-ID]");
                     return null;
             }
+        }
+
+        /// <summary>
+        /// The command line's argument at index (0 is the screen), or its default.
+        /// </summary>
+        private static string Argument(int index, string defaultValue)
+        {
+            string[] args = Environment.GetCommandLineArgs();
+            return args.Length > index + 1 ? args[index + 1] : defaultValue;
         }
 
         /// <summary>
