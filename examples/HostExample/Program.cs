@@ -122,8 +122,7 @@ namespace HostExample
                     // (ICD names read-only) or 医生原始诊断; an optional third argument is the
                     // flag ("2" = archived by the records room), "1" otherwise.
                     bool icdNameReadOnly = screen == "CtrBASDiagnoses_Modify";
-                    string[] all = Environment.GetCommandLineArgs();
-                    string flag = all.Length > 3 ? all[3] : "1";
+                    string flag = Argument(2, "1");
                     Form form = new Form { Text = icdNameReadOnly ? "病案室诊断修改" : "医生原始诊断", ClientSize = new System.Drawing.Size(954, 662), StartPosition = FormStartPosition.CenterScreen, AutoScroll = true };
                     CtrBASDiagnoses_Modify panel = SystemUtil.GetSystemParameter("ZS_XBASY") == "Y"
                         ? new CtrBASDiagnoses_Modify(inpatient, flag, "", "", true, false)
