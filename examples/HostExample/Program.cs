@@ -115,26 +115,6 @@ namespace HostExample
                 case "DiagnosisAliasMaintain":
                     // 西医诊断维护: takes no inpatient.
                     return new DiagnosisAliasMaintain();
-                case "CtrBASDiagnoses_Modify":
-                case "CtrBASDiagnoses_Modify_Doctor":
-                {
-                    // The panel as FrmDiagnoses_Modify holds it when ZS_ZYBASEXZ = Y: 病案室诊断修改
-                    // (ICD names read-only) or 医生原始诊断; an optional third argument is the
-                    // flag ("2" = archived by the records room), "1" otherwise.
-                    bool icdNameReadOnly = screen == "CtrBASDiagnoses_Modify";
-                    string flag = Argument(2, "1");
-                    Form form = new Form { Text = icdNameReadOnly ? "病案室诊断修改" : "医生原始诊断", ClientSize = new System.Drawing.Size(954, 662), StartPosition = FormStartPosition.CenterScreen, AutoScroll = true };
-                    CtrBASDiagnoses_Modify panel = SystemUtil.GetSystemParameter("ZS_XBASY") == "Y"
-                        ? new CtrBASDiagnoses_Modify(inpatient, flag, "", "", true, false)
-                        : new CtrBASDiagnoses_Modify(inpatient, flag, "", "");
-                    panel.ICDNameReadOnly = icdNameReadOnly;
-                    panel.SetDiagnosesState();
-                    panel.ShowMrOk += delegate { form.DialogResult = DialogResult.OK; };
-                    panel.ShowMrCancel += delegate { form.DialogResult = DialogResult.Cancel; };
-                    panel.Dock = DockStyle.Fill;
-                    form.Controls.Add(panel);
-                    return form;
-                }
                 default:
                     Console.Error.WriteLine("Usage: HostExample.exe SCREEN [ADMISSION-ID]");
                     return null;
