@@ -279,12 +279,9 @@ INSERT INTO ZY_BRXXB0 (ZYID00, BRID00, ZYH000, XM0000, RYRQ00, RYSJ00, DQKS00, D
  (101, 11, 'ZY0002', '王芳', '20241205', '14:00:00', 4, 41, NULL, '1');
 -- Front page: 100 has its pathology and its operations already taken (SSSFTB '1');
 -- 101 has nothing yet (SSSFTB '0': the theatre operation is imported on opening).
-INSERT INTO BA_BRZYXX (LSH000, ZYH000, BLZDBM, BLZD00, SSZDWY, SSZDBM, ZLBM00, ZLMC00, SSSFTB) VALUES
- (100, 'ZY0001', 'M8140/3', '胃腺癌', NULL, NULL, 'M8140/3', '腺癌', '1'),
- (101, 'ZY0002', NULL, NULL, NULL, NULL, NULL, NULL, '0');
-INSERT INTO VW_ZS_BASYXX_DZBL (LSH000, BLZD00, BLZDBM, SSZDWY, SSZDBM, BLH000, CYRQ00, CYSJ00, RYRQ00) VALUES
- (100, '胃腺癌', 'M8140/3', NULL, NULL, 'B2024-0123', NULL, NULL, '20241201'),
- (101, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '20241205');
+INSERT INTO BA_BRZYXX (LSH000, ZYH000, BLZDBM, BLZD00, SSZDWY, SSZDBM, ZLBM00, ZLMC00, SSSFTB, BLH000) VALUES
+ (100, 'ZY0001', 'M8140/3', '胃腺癌', NULL, NULL, 'M8140/3', '腺癌', '1', 'B2024-0123'),
+ (101, 'ZY0002', NULL, NULL, NULL, NULL, NULL, NULL, '0', NULL);
 -- Orders (none mentions 死亡).
 INSERT INTO VW_ZS_YZLL00_ZYDZBL (ZYID00, YZZT00, YZXX00) VALUES
  (100, '1', '一级护理'), (101, '1', '二级护理');
@@ -358,6 +355,12 @@ INSERT INTO BM_ZDZD00 (ZDID00, ZDMC00, CJR000, PYSM00, WBSM00, CJKS00, YXFW00, Y
  (SQ_BM_ZDZD00_ZDID00.nextval, '老慢支', 7, 'LMZ', 'FNF', 3, '1', '1', 'J44.900', NULL, 'N'),
  (SQ_BM_ZDZD00_ZDID00.nextval, '糖尿病', 7, 'TNB', 'ONU', 3, '0', '0', 'E11.900', NULL, 'N'),
  (SQ_BM_ZDZD00_ZDID00.nextval, '肺痨',   8, 'FL',  'EU',  3, '2', '1', 'A15.000', NULL, 'N');
+-- FrmDiagnosealia / FrmSetDiagnosealia: one more of user 8 in another department, and one by a
+-- creator (12) and in a department (5) that are no longer in BM_YGBM00 / BM_BMBM00: the (+)
+-- joins keep it, with 创建人 and 创建科室 empty.
+INSERT INTO BM_ZDZD00 (ZDID00, ZDMC00, CJR000, PYSM00, WBSM00, CJKS00, YXFW00, YXBZ00, ICD100, BZ0000, SFBZ00) VALUES
+ (SQ_BM_ZDZD00_ZDID00.nextval, '阑尾炎', 8, 'LWY', 'UNO', 4, '1', '1', 'K35.800', NULL, 'N'),
+ (SQ_BM_ZDZD00_ZDID00.nextval, '陈旧性肺结核', 12, 'CJXFJH', 'BHNEXS', 5, '2', '1', 'A15.000', NULL, 'N');
 
 -- -------------------------------------------------------------------------------------
 -- Clinical pathway: one template for acute appendicitis (read by an unused count query
@@ -365,3 +368,106 @@ INSERT INTO BM_ZDZD00 (ZDID00, ZDMC00, CJR000, PYSM00, WBSM00, CJKS00, YXFW00, Y
 -- -------------------------------------------------------------------------------------
 INSERT INTO VW_ZY_LJ_MBXX_ZYDZBL (LJID00, LJZT00, SFZLJ0, ICD000) VALUES (1, '1', 0, 'K35.800');
 INSERT INTO LJ_MBJRTJ (LJID00, TJZT00) VALUES (1, '0');
+
+-- -------------------------------------------------------------------------------------
+-- Diagnosis entry (FrmDiagnoses_TY, CtrlDiagnoses_ZY). 500 赵一 has Western and TCM diagnoses
+-- in every stage (门诊, 初步, 入院, 出院); 501 钱二 is the other patient a page switches to;
+-- 510-515 are admissions without diagnoses for the tests (515 has an order mentioning 死亡).
+-- The selectors search WBSM00 too: it is filled from the wubi table here.
+-- -------------------------------------------------------------------------------------
+UPDATE BM_TYZD00 SET WBSM00 = SF_YJ_GETWBSM(MC0000);
+UPDATE BM_ZYJB00 SET WBSM00 = SF_YJ_GETWBSM(JBMC00);
+UPDATE BM_ZYZH00 SET WBSM00 = SF_YJ_GETWBSM(ZHMC00);
+INSERT INTO ZY_BRXXB0 (ZYID00, BRID00, ZYH000, XM0000, RYRQ00, RYSJ00, DQKS00, DQBQ00, CYDJRQ, BRZT00) VALUES
+ (500, 50, 'ZY0500', '赵一', '20241210', '08:30:00', 3, 31, NULL, '1'),
+ (501, 51, 'ZY0501', '钱二', '20241211', '09:00:00', 3, 31, NULL, '1'),
+ (510, 60, 'ZY0510', '测试甲', '20241212', '10:00:00', 3, 31, NULL, '1'),
+ (511, 61, 'ZY0511', '测试乙', '20241212', '10:00:00', 3, 31, NULL, '1'),
+ (512, 62, 'ZY0512', '测试丙', '20241212', '10:00:00', 3, 31, NULL, '1'),
+ (513, 63, 'ZY0513', '测试丁', '20241212', '10:00:00', 3, 31, NULL, '1'),
+ (514, 64, 'ZY0514', '测试戊', '20241212', '10:00:00', 3, 31, NULL, '1'),
+ (515, 65, 'ZY0515', '测试己', '20241212', '10:00:00', 3, 31, NULL, '1');
+INSERT INTO VW_ZS_YZLL00_ZYDZBL (ZYID00, YZZT00, YZXX00) VALUES (500, '1', '一级护理'), (515, '1', '今日死亡');
+INSERT INTO BQ_BRZDXX (ID0000, BRID00, ZYID00, ZDLB00, ZDM000, ZDMC00, ZDRQ00, ZDSJ00, SFYZ00, ZLXG00, LRR000, ZDFS00, PLXH00, RYBQ00, ZDJB00, CJRQ00, CJSJ00) VALUES
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, '1', 'I10.x00', '高血压',    '20241210', '08:30:00', '0', '2', 7, '1', 1, '有', '1', '20241210', '08:30:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, '8', 'J18.900', '肺炎',      '20241210', '08:30:00', '0', '2', 7, '1', 1, '有', '1', '20241210', '08:40:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, '2', 'J18.900', '肺炎',      '20241210', '08:30:00', '0', '2', 7, '1', 1, '有', '1', '20241210', '09:00:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, '2', 'I10.x00', '高血压',    '20241210', '08:30:00', '0', '2', 7, '1', 2, '有', '1', '20241210', '09:00:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, '3', 'J18.900', '肺炎',      '20241220', '10:00:00', '0', '1', 7, '1', 1, '有', '1', '20241220', '10:00:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, '4', 'I10.x00', '高血压',    '20241220', '10:00:00', '0', '2', 7, '1', 2, '有', '1', '20241220', '10:00:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, 'd', 'BNF020',  '咳嗽',      '20241210', '08:30:00', '0', '2', 7, '0', 1, '有', '0', '20241210', '08:30:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, 'h', 'BNF020',  '咳嗽',      '20241210', '08:30:00', '0', '2', 7, '0', 1, '有', '0', '20241210', '08:40:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, 'i', 'ZBF020',  '风热证',    '20241210', '08:30:00', '0', '2', 7, '0', 2, '有', '0', '20241210', '08:40:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, 'a', 'BNF020',  '咳嗽',      '20241220', '10:00:00', '0', '1', 7, '0', 1, '有', '0', '20241220', '10:00:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 50, 500, 'b', 'ZBF020',  '风热证',    '20241220', '10:00:00', '0', '1', 7, '0', 2, '有', '0', '20241220', '10:00:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 51, 501, '8', 'E11.900', '2型糖尿病', '20241211', '09:00:00', '0', '2', 7, '1', 1, '有', '1', '20241211', '09:10:00'),
+ (SQ_BQ_BRZDXX_ID0000.nextval, 51, 501, 'h', 'BNV060',  '消渴',      '20241211', '09:00:00', '0', '2', 7, '0', 1, '有', '0', '20241211', '09:10:00');
+-- Front-page diagnosis modification (CtrlDiagnoses_Modify; host example and
+-- tests/FrontPageModifyTests.cs, which put these rows back before each test):
+-- 106 周九 (BRID00 16, ZY0006, admitted 20241208): preliminary Western and TCM diagnoses
+-- and no outpatient ones, discharge diagnoses (a tumour with its morphology), pathology and
+-- injury-cause codes and a discharge date on the front page, and one theatre operation not
+-- yet on it (SSSFTB '0').
+-- -------------------------------------------------------------------------------------
+INSERT INTO ZY_BRXXB0 (ZYID00, BRID00, ZYH000, XM0000, RYRQ00, RYSJ00, DQKS00, DQBQ00, CYDJRQ, BRZT00) VALUES
+ (106, 16, 'ZY0006', '周九', '20241208', '08:30:00', 4, 41, NULL, '1');
+INSERT INTO BA_BRZYXX (LSH000, ZYH000, BLZDBM, BLZD00, SSZDWY, SSZDBM, ZLBM00, ZLMC00, SSSFTB, BLH000, CYRQ00, CYSJ00) VALUES
+ (106, 'ZY0006', 'M8140/3', '胃腺癌', '跌倒', 'W19.x00', NULL, NULL, '0', 'B2024-0456', '20241220', '10:30');
+INSERT INTO BQ_BRZDXX (ID0000, BRID00, ZYID00, ZDLB00, ZDM000, ZDMC00, ZDRQ00, ZDSJ00, SFYZ00, ZLXG00, LRR000, ZDFS00, PLXH00, RYBQ00, FZBM00, FZMC00, CJRQ00, CJSJ00) VALUES
+ (10601, 16, 106, '8', 'C16.900', '胃恶性肿瘤', '20241208', '08:30:00', '0', NULL, 7, '1', 1, NULL, NULL, NULL, '20241208', '09:00:00'),
+ (10602, 16, 106, '8', 'I10.x00',  '高血压',     '20241208', '08:30:00', '0', NULL, 7, '1', 2, NULL, NULL, NULL, '20241208', '09:00:00'),
+ (10603, 16, 106, '3', 'C16.900', '胃恶性肿瘤', '20241220', '10:00:00', '0', '2',  7, '1', 1, '有', 'M8140/3', '腺癌', '20241220', '10:00:00'),
+ (10604, 16, 106, '4', 'I10.x00',  '高血压',     '20241220', '10:00:00', '0', '2',  7, '1', 2, '有', NULL, NULL, '20241220', '10:00:00'),
+ (10605, 16, 106, 'h', 'BNP010',  '胃脘痛',     '20241208', '08:30:00', '0', NULL, 7, '0', 1, NULL, NULL, NULL, '20241208', '09:00:00'),
+ (10606, 16, 106, 'i', 'ZYX110',  '气滞血瘀证', '20241208', '08:30:00', '0', NULL, 7, '0', 2, NULL, NULL, NULL, '20241208', '09:00:00');
+INSERT INTO SS_YW0000 (SSDH00, SSZT00, CZY000) VALUES (556, '2', 7);
+INSERT INTO SS_YWMX00 (SSDH00, SFZSS0) VALUES (556, '1');
+INSERT INTO VW_SS_YW0000_DZBL (SSDH00, ZYGHID, SSXH00, SSBH00, SSDJMC, SSMC00, YYSSRQ, YYSSSJ, SSYS00, SSYSXM, SSZS00, SSZSXM, MZMC00, MZYS00, MZYSXM, QKDJMC, YHDJMC, CZRQ00, MZZYBZ, BASYXS) VALUES
+ (556, 106, 1, '43.7001', '三级', '远端胃大部切除术', '20241210', '09:00:00', '8', '王五', '9', '赵六', '全麻', '10', '钱七', 'II', '甲', '2024121012:00:00', '1', NULL);
+-- 病案室诊断修改 / 医生原始诊断 (CtrBASDiagnoses_Modify, FormReload). Inpatient 7001 has
+-- records-room data (BQ_BASZDB, BA_BASSSB, BA_BASZYB, BA_BASBLB CZRLX0 '1'), the doctor-original
+-- copy (BQ_ZDYSB0 incl. categories 5 and 0, BA_SSYSB0, BA_BASBLB '2') and the ward front page
+-- that 同步 copies from (BA_BRZYXX, BA_BRSSXX, BA_BASBLB '0'), worded differently so each copy
+-- shows. Inpatient 7002 has none yet: only a theatre operation, imported on opening.
+-- The pathology code is an ICD-10 code (C00-D48 asks for the tumour morphology).
+-- -------------------------------------------------------------------------------------
+INSERT INTO XT_ICD100 (ICD100, JBMC00, PYSM00, WBSM00) VALUES ('C16.900', '胃恶性肿瘤', 'WEXZL', 'LGNEU');
+INSERT INTO ZY_BRXXB0 (ZYID00, BRID00, ZYH000, XM0000, RYRQ00, RYSJ00, DQKS00, DQBQ00, CYDJRQ, BRZT00) VALUES
+ (7001, 701, 'ZY7001', '周病案', '20240301', '09:00:00', 4, 41, '20240312', '1'),
+ (7002, 702, 'ZY7002', '吴未编', '20240307', '10:00:00', 4, 41, NULL, '1');
+INSERT INTO BQ_BASZDB (ID0000, BRID00, ZYID00, ZDLB00, ZDM000, ZDMC00, ZDRQ00, ZDSJ00, SFYZ00, ZLXG00, LRR000, ZDFS00, PLXH00, FZBM00, FZMC00, SHPJ00) VALUES
+ (70011, 701, 7001, '1', 'K29.700', '慢性胃炎', '20240301', '09:00:00', '0', NULL, 7, '1', 0, NULL, NULL, '0'),
+ (70012, 701, 7001, '1', 'R50.900', '发热待查', '20240301', '09:00:00', '0', NULL, 7, '1', 1, NULL, NULL, '0'),
+ (70013, 701, 7001, '3', 'C16.900', '胃窦腺癌', '20240312', '10:00:00', '0', '2', 7, '1', 1, 'M8140/3', '腺癌', '0'),
+ (70014, 701, 7001, '4', 'I10.x00', '高血压病3级', '20240312', '10:00:00', '0', '2', 7, '1', 2, NULL, NULL, '0'),
+ (70015, 701, 7001, 'a', 'BNP010', '胃脘痛', '20240312', '10:00:00', '0', '2', 7, '0', 1, NULL, NULL, '0'),
+ (70016, 701, 7001, 'b', 'ZYX110', '气滞血瘀证', '20240312', '10:00:00', '0', '2', 7, '0', 2, NULL, NULL, '0'),
+ (70017, 701, 7001, 'd', 'BNP010', '胃脘痛', '20240301', '09:00:00', '0', NULL, 7, '0', 1, NULL, NULL, '0'),
+ (70018, 701, 7001, 'j', 'ZYX110', '气滞血瘀证', '20240301', '09:00:00', '0', NULL, 7, '0', 1, NULL, NULL, '0');
+INSERT INTO BQ_ZDYSB0 (ID0000, BRID00, ZYID00, ZDLB00, ZDM000, ZDMC00, ZDRQ00, ZDSJ00, SFYZ00, ZLXG00, LRR000, ZDFS00, PLXH00, SHPJ00) VALUES
+ (70021, 701, 7001, '1', 'K29.700', '胃炎', '20240301', '09:00:00', '0', NULL, 7, '1', 0, '0'),
+ (70022, 701, 7001, '3', 'C16.900', '胃癌', '20240312', '10:00:00', '0', '2', 7, '1', 1, '0'),
+ (70023, 701, 7001, 'a', 'BNP010', '胃脘痛', '20240312', '10:00:00', '0', '2', 7, '0', 1, '0'),
+ (70024, 701, 7001, '5', 'C16.900', '胃癌（病理）', '20240312', '10:00:00', '0', NULL, 7, '1', 1, '0'),
+ (70025, 701, 7001, '0', 'M8140/3', '腺癌', '20240312', '10:00:00', '0', NULL, 7, '1', 1, '0');
+INSERT INTO BA_BASSSB (LSH000, SSXH00, SSLB00, SSM000, SSMC00, SSRQ00, SSSJ00, SSZL00, SSYS00, SSYSMC, IYS000, IYSMC0, IIYS00, IIYSMC, MZFS00, QKYHDJ, MZYS00, MZYSMC, CZRQ00, CZSJ00, CZY000, SHPJ00) VALUES
+ (7001, 1, '1', '43.7001', '远端胃大部切除术', '20240306', '09:00:00', '三级', '8', '王五', '9', '赵六', NULL, NULL, '全麻', 'II/甲', '10', '钱七', '20240313', '09:00:00', 7, '0'),
+ (7001, 2, '0', '0', '胃镜检查', '20240303', '14:00:00', '一级', '7', '张三', NULL, NULL, NULL, NULL, '局麻', NULL, NULL, NULL, '20240313', '09:00:00', 7, '0');
+INSERT INTO BA_SSYSB0 (LSH000, SSXH00, SSLB00, SSM000, SSMC00, SSRQ00, SSSJ00, SSZL00, SSYS00, SSYSMC, MZFS00, SHPJ00) VALUES
+ (7001, 1, '1', '43.7001', '胃大部切除', '20240306', '09:00:00', '三级', '8', '王五', '全麻', '0');
+INSERT INTO BA_BRSSXX (LSH000, SSXH00, SSLB00, SSM000, SSMC00, SSRQ00, SSSJ00, SSZL00, SSYS00, SSYSMC, MZFS00, MZYS00, MZYSMC, CZRQ00, CZSJ00, CZY000) VALUES
+ (7001, 1, '1', '43.7001', '腹腔镜远端胃大部切除术', '20240306', '09:00:00', '三级', '8', '王五', '全麻', '10', '钱七', '20240306', '13:00:00', 7),
+ (7001, 2, '0', '51.2301', '腹腔镜下胆囊切除术', '20240306', '11:30:00', '三级', '8', '王五', '全麻', '10', '钱七', '20240306', '13:00:00', 7);
+INSERT INTO BA_BRZYXX (LSH000, ZYH000, BLZDBM, BLZD00, SSZDWY, SSZDBM, ZLBM00, ZLMC00, SSSFTB) VALUES
+ (7001, 'ZY7001', 'C16.900', '胃窦低分化腺癌', NULL, NULL, 'M8140/3', '腺癌', '1'),
+ (7002, 'ZY7002', NULL, NULL, NULL, NULL, NULL, NULL, '0');
+INSERT INTO BA_BASZYB (LSH000, ZYH000, BLZDBM, BLZD00, SSZDWY, SSZDBM, ZLBM00, ZLMC00) VALUES
+ (7001, 'ZY7001', 'C16.900', '胃窦腺癌', NULL, NULL, 'M8140/3', '腺癌');
+INSERT INTO BA_BASBLB (ID0000, LSH000, ZYH000, BLZDBM, BLZD00, ZLBM00, ZLMC00, BLH000, ZDLX00, CZRLX0, SFZZD0, ZT0000, CJRQ00, CJSJ00) VALUES
+ (7001, 7001, 'ZY7001', 'C16.900', '胃窦腺癌', 'M8140/3', '腺癌', 'BL24-0311', '0', '1', '1', '0', '20240313', '09:00:00'),
+ (7002, 7001, 'ZY7001', 'C16.900', '胃窦低分化腺癌', 'M8140/3', '腺癌', 'BL24-0311', '0', '0', '1', '0', '20240311', '16:00:00'),
+ (7003, 7001, 'ZY7001', 'C16.900', '胃癌', 'M8140/3', '腺癌', 'BL24-0311', '0', '2', '1', '0', '20240311', '16:00:00');
+INSERT INTO SS_YW0000 (SSDH00, SSZT00, CZY000) VALUES (7002, '2', 7);
+INSERT INTO SS_YWMX00 (SSDH00, SFZSS0) VALUES (7002, '1');
+INSERT INTO VW_SS_YW0000_DZBL (SSDH00, ZYGHID, SSXH00, SSBH00, SSDJMC, SSMC00, YYSSRQ, YYSSSJ, SSYS00, SSYSXM, SSZS00, SSZSXM, MZMC00, MZYS00, MZYSXM, QKDJMC, YHDJMC, CZRQ00, MZZYBZ, BASYXS) VALUES
+ (7002, 7002, 1, '47.0901', '二级', '阑尾切除术', '20240308', '08:30:00', '8', '王五', '9;11', '赵六;孙八', '腰麻', '10', '钱七', 'II', '甲', '2024030810:15:00', '1', NULL);
