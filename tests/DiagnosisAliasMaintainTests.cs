@@ -64,44 +64,6 @@ namespace Medical.Resident.Diagnoses.Tests
             return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["JBMC00"].Value)).ToArray();
         }
 
-        /// <summary>Runs action and answers each modal window it opens, in turn; returns their texts.</summary>
-        private static List<string> AnswerEach(Action action, params Action<Form>[] answers)
-        {
-            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-            List<Form> seen = new List<Form>();
-            List<string> texts = new List<string>();
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !before.Contains(f) && !seen.Contains(f));
-                if (dialog == null)
-                {
-                    return;
-                }
-                seen.Add(dialog);
-                // Mono's message box draws its text itself; it keeps it in a field.
-                FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                texts.Add(dialog.Text + "|" + (message == null ? "" : message.GetValue(dialog)) + "|" + string.Join("|", AllText(dialog)));
-                if (seen.Count <= answers.Length && answers[seen.Count - 1] != null)
-                {
-                    answers[seen.Count - 1](dialog);
-                }
-                if (dialog.Visible)
-                {
-                    dialog.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            return texts;
-        }
 
         private static IEnumerable<string> AllText(System.Windows.Forms.Control c)
         {
@@ -154,7 +116,7 @@ namespace Medical.Resident.Diagnoses.Tests
                     added.Cells["ICD900"].Value = "R50.901";
 
                     // No name yet: the save is refused and the grid stays in Add mode.
-                    List<string> shown = AnswerEach(() => Click(form, "btnSave"));
+                    List<string> shown = Ui.AnswerEach(() => Click(form, "btnSave"));
                     Assert.Contains("标准疾病名称不能为空", shown.Single());
                     Assert.Empty(Db("select * from XT_ICD900 where ICD900 = 'R50.901'").Rows);
 
@@ -249,12 +211,12 @@ namespace Medical.Resident.Diagnoses.Tests
                     DataGridViewX grid = Grid(form);
                     grid.ClearSelection();
                     Row(grid, "癫痫小发作").Selected = true;
-                    Assert.Contains("是否删除【癫痫小发作】的诊断", AnswerEach(() => Click(form, "btnDelete"), Yes).Single());
+                    Assert.Contains("是否删除【癫痫小发作】的诊断", Ui.AnswerEach(() => Click(form, "btnDelete"), Yes).Single());
                     Assert.Equal(new[] { "癫痫" }, Names(grid));
 
                     grid.ClearSelection();
                     Row(grid, "癫痫").Selected = true;
-                    List<string> shown = AnswerEach(() => Click(form, "btnDelete"), Yes);
+                    List<string> shown = Ui.AnswerEach(() => Click(form, "btnDelete"), Yes);
                     Assert.Equal(2, shown.Count);
                     Assert.Contains("标准编码不允许删除操作", shown[1]);
                 }
@@ -274,7 +236,7 @@ namespace Medical.Resident.Diagnoses.Tests
             {
                 DataGridViewX grid = Grid(form);
                 grid.CurrentCell = Row(grid, "水痘").Cells["JBMC00"];
-                AnswerEach(() => Click(form, "btnFilter"), dialog =>
+                Ui.AnswerEach(() => Click(form, "btnFilter"), dialog =>
                 {
                     Assert.Equal("水痘", Ui.Find<TextBoxX>(dialog, "txtValue").Text);
                     Ui.Find<TextBoxX>(dialog, "txtValue").Text = "伤寒";
@@ -291,7 +253,7 @@ namespace Medical.Resident.Diagnoses.Tests
             using (DiagnosisAliasMaintain form = Open("A00-B99"))
             {
                 DataGridViewX grid = Grid(form);
-                AnswerEach(() => Click(form, "btnField"), dialog =>
+                Ui.AnswerEach(() => Click(form, "btnField"), dialog =>
                 {
                     ListView shown = Ui.Find<ListView>(dialog, "selectedFileds");
                     Assert.Empty(Ui.Find<ListView>(dialog, "unselectFileds").Items);
@@ -303,7 +265,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 Assert.False(grid.Columns["FZM000"].Visible);
 
                 // Hidden through the dialog, the column is offered again; the designer's hidden ones are not.
-                AnswerEach(() => Click(form, "btnField"), dialog =>
+                Ui.AnswerEach(() => Click(form, "btnField"), dialog =>
                 {
                     ListView hidden = Ui.Find<ListView>(dialog, "unselectFileds");
                     Assert.Equal(new[] { "辅助码" }, hidden.Items.Cast<ListViewItem>().Select(i => i.Text));

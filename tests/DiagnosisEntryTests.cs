@@ -132,53 +132,6 @@ namespace Medical.Resident.Diagnoses.Tests
             return row;
         }
 
-        /// <summary>
-        /// Runs action and answers the modal windows it opens, one answer each, in order (an answer may
-        /// click a button of the window); returns each window's text.
-        /// </summary>
-        private static List<string> Answer(Action action, params Action<Form>[] answers)
-        {
-            List<string> seen = new List<string>();
-            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-            List<Form> handled = new List<Form>();
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !before.Contains(f) && !handled.Contains(f));
-                if (dialog == null)
-                {
-                    return;
-                }
-                handled.Add(dialog);
-                seen.Add(Text(dialog));
-                Action<Form> answer = seen.Count <= answers.Length ? answers[seen.Count - 1] : null;
-                if (answer != null)
-                {
-                    answer(dialog);
-                }
-                if (dialog.Visible)
-                {
-                    dialog.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return seen;
-        }
-
-        private static string Text(Form dialog)
-        {
-            System.Reflection.FieldInfo field = dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            return dialog.Text + "|" + (field == null ? "" : Convert.ToString(field.GetValue(dialog)));
-        }
 
         /// <summary>An answer that closes the window with result, as its button does.</summary>
         private static Action<Form> Press(DialogResult result)
@@ -194,11 +147,11 @@ namespace Medical.Resident.Diagnoses.Tests
             Clear(510);
             DialogResult result = DialogResult.None;
             List<string> saved = null;
-            Answer(() => result = Module.ShowFrmDiagnoses_TY(Inpatient(510), "2", "7"), f =>
+            Ui.AnswerEach(() => result = Module.ShowFrmDiagnoses_TY(Inpatient(510), "2", "7"), f =>
             {
                 DataGridViewRow row = Type(Western(f), "clmZDM000_", "J18.900", "clmZDMC00_", "肺炎");
                 Assert.Equal("3", row.Cells["clmZDLB00_"].Value);
-                saved = Answer(() => Tool(f, "btnSave").PerformClick());
+                saved = Ui.AnswerEach(() => Tool(f, "btnSave").PerformClick());
             });
             Assert.Equal(DialogResult.OK, result);
             Assert.Contains("保存成功", saved[0]);
@@ -210,12 +163,12 @@ namespace Medical.Resident.Diagnoses.Tests
         {
             Clear(511);
             DialogResult result = DialogResult.None;
-            Answer(() => result = Module.ShowFrmDiagnoses_TY(Inpatient(511), "2", "7"), f => Tool(f, "btnCancel").PerformClick());
+            Ui.AnswerEach(() => result = Module.ShowFrmDiagnoses_TY(Inpatient(511), "2", "7"), f => Tool(f, "btnCancel").PerformClick());
             Assert.Equal(DialogResult.Cancel, result);
-            Answer(() => result = Module.ShowFrmDiagnoses_TY(Inpatient(511), "2", "7"), f =>
+            Ui.AnswerEach(() => result = Module.ShowFrmDiagnoses_TY(Inpatient(511), "2", "7"), f =>
             {
                 Type(Western(f), "clmZDMC00_", "肺炎");
-                Answer(() => Tool(f, "btn_Save").PerformClick());
+                Ui.AnswerEach(() => Tool(f, "btn_Save").PerformClick());
                 Assert.True(f.Visible);
                 Tool(f, "btnCancel").PerformClick();
             });
@@ -298,7 +251,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 Pick(form, "selZDFWMC_xy", "MC0000", "左侧");
                 Key(grid, row, "clmXYBW0000", "", Keys.Space);
                 Pick(form, "selZDBWMC_xy", "MC0000", "上肢");
-                Assert.Contains("保存成功", Answer(() => Tool(form, "btnSave").PerformClick())[0]);
+                Assert.Contains("保存成功", Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick())[0]);
             }
             DataRow saved = OracleDataAccess.ExecuteDataSet("select * from BQ_BRZDXX where ZYID00 = 512").Tables[0].Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "3", "J18.900", "肺炎", "左侧", "上肢" }, new[] { saved["ZDLB00"], saved["ZDM000"], saved["ZDMC00"], saved["FWMC00"], saved["BWMC00"] });
@@ -319,7 +272,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 Key(grid, syndrome, "clmZDMZY0_", "frz", Keys.Z);
                 Pick(form, "selectorZyzh", "ZHBH00", "ZBF020");
                 Assert.Equal(new[] { "a:BNF020:咳嗽", "b:ZBF020:风热证" }, Shown(grid));
-                Assert.Contains("保存成功", Answer(() => Tool(form, "btnSave").PerformClick())[0]);
+                Assert.Contains("保存成功", Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick())[0]);
             }
             Assert.Equal(new[] { "a:BNF020:咳嗽", "b:ZBF020:风热证" }, Lines(512, "0"));
         }
@@ -332,7 +285,7 @@ namespace Medical.Resident.Diagnoses.Tests
             {
                 TextBox batch = Ui.Find<TextBox>(form, "txtXyzd");
                 batch.Text = "1、肺炎\r\n\r\nA.B型\r\n2.高血压\r\n  高血压肾病";
-                Assert.Contains("批量增加成功", Answer(() => Ui.Find<ButtonX>(form, "btnConformXyzd").PerformClick())[0]);
+                Assert.Contains("批量增加成功", Ui.AnswerEach(() => Ui.Find<ButtonX>(form, "btnConformXyzd").PerformClick())[0]);
                 Assert.Equal("", batch.Text);
                 // After a side cell was edited, 增加 still reads the batch box (slip F9).
                 DataGridViewX grid = Western(form);
@@ -340,11 +293,11 @@ namespace Medical.Resident.Diagnoses.Tests
                 grid.BeginEdit(true);
                 grid.EndEdit();
                 batch.Text = "颈椎病";
-                Answer(() => Ui.Find<ButtonX>(form, "btnConformXyzd").PerformClick());
+                Ui.AnswerEach(() => Ui.Find<ButtonX>(form, "btnConformXyzd").PerformClick());
                 Assert.Equal("", Convert.ToString(grid.Rows[0].Cells["clmXYFW0000"].Value));
 
                 Ui.Find<TextBox>(form, "txtZyzdPl").Text = "1、咳嗽\r\n  风热证\r\n12、眩晕\r\n\u3000肝阳上亢证\r\n消渴";
-                Answer(() => Ui.Find<ButtonX>(form, "btnConformZyzd").PerformClick());
+                Ui.AnswerEach(() => Ui.Find<ButtonX>(form, "btnConformZyzd").PerformClick());
                 Assert.Equal(new[] { "a::咳嗽", "b::风热证", "e::眩晕", "e::消渴", "f::肝阳上亢证" }, Shown(Tcm(form)));
             }
             DataRow[] rows = Rows(513, "1").Rows.Cast<DataRow>().OrderBy(r => Convert.ToInt32(r["PLXH00"])).ToArray();
@@ -368,7 +321,7 @@ namespace Medical.Resident.Diagnoses.Tests
                     string[] f = t.Split(':');
                     Type(Tcm(form), "clmZYZDLB_", f[0], "clmZDMZY0_", f[1], "clmZDMCZY_", f[2]);
                 }
-                return string.Join("/", Answer(() => Tool(form, "btnSave").PerformClick()));
+                return string.Join("/", Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick()));
             }
         }
 
@@ -400,7 +353,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 Ui.Pump();
                 Type(Western(form), "clmZDMC00_", "肺炎");
                 // No TCM stage chosen: the Western rows are saved all the same (slip F7).
-                Assert.Contains("保存成功", Answer(() => Tool(form, "btn_Save").PerformClick())[0]);
+                Assert.Contains("保存成功", Ui.AnswerEach(() => Tool(form, "btn_Save").PerformClick())[0]);
             }
             Assert.Equal(new[] { "3::肺炎" }, Lines(514, "1"));
             Clear(514);
@@ -412,9 +365,9 @@ namespace Medical.Resident.Diagnoses.Tests
                     Ui.Pump();
                     // Outcome optional but for the principal discharge diagnosis.
                     Type(Western(form), "clmZDMC00_", "肺炎", "clmZDLB00_", "出院其他诊断").Cells["clmZLXG00_"].Value = DBNull.Value;
-                    Assert.Contains("保存成功", Answer(() => Tool(form, "btn_Save").PerformClick())[0]);
+                    Assert.Contains("保存成功", Ui.AnswerEach(() => Tool(form, "btn_Save").PerformClick())[0]);
                     Type(Western(form), "clmZDMC00_", "高血压", "clmZDLB00_", "出院主要诊断").Cells["clmZLXG00_"].Value = DBNull.Value;
-                    Assert.Contains("数据不完整", Answer(() => Tool(form, "btn_Save").PerformClick())[0]);
+                    Assert.Contains("数据不完整", Ui.AnswerEach(() => Tool(form, "btn_Save").PerformClick())[0]);
                 }
             });
             Assert.Equal(new[] { "4::肺炎" }, Lines(514, "1"));
@@ -427,17 +380,17 @@ namespace Medical.Resident.Diagnoses.Tests
             Seed(515, "3:A15.000:肺结核");
             using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(515), "0", "2", "7")))
             {
-                List<string> seen = Answer(() => Tool(form, "btnSave").PerformClick(), null, Press(DialogResult.Yes), null);
+                List<string> seen = Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick(), null, Press(DialogResult.Yes), null);
                 Assert.Contains("是否现在登记传染病报告卡", seen[1]);
                 Assert.StartsWith("传染病报告卡", seen[2]);
                 WithParameter("ZS_SFQZDJCRB", "Y", () =>
                 {
-                    seen = Answer(() => Tool(form, "btnSave").PerformClick());
+                    seen = Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick());
                     Assert.Contains("请登记传染病报告卡", seen[1]);
                     Assert.StartsWith("传染病报告卡", seen[2]);
                 });
                 OracleDataAccess.ExecuteNoneQuery("insert into CR_CRBDJ0 (DJID00, ZYID00, JBMC00) values (515, 515, '肺结核')");
-                Assert.Equal(1, Answer(() => Tool(form, "btnSave").PerformClick()).Count);
+                Assert.Equal(1, Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick()).Count);
             }
             Clear(515);
         }
@@ -458,14 +411,14 @@ namespace Medical.Resident.Diagnoses.Tests
                 Tool(form, "btnright").PerformClick();
                 Assert.Equal("          肺炎", grid.Rows[0].Cells["clmZDMC00_"].Value);
                 Tool(form, "btnleft").PerformClick();
-                Assert.Contains("保存成功", Answer(() => Tool(form, "btnSave").PerformClick())[0]);
+                Assert.Contains("保存成功", Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick())[0]);
                 // The level is saved as the name's indent.
                 Assert.Equal(new[] { "     肺炎", "高血压", "2型糖尿病" }, OracleDataAccess.ExecuteDataSet("select ZDMC00 from BQ_BRZDXX where ZYID00 = 513 order by PLXH00")
                     .Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
 
                 grid.Focus();
                 grid.CurrentCell = grid.Rows[2].Cells["clmZDMC00_"];
-                Assert.Contains("确定要删除选中西医诊断吗", Answer(() => Tool(form, "btnDel").PerformClick(), Press(DialogResult.Yes))[0]);
+                Assert.Contains("确定要删除选中西医诊断吗", Ui.AnswerEach(() => Tool(form, "btnDel").PerformClick(), Press(DialogResult.Yes))[0]);
                 Assert.Equal(new[] { "4:J18.900:肺炎", "4:I10.x00:高血压" }, Shown(grid));
                 grid.Focus();
                 grid.CurrentCell = grid.Rows[1].Cells["clmZDMC00_"];
@@ -486,9 +439,9 @@ namespace Medical.Resident.Diagnoses.Tests
                 ComboBoxEx from = Ui.Find<ComboBoxEx>(form, "comboBoxEx1"), to = Ui.Find<ComboBoxEx>(form, "cmbZyPlLr1");
                 from.SelectedIndex = 3;
                 to.SelectedIndex = 3;
-                Assert.Contains("请选择不同的诊断", Answer(() => Ui.Find<ButtonX>(form, "buttonX1").PerformClick())[0]);
+                Assert.Contains("请选择不同的诊断", Ui.AnswerEach(() => Ui.Find<ButtonX>(form, "buttonX1").PerformClick())[0]);
                 to.SelectedIndex = 1;
-                List<string> seen = Answer(() => Ui.Find<ButtonX>(form, "buttonX1").PerformClick(), Press(DialogResult.Yes));
+                List<string> seen = Ui.AnswerEach(() => Ui.Find<ButtonX>(form, "buttonX1").PerformClick(), Press(DialogResult.Yes));
                 Assert.Contains("是否覆盖原来的诊断", seen[0]);
                 Assert.Contains("复制成功", seen[1]);
                 Assert.Contains("a:BNF020:咳嗽", Shown(Tcm(form)));
@@ -497,7 +450,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 // Into a stage other than 出院 every row takes the stage's secondary category, none is promoted.
                 from.SelectedIndex = 1;
                 to.SelectedIndex = 4;
-                Answer(() => Ui.Find<ButtonX>(form, "buttonX1").PerformClick(), Press(DialogResult.Yes));
+                Ui.AnswerEach(() => Ui.Find<ButtonX>(form, "buttonX1").PerformClick(), Press(DialogResult.Yes));
             }
             Assert.Equal(new[] { "1:J18.900:肺炎", "1:I10.x00:高血压" }, Lines(514, "1").Where(l => l.StartsWith("1")).ToArray());
             Assert.Equal(new[] { "d:BNF020:咳嗽", "j:ZBF020:风热证" }, Lines(514, "0").Where(l => l[0] == 'd' || l[0] == 'j').ToArray());
@@ -531,7 +484,7 @@ namespace Medical.Resident.Diagnoses.Tests
                     Tool(form, "btnCopy").PerformClick();
                     grid.CurrentCell = grid.Rows[2].Cells["clmZDMC00_"];
                     Assert.Equal("4:C34.900:肺恶性肿瘤", Shown(grid)[2]);
-                    Assert.Contains("保存成功", Answer(() => Tool(form, "btn_Save").PerformClick())[0]);
+                    Assert.Contains("保存成功", Ui.AnswerEach(() => Tool(form, "btn_Save").PerformClick())[0]);
                 }
             });
             DataTable rows = OracleDataAccess.ExecuteDataSet("select ZDLB00, FZBM00 from BQ_BRZDXX where ZYID00 = 514 and ZDM000 = 'C34.900' order by ZDLB00").Tables[0];

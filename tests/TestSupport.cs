@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Medical.Common.Util;
@@ -61,21 +62,31 @@ namespace Medical.Resident.Diagnoses.Tests
         /// <summary>Runs action; returns the text of the first modal window it opened (null if none).</summary>
         public static string Answer(Action action, Action<Form> answer = null)
         {
+            return AnswerEach(action, answer).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Runs action and answers the modal windows it opens, one answer each, in order (an answer may
+        /// click a button of the window; a window still open afterwards is closed); returns their texts.
+        /// </summary>
+        public static List<string> AnswerEach(Action action, params Action<Form>[] answers)
+        {
             Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-            string seen = null;
+            List<Form> seen = new List<Form>();
+            List<string> texts = new List<string>();
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !before.Contains(f));
-                if (dialog == null || seen != null)
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !before.Contains(f) && !seen.Contains(f));
+                if (dialog == null)
                 {
                     return;
                 }
-                timer.Stop();
-                seen = dialog.Text + "|" + MessageOf(dialog) + "|" + string.Join("|", AllText(dialog));
-                if (answer != null)
+                seen.Add(dialog);
+                texts.Add(dialog.Text + "|" + MessageOf(dialog) + "|" + string.Join("|", AllText(dialog)));
+                if (seen.Count <= answers.Length && answers[seen.Count - 1] != null)
                 {
-                    answer(dialog);
+                    answers[seen.Count - 1](dialog);
                 }
                 if (dialog.Visible)
                 {
@@ -92,7 +103,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 timer.Stop();
                 timer.Dispose();
             }
-            return seen;
+            return texts;
         }
 
         /// <summary>The text of a MessageBox, which Mono's message box paints instead of holding in a control.</summary>
