@@ -86,56 +86,13 @@ namespace Medical.Resident.Diagnoses.Tests
                 .Select(r => r.Cells[category].Value + ":" + r.Cells[code].Value).OrderBy(s => s).ToArray();
         }
 
-        /// <summary>
-        /// Runs action and answers the modal windows it opens in turn (null: just close it); returns each window's
-        /// title and message (or its controls' texts).
-        /// </summary>
-        private static List<string> Answer(Action action, params Action<Form>[] answers)
-        {
-            List<string> seen = new List<string>();
-            Form[] before = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
-            List<Form> handled = new List<Form>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !before.Contains(f) && !handled.Contains(f));
-                if (dialog == null)
-                {
-                    return;
-                }
-                handled.Add(dialog);
-                System.Reflection.FieldInfo message = dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                seen.Add(dialog.Text + "|" + (message != null ? message.GetValue(dialog) : string.Join("|", dialog.Controls.Cast<System.Windows.Forms.Control>().Select(c => c.Text))));
-                Action<Form> answer = seen.Count <= answers.Length ? answers[seen.Count - 1] : null;
-                if (answer != null)
-                {
-                    answer(dialog);
-                }
-                if (dialog.Visible)
-                {
-                    dialog.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return seen;
-        }
-
         private static readonly Action<Form> Yes = f => f.DialogResult = DialogResult.Yes;
 
         /// <summary>Types text into the cell being edited; the key opens the ICD picker, which picks code (null: closed).</summary>
         private static List<string> TypeAndPick(DataGridView grid, string text, string code)
         {
             grid.EditingControl.Text = text;
-            return Answer(() => Ui.Key(grid.EditingControl, Keys.A), f =>
+            return Ui.AnswerEach(() => Ui.Key(grid.EditingControl, Keys.A), f =>
             {
                 if (f is FrmDiagnoses_Browse && code != null)
                 {
@@ -200,7 +157,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 TypeAndPick(grid, "自拟诊断", null);
                 grid.EndEdit();
 
-                List<string> seen = Answer(() => Tool(form, "btnSave").PerformClick());
+                List<string> seen = Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick());
                 Assert.Equal(1, seen.Count);
                 Assert.Contains("保存成功", seen[0]);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
@@ -224,12 +181,12 @@ namespace Medical.Resident.Diagnoses.Tests
             {
                 DataGridViewX grid = Ui.Find<DataGridViewX>(form, "dgvDiagnoses1");
                 grid.ClearSelection();
-                Assert.Contains("请选择要删除的项目", Answer(() => Tool(form, "toolStripButton1").PerformClick())[0]);
+                Assert.Contains("请选择要删除的项目", Ui.AnswerEach(() => Tool(form, "toolStripButton1").PerformClick())[0]);
                 grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["clmZDM000_"].Value) == "I10.x00").Selected = true;
-                Assert.Contains("确定要删除选中信息吗", Answer(() => Tool(form, "toolStripButton1").PerformClick(), Yes)[0]);
+                Assert.Contains("确定要删除选中信息吗", Ui.AnswerEach(() => Tool(form, "toolStripButton1").PerformClick(), Yes)[0]);
                 Assert.Equal(new[] { "3:J18.900" }, Shown(grid, "clmZDLB00_", "clmZDM000_"));
                 Assert.Equal(2, Ward(802).Length);
-                Assert.Contains("保存成功", Answer(() => Tool(form, "btnSave").PerformClick())[0]);
+                Assert.Contains("保存成功", Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick())[0]);
             }
             Assert.Equal(new[] { "3:J18.900:肺炎" }, Ward(802));
         }
@@ -244,7 +201,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 DataGridViewX grid = Ui.Find<DataGridViewX>(form, "dgvDiagnoses1");
                 Assert.Equal("1", grid.CurrentRow.Cells["clmZDLB00_"].Value);
                 TypeAndPick(grid, "HL", "A00.900");
-                List<string> seen = Answer(() => Tool(form, "btnSave").PerformClick(), null, Yes);
+                List<string> seen = Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick(), null, Yes);
                 Assert.Equal(3, seen.Count);
                 Assert.Contains("保存成功", seen[0]);
                 Assert.Contains("病人有传染病未登记", seen[1]);
@@ -276,7 +233,7 @@ namespace Medical.Resident.Diagnoses.Tests
             AddWard(804, "3", "I10.x00", "高血压");
             using (FrmDiagnoses_sc form = Open(804, "2"))
             {
-                List<string> seen = Answer(() => Tool(form, "btnSave").PerformClick());
+                List<string> seen = Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick());
                 Assert.Equal(1, seen.Count);
                 Assert.Contains("出院主要诊断只能有一个", seen[0]);
                 Assert.NotEqual(DialogResult.OK, form.DialogResult);
@@ -295,7 +252,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 using (FrmDiagnoses_sc form = Open(804, "2"))
                 {
                     DataGridViewX grid = Ui.Find<DataGridViewX>(form, "dgvDiagnoses1");
-                    Assert.Contains("数据不完整", Answer(() => Tool(form, "btnSave").PerformClick())[0]);
+                    Assert.Contains("数据不完整", Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick())[0]);
                     DataGridViewRow noCode = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["clmZDLB00_"].Value) == "3");
                     DataGridViewRow badDate = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["clmZDLB00_"].Value) == "4");
                     Assert.Equal("请输入内容", noCode.Cells["clmZDMC00_"].ErrorText);
@@ -331,7 +288,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 grid.CurrentCell.Value = "4";
                 Edit(grid, "clmZDMC00", grid.CurrentRow.Index);
                 TypeAndPick(grid, "FY", "J18.900");
-                Assert.Contains("保存成功", Answer(() => Ui.Find<ToolStrip>(panel, "toolStrip1").Items["btnSave"].PerformClick())[0]);
+                Assert.Contains("保存成功", Ui.AnswerEach(() => Ui.Find<ToolStrip>(panel, "toolStrip1").Items["btnSave"].PerformClick())[0]);
             }
             Assert.Equal(new[] { "1:1:3:0:I10.x00:高血压:7", "2:1:4:0:J18.900:肺炎:7" }, Old(805));
             using (Form form = Host(new CtrlDiagnoses(805)))
@@ -355,7 +312,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 grid.CurrentCell.Value = "3";
                 Edit(grid, "clmZDMC00", grid.CurrentRow.Index);
                 TypeAndPick(grid, "HL", "A00.900");
-                List<string> seen = Answer(() => Ui.Find<ToolStrip>(panel, "toolStrip1").Items["btnSave"].PerformClick(), null, Yes);
+                List<string> seen = Ui.AnswerEach(() => Ui.Find<ToolStrip>(panel, "toolStrip1").Items["btnSave"].PerformClick(), null, Yes);
                 Assert.Equal(3, seen.Count);
                 Assert.Contains("病人有传染病未登记", seen[1]);
                 Assert.Contains("ZY0806", seen[2]);
@@ -411,7 +368,7 @@ namespace Medical.Resident.Diagnoses.Tests
             {
                 DataGridViewX grid = Ui.Find<DataGridViewX>(panel, "dgvDiagnoses");
                 grid.Rows[0].Cells["clmZDMC00"].Value = "咳嗽病";
-                Assert.Contains("数据不完整", Answer(() => Ui.Find<ToolStrip>(panel, "toolStrip1").Items["btnSave"].PerformClick())[0]);
+                Assert.Contains("数据不完整", Ui.AnswerEach(() => Ui.Find<ToolStrip>(panel, "toolStrip1").Items["btnSave"].PerformClick())[0]);
                 Assert.Equal("请选择中医诊断类型", grid.Rows[0].Cells["clmZYZDLX"].ErrorText);
                 Assert.Equal("请输入内容", grid.Rows[1].Cells["clmZDMC00"].ErrorText);
             }
@@ -425,11 +382,11 @@ namespace Medical.Resident.Diagnoses.Tests
             panel = new CtrlDiagnoses(804);
             using (Form form = Host(panel))
             {
-                Assert.Contains("数据不完整", Answer(() => Ui.Find<ToolStrip>(panel, "toolStrip1").Items["btnSave"].PerformClick())[0]);
+                Assert.Contains("数据不完整", Ui.AnswerEach(() => Ui.Find<ToolStrip>(panel, "toolStrip1").Items["btnSave"].PerformClick())[0]);
                 DataGridViewX grid = Ui.Find<DataGridViewX>(panel, "dgvDiagnoses");
                 Assert.Equal("请输入内容", grid.Rows[2].Cells["clmZDMC00"].ErrorText);
                 grid.Rows.RemoveAt(2);
-                Assert.Contains("保存成功", Answer(() => Ui.Find<ToolStrip>(panel, "toolStrip1").Items["btnSave"].PerformClick())[0]);
+                Assert.Contains("保存成功", Ui.AnswerEach(() => Ui.Find<ToolStrip>(panel, "toolStrip1").Items["btnSave"].PerformClick())[0]);
             }
             Assert.Equal(new[] { "1:0:3:3: :其它证候:7", "2:1:3:0:J18.900:肺炎:7" }, Old(804));
         }

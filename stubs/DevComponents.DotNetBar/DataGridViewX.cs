@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar.Controls
@@ -20,7 +21,12 @@ namespace DevComponents.DotNetBar.Controls
     /// there, as .NET's new row does), and it goes again if the user leaves it without an edit (Mono's own AddNew adds
     /// rows that never show their values). Code that moves onto the new row leaves it the new row, as .NET does (Mono
     /// moves back to the last row): values written to it then (RowEnter defaults, presets) are held and shown, editing
-    /// it adds a row with them to the table, and that row goes again if it is left without a changed value.
+    /// it adds a row with them to the table, and that row goes again if it is left without a changed value. A check-box
+    /// column with a TrueValue and a FalseValue shows them ticked or not and stores them (Mono shows them unticked and
+    /// stores a bool). Rows.Remove deletes the removed row's item of a bound table, as on .NET. ReadOnly = true clears
+    /// the rows' and columns' own ReadOnly flags and a row made read-only while the grid is stays editable once the
+    /// grid's ReadOnly is turned off, as on .NET (Mono keeps them, so rows locked while a read-only grid loads stay
+    /// locked in edit mode).
     /// </summary>
     public class DataGridViewX : DataGridView
     {
@@ -254,7 +260,46 @@ namespace DevComponents.DotNetBar.Controls
                 cell.Items.AddRange(old.Items);
                 column.CellTemplate = cell;
             }
+            else if (column.CellTemplate != null && column.CellTemplate.GetType() == typeof(DataGridViewCheckBoxCell))
+            {
+                DataGridViewCheckBoxCell old = (DataGridViewCheckBoxCell)column.CellTemplate;
+                column.CellTemplate = new ValueCheckBoxCell { TrueValue = old.TrueValue, FalseValue = old.FalseValue, ThreeState = old.ThreeState };
+            }
             base.OnColumnAdded(e);
+        }
+
+        /// <summary>
+        /// A check box whose TrueValue/FalseValue are not bools: Mono draws and toggles it by its value as a bool only, so
+        /// such a value shows unticked and a click always ticks. Here it is drawn and toggled by TrueValue.
+        /// </summary>
+        private class ValueCheckBoxCell : DataGridViewCheckBoxCell
+        {
+            private bool Ticked(object value)
+            {
+                object editing = IsInEditMode ? EditingCellFormattedValue : null;
+                return editing is bool ? (bool)editing : value is bool ? (bool)value : TrueValue != null && Convert.ToString(value) == Convert.ToString(TrueValue);
+            }
+
+            protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState,
+                object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+            {
+                base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~DataGridViewPaintParts.ContentForeground);
+                if ((paintParts & DataGridViewPaintParts.ContentForeground) != 0)
+                {
+                    CheckBoxRenderer.DrawCheckBox(graphics, new Point(cellBounds.X + (cellBounds.Width - 13) / 2, cellBounds.Y + (cellBounds.Height - 13) / 2),
+                        Ticked(value) ? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal);
+                }
+            }
+
+            protected override void OnContentClick(DataGridViewCellEventArgs e)
+            {
+                bool ticked = Ticked(Value);
+                base.OnContentClick(e);
+                if (!ReadOnly && IsInEditMode)
+                {
+                    EditingCellFormattedValue = !ticked;
+                }
+            }
         }
 
         /// <summary>
@@ -297,27 +342,37 @@ namespace DevComponents.DotNetBar.Controls
             return new BoundRowCollection(this);
         }
 
-        /// <summary>Removing a row of a table-bound grid deletes its table row, as .NET does (Mono removes only the grid's row).</summary>
+        /// <summary>
+        /// Rows.Remove on a grid bound to a table: .NET deletes the row's item too; Mono drops only the grid row and then
+        /// shows the table's rows by position, so the wrong row seems gone. Here the item is deleted and the table bound
+        /// again, the other rows keeping their cells' tags.
+        /// </summary>
         private class BoundRowCollection : DataGridViewRowCollection
         {
-            public BoundRowCollection(DataGridView grid) : base(grid)
-            {
-            }
+            public BoundRowCollection(DataGridView grid) : base(grid) { }
 
             public override void Remove(DataGridViewRow dataGridViewRow)
             {
-                DataRowView item = dataGridViewRow.IsNewRow || !(DataGridView.DataSource is DataTable) ? null : dataGridViewRow.DataBoundItem as DataRowView;
-                if (item != null)
+                DataGridViewX grid = (DataGridViewX)DataGridView;
+                DataTable table = grid.DataSource as DataTable;
+                int index = dataGridViewRow.Index;
+                if (table == null || dataGridViewRow.IsNewRow || index < 0 || index >= table.DefaultView.Count)
                 {
-                    item.Delete();
+                    base.Remove(dataGridViewRow);
                     return;
                 }
-                base.Remove(dataGridViewRow);
-            }
-
-            public override void RemoveAt(int index)
-            {
-                Remove(this[index]);
+                DataRow gone = table.DefaultView[index].Row;
+                object[][] tags = new object[grid.Rows.Count][];
+                for (int r = 0; r < tags.Length; r++)
+                {
+                    tags[r] = new object[grid.ColumnCount];
+                    for (int c = 0; c < grid.ColumnCount; c++) tags[r][c] = grid[c, r].Tag;
+                }
+                grid.Rebind(table, delegate { gone.Delete(); }, 0);
+                for (int r = 0; r < grid.Rows.Count && (r < index ? r : r + 1) < tags.Length; r++)
+                {
+                    for (int c = 0; c < grid.ColumnCount; c++) grid[c, r].Tag = tags[r < index ? r : r + 1][c];
+                }
             }
         }
 
@@ -389,6 +444,12 @@ namespace DevComponents.DotNetBar.Controls
                 e.Value = text;
                 e.FormattingApplied = true;
             }
+            DataGridViewCheckBoxColumn check = e.ColumnIndex >= 0 ? Columns[e.ColumnIndex] as DataGridViewCheckBoxColumn : null;
+            if (!e.FormattingApplied && check != null && check.TrueValue != null && check.FalseValue != null && e.Value != null && !(e.Value is bool))
+            {
+                e.Value = Convert.ToString(e.Value) == Convert.ToString(check.TrueValue);
+                e.FormattingApplied = true;
+            }
         }
 
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
@@ -407,6 +468,15 @@ namespace DevComponents.DotNetBar.Controls
                 raised.Add(cell, new[] { cell.Value });
             }
             object value;
+            DataGridViewCheckBoxColumn check = e.ColumnIndex >= 0 ? Columns[e.ColumnIndex] as DataGridViewCheckBoxColumn : null;
+            bool ticked;
+            if (!storingValue && check != null && e.RowIndex >= 0 && check.TrueValue != null && check.FalseValue != null
+                && bool.TryParse(Convert.ToString(base[e.ColumnIndex, e.RowIndex].Value), out ticked))
+            {
+                storingValue = true;
+                try { base[e.ColumnIndex, e.RowIndex].Value = ticked ? check.TrueValue : check.FalseValue; } finally { storingValue = false; }
+                return;
+            }
             if (!storingValue && e.ColumnIndex >= 0 && e.RowIndex >= 0 && ListItem(Columns[e.ColumnIndex], base[e.ColumnIndex, e.RowIndex].Value, false, out value))
             {
                 storingValue = true;
@@ -465,6 +535,25 @@ namespace DevComponents.DotNetBar.Controls
             }
             result = found;
             return found != null;
+        }
+
+        protected override void OnReadOnlyChanged(EventArgs e)
+        {
+            if (ReadOnly)
+            {
+                foreach (DataGridViewColumn column in Columns) column.ReadOnly = false;
+                foreach (DataGridViewRow row in Rows) row.ReadOnly = false;
+            }
+            base.OnReadOnlyChanged(e);
+        }
+
+        protected override void OnRowStateChanged(int rowIndex, DataGridViewRowStateChangedEventArgs e)
+        {
+            if (ReadOnly && (e.Row.State & DataGridViewElementStates.ReadOnly) != 0)
+            {
+                e.Row.ReadOnly = false;
+            }
+            base.OnRowStateChanged(rowIndex, e);
         }
 
         protected override void OnBindingContextChanged(EventArgs e) { if (DataSource != null) base.OnBindingContextChanged(e); }
