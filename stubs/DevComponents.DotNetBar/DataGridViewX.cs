@@ -15,8 +15,9 @@ namespace DevComponents.DotNetBar.Controls
     /// (DataSource, ValueMember, DisplayMember) shows the display text, opens on the cell's item and stores the value
     /// member of the item chosen (Mono shows and stores the text). A grid bound to a DataTable shows the table again
     /// when the table is assigned again after a reload (Mono loses rows added after a Clear, and enters rows that do not
-    /// match the table's while it reloads: no RowEnter then); a value written to its new row is dropped (Mono throws).
-    /// When the user enters its new row (mouse or keyboard) a row
+    /// match the table's while it reloads: no RowEnter then). RowEnter and RowLeave come only when the current row
+    /// changes (Mono raises them on every move of the current cell), and leaving a current cell whose row went with a
+    /// cleared table does not throw. When the user enters its new row (mouse or keyboard) a row
     /// is added to the table first, as .NET's AddNew does, so that RowEnter can fill it in (its empty cells read null
     /// there, as .NET's new row does), and it goes again if the user leaves it without an edit (Mono's own AddNew adds
     /// rows that never show their values). Code that moves onto the new row leaves it the new row, as .NET does (Mono
