@@ -112,10 +112,12 @@ namespace Medical.Control.DictionarySelector
     }
 
     /// <summary>
-    /// FieldEntity 与字符串互转（.resx 用）
+    /// 字段实体与字符串互转（.resx 用）：从字符串由 parse 读出，转为字符串用实体的 ToString
     /// </summary>
-    public class FieldEntityConverter : TypeConverter
+    public abstract class FieldStringConverter<T> : TypeConverter where T : class
     {
+        protected abstract T Parse(string s);
+
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
         {
             return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
@@ -129,12 +131,12 @@ namespace Medical.Control.DictionarySelector
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
             string s = value as string;
-            return s != null ? FieldEntity.Parse(s) : base.ConvertFrom(context, culture, value);
+            return s != null ? Parse(s) : base.ConvertFrom(context, culture, value);
         }
 
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
         {
-            if (destinationType == typeof(string) && value is FieldEntity)
+            if (destinationType == typeof(string) && value is T)
             {
                 return value.ToString();
             }
@@ -143,33 +145,24 @@ namespace Medical.Control.DictionarySelector
     }
 
     /// <summary>
+    /// FieldEntity 与字符串互转（.resx 用）
+    /// </summary>
+    public class FieldEntityConverter : FieldStringConverter<FieldEntity>
+    {
+        protected override FieldEntity Parse(string s)
+        {
+            return FieldEntity.Parse(s);
+        }
+    }
+
+    /// <summary>
     /// SelectFieldEntity 与字符串互转（.resx 用）
     /// </summary>
-    public class SelectFieldEntityConverter : TypeConverter
+    public class SelectFieldEntityConverter : FieldStringConverter<SelectFieldEntity>
     {
-        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+        protected override SelectFieldEntity Parse(string s)
         {
-            return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-        }
-
-        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-        {
-            return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
-        }
-
-        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
-        {
-            string s = value as string;
-            return s != null ? SelectFieldEntity.Parse(s) : base.ConvertFrom(context, culture, value);
-        }
-
-        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
-        {
-            if (destinationType == typeof(string) && value is SelectFieldEntity)
-            {
-                return value.ToString();
-            }
-            return base.ConvertTo(context, culture, value, destinationType);
+            return SelectFieldEntity.Parse(s);
         }
     }
 }
