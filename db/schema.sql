@@ -671,8 +671,8 @@ CREATE VIEW VW_ZS_JBZDZD_DZBL AS        -- entity VW_ZS_JBZDZD_DZBLEntity (ICD90
 SELECT ICD900, JBMC00, PYSM00, WBSM00, SFCRB0,
        DECODE(SFCRB0, '1', '一类传染病', '2', '二类传染病', '3', '三类传染病', '4', '其他传染病') AS CRBMC0
   FROM XT_ICD900;
-CREATE VIEW VW_ZS_ICD100_DZBL AS        -- PubInfo.frmDiagnoses_Category.strTableName (absent form); columns unknown
-SELECT ICD900, JBMC00, PYSM00, WBSM00, SFCRB0 FROM XT_ICD900;
+CREATE VIEW VW_ZS_ICD100_DZBL AS        -- PubInfo.frmDiagnoses_Category.strTableName: the columns the picker's search reads
+SELECT ICD900, JBMC00, PYSM00, WBSM00, SFCRB0, CRBMC0 FROM VW_ZS_JBZDZD_DZBL;
 -- Morphology / auxiliary code selector: ICD100, JBMC00, PYSM00 (OrderClause), FL0000 (0 tumour, 1 injury)
 CREATE TABLE VW_ZS_BASYFZM_ZYDZBL (   -- STAND-IN TABLE
   ICD100  VARCHAR2(20),          -- 'M....' morphology codes (WhereClause ICD100 LIKE 'M%')

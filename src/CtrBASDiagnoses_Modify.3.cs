@@ -93,6 +93,7 @@ namespace Medical.Resident.Diagnoses
                 this.selZLBM.ReturnObject = this.returnZLXT;
                 this.selectorZyzd.ReturnObject = this.returnZyzd;
                 this.selectorZyzh.ReturnObject = this.returnZyzh;
+                this.selFZMC00_XY.ReturnObject = this.returnXyFZMC;
                 this.selBLZD.ReturnObject = this.returnBLZD;
                 this.selSSZDWBYS.ReturnObject = this.returnYB;
                 this.doctorSelector.ReturnObject = this.returndoctor;
@@ -334,6 +335,8 @@ namespace Medical.Resident.Diagnoses
                 {
                     return;
                 }
+                // A save makes 退出 close the dialog with OK.
+                this.IsUpdate = true;
                 this.SaveModify();
                 if (SystemUtil.GetSystemParameter("ZS_ZYBASYQZ", "N").ToUpper() == "Y")
                 {

@@ -43,6 +43,8 @@ namespace Medical.Resident.Diagnoses
 					n--;
 				for (int i = 0; i < n; i++)
 				{
+					// A loaded row that was never entered has an ID and no Tag: it is left as it is.
+					if (dgvDiagnoses1["clmID0000_", i].Tag == null && Convert.ToString(dgvDiagnoses1["clmID0000_", i].Value) != "") continue;
 					if ((dgvDiagnoses1["clmZDM000_", i].Value == ""
 						|| dgvDiagnoses1["clmZDM000_", i].Value == DBNull.Value
 						|| dgvDiagnoses1["clmZDM000_", i].Value == null
@@ -212,6 +214,8 @@ namespace Medical.Resident.Diagnoses
 					n--;
 				for (int i = 0; i < n; i++)
 				{
+					// A loaded row that was never entered has an ID and no Tag: it is left as it is.
+					if (dgvZyzd["clmIDZY00_", i].Tag == null && Convert.ToString(dgvZyzd["clmIDZY00_", i].Value) != "") continue;
 					if ((dgvZyzd["clmZDMZY0_", i].Value == ""
 						|| dgvZyzd["clmZDMZY0_", i].Value == DBNull.Value
 						|| dgvZyzd["clmZDMZY0_", i].Value == null

@@ -277,6 +277,7 @@ namespace Medical.Resident.Diagnoses
                                             select LSH000,ZYH000, BLZDBM, BLZD00, SSZDWY, SSZDBM,ZLBM00,ZLMC00 from BA_BRZYXX where LSH000="
                      + inHospitalId;
                 }
+                OracleDataAccess.ExecuteNoneQuery(strSql);
 
                 if (SystemUtil.GetSystemParameter("ZS_ZYBASYQZ", "N").ToUpper() == "Y")  //使用医区字段
                 {

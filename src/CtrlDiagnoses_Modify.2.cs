@@ -134,6 +134,7 @@ namespace Medical.Resident.Diagnoses
 
                 selectorZyzd.ReturnObject = returnZyzd;
                 selectorZyzh.ReturnObject = returnZyzh;
+                selFZMC00_XY.ReturnObject = returnXyFZMC;
                 this.selBLZD.ReturnObject = returnBLZD;
                 this.selSSZDWBYS.ReturnObject = returnYB;
                 this.dgvSs.AutoGenerateColumns = false;

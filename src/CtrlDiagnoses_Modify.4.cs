@@ -50,6 +50,8 @@ namespace Medical.Resident.Diagnoses
                 if (dgvDiagnoses1.Rows[lineIndex - 1].Cells["clmID0000_"].Value == null) lineIndex--;
                 for (int i = 0; i < lineIndex; i++)
                 {
+                    // A loaded row that was never entered has an ID and no Tag: it is left as it is.
+                    if (dgvDiagnoses1["clmID0000_", i].Tag == null && Convert.ToString(dgvDiagnoses1["clmID0000_", i].Value) != "") continue;
                     if ((dgvDiagnoses1["clmZDM000_", i].Value == "" || dgvDiagnoses1["clmZDM000_", i].Value == DBNull.Value || dgvDiagnoses1["clmZDM000_", i].Value == null) && dgvDiagnoses1["clmZDMC00_", i].Value == "" || dgvDiagnoses1["clmZDMC00_", i].Value == DBNull.Value || dgvDiagnoses1["clmZDMC00_", i].Value == null)
                     {
                         continue;
@@ -212,6 +214,8 @@ namespace Medical.Resident.Diagnoses
                 if (dgvZyzd.Rows[lineIndex - 1].Cells["clmIDZY00_"].Value == null) lineIndex--;
                 for (int i = 0; i < lineIndex; i++)
                 {
+                    // A loaded row that was never entered has an ID and no Tag: it is left as it is.
+                    if (dgvZyzd["clmIDZY00_", i].Tag == null && Convert.ToString(dgvZyzd["clmIDZY00_", i].Value) != "") continue;
                     if ((dgvZyzd["clmZDMZY0_", i].Value == "" || dgvZyzd["clmZDMZY0_", i].Value == DBNull.Value || dgvZyzd["clmZDMZY0_", i].Value == null) && dgvZyzd["clmZDMCZY_", i].Value == "" || dgvZyzd["clmZDMCZY_", i].Value == DBNull.Value || dgvZyzd["clmZDMCZY_", i].Value == null)
                     {
                         continue;

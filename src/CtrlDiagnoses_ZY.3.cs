@@ -79,6 +79,7 @@ namespace Medical.Resident.Diagnoses
                     string sZdmc00 = dgvDiagnoses1["clmZDMC00_", i].Value.ToString();
                     listV.Add(sZdmc00);
                     list.Add("plxh00"); listV.Add(dgvDiagnoses1["clmPLXH00", i].Value);
+                    list.Add("zdjb00"); listV.Add(dgvDiagnoses1["ZDJB00", i].Value);
                     if (dgvDiagnoses1["clmID0000_", i].Tag == ("New"))
                     {
                         list.Add("CJRQ00"); listV.Add(DateTime.Now.ToString("yyyyMMdd"));

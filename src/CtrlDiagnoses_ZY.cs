@@ -246,6 +246,7 @@ namespace Medical.Resident.Diagnoses
                 selZDFWMC_zy.ReturnObject = returnZyzhFW;
                 selZDBWMC_xy.ReturnObject = returnXyzhBW;
                 selZDFWMC_xy.ReturnObject = returnXyzhFW;
+                selFZMC00_XY.ReturnObject = returnXyFZMC;
                 // Bound after the pickers are wired and before the combo presets and column
                 // switches, which address grid columns that must already exist.
                 PrebindDataGridView();

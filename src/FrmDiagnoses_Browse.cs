@@ -142,7 +142,7 @@ namespace Medical.Resident.Diagnoses
             // The combo indexes are passed as the search field (0 code, 1 name, 2 pinyin, 3 wubi)
             // and match mode (0 向后匹配, 1 前后匹配, 2 完全模糊), so the item order in the designer is part
             // of the contract with GetJbzdList.
-            dataGridViewX1.DataSource = handler.GetJbzdList(textBoxX1.Text.Trim(), comboBoxEx2.SelectedIndex, comboBoxEx1.SelectedIndex, strRows, trvCategory.SelectedNode.Tag.ToString(), "");
+            dataGridViewX1.DataSource = handler.GetJbzdList(textBoxX1.Text.Trim(), comboBoxEx2.SelectedIndex, comboBoxEx1.SelectedIndex, strRows, trvCategory.SelectedNode.Tag.ToString(), "", strTableName);
 
         }
         /// <summary>

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using Medical.Common;
+using Medical.Common.Data;
 using Xunit;
 
 namespace Medical.Resident.Diagnoses.Tests
@@ -61,6 +62,29 @@ namespace Medical.Resident.Diagnoses.Tests
                 string shown = Ui.Answer(() => Ui.Key(Ui.Find<TextBoxX>(form, "textBoxX1"), Keys.Return));
                 Assert.Contains("请选择", shown);
                 Assert.Equal("0", form.flage00);
+            }
+        }
+
+        [Fact]
+        public void TheViewTheCallerNamesIsSearched()
+        {
+            // A view of the I chapter only, over the one the records room names.
+            OracleDataAccess.ExecuteNoneQuery("create or replace view VW_TEST_ICD100 as select * from VW_ZS_ICD100_DZBL where ICD900 like 'I%'");
+            try
+            {
+                using (FrmDiagnoses_Browse form = new FrmDiagnoses_Browse { strTableName = "VW_TEST_ICD100" })
+                {
+                    form.Show();
+                    Ui.Pump();
+                    Ui.Find<TextBoxX>(form, "textBoxX1").Text = "g";
+                    DataGridViewX grid = Ui.Find<DataGridViewX>(form, "dataGridViewX1");
+                    Assert.NotEmpty(grid.Rows);
+                    Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.StartsWith("I", r.Cells[0].Value.ToString()));
+                }
+            }
+            finally
+            {
+                OracleDataAccess.ExecuteNoneQuery("drop view VW_TEST_ICD100");
             }
         }
 

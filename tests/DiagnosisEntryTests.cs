@@ -427,6 +427,15 @@ namespace Medical.Resident.Diagnoses.Tests
                 Assert.False(grid.AllowUserToAddRows);
             }
             Assert.Equal(new[] { "4:J18.900:肺炎", "4:I10.x00:高血压" }, Lines(513, "1"));
+            // The level is saved too: reopened, 右移 takes the row saved at level 2 to level 3.
+            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(513), "0", "2", "7")))
+            {
+                DataGridViewX grid = Western(form);
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[0].Cells["clmZDMC00_"];
+                Tool(form, "btnright").PerformClick();
+                Assert.Equal("          肺炎", grid.Rows[0].Cells["clmZDMC00_"].Value);
+            }
         }
 
         [Fact]
@@ -461,32 +470,28 @@ namespace Medical.Resident.Diagnoses.Tests
         {
             Clear(514);
             Seed(514, new[] { "1:I10.x00:高血压", "8:J18.900:肺炎", "3:C34.900:肺恶性肿瘤" }.Concat(Enumerable.Range(1, 9).Select(i => "4::其他" + i)).ToArray());
-            // The morphology picker fills the row with the new front page on (ZS_XBASY; the four-argument panel of the
-            // old one gives it no ReturnObject).
-            WithParameter("ZS_XBASY", "Y", () =>
+            // The four-argument panel (ZS_XBASY off, as seeded).
+            using (Form form = Module.GetFrmDiagnoses_TYForm(Inpatient(514), "0", "0", true))
             {
-                using (Form form = Module.GetFrmDiagnoses_TYForm(Inpatient(514), "0", "0", true))
-                {
-                    form.Show();
-                    Ui.Pump();
-                    DataGridViewX grid = Western(form);
-                    Assert.Equal(new[] { "1:I10.x00:高血压", "3:C34.900:肺恶性肿瘤", "4::其他1" }, Shown(grid).Take(3).ToArray());
-                    Assert.Equal(10, Shown(grid).Length);
-                    Assert.True(grid.Columns["clmZDMC00_"].ReadOnly && Tool(form, "btnCopy").Visible && !Tool(form, "btnInsert").Visible);
-                    Assert.False(grid.AllowUserToAddRows);
+                form.Show();
+                Ui.Pump();
+                DataGridViewX grid = Western(form);
+                Assert.Equal(new[] { "1:I10.x00:高血压", "3:C34.900:肺恶性肿瘤", "4::其他1" }, Shown(grid).Take(3).ToArray());
+                Assert.Equal(10, Shown(grid).Length);
+                Assert.True(grid.Columns["clmZDMC00_"].ReadOnly && Tool(form, "btnCopy").Visible && !Tool(form, "btnInsert").Visible);
+                Assert.False(grid.AllowUserToAddRows);
 
-                    DataGridViewRow main = grid.Rows[1];
-                    Key(grid, main, "clmFZBM00_XY", "xa", Keys.A);
-                    Pick(form, "selFZMC00_XY", "ICD100", "M8140/3");
-                    Assert.Equal("腺癌", main.Cells["clmFZMC00_XY"].Value);
-                    grid.Focus();
-                    grid.CurrentCell = main.Cells["clmZDMC00_"];
-                    Tool(form, "btnCopy").PerformClick();
-                    grid.CurrentCell = grid.Rows[2].Cells["clmZDMC00_"];
-                    Assert.Equal("4:C34.900:肺恶性肿瘤", Shown(grid)[2]);
-                    Assert.Contains("保存成功", Ui.AnswerEach(() => Tool(form, "btn_Save").PerformClick())[0]);
-                }
-            });
+                DataGridViewRow main = grid.Rows[1];
+                Key(grid, main, "clmFZBM00_XY", "xa", Keys.A);
+                Pick(form, "selFZMC00_XY", "ICD100", "M8140/3");
+                Assert.Equal("腺癌", main.Cells["clmFZMC00_XY"].Value);
+                grid.Focus();
+                grid.CurrentCell = main.Cells["clmZDMC00_"];
+                Tool(form, "btnCopy").PerformClick();
+                grid.CurrentCell = grid.Rows[2].Cells["clmZDMC00_"];
+                Assert.Equal("4:C34.900:肺恶性肿瘤", Shown(grid)[2]);
+                Assert.Contains("保存成功", Ui.AnswerEach(() => Tool(form, "btn_Save").PerformClick())[0]);
+            }
             DataTable rows = OracleDataAccess.ExecuteDataSet("select ZDLB00, FZBM00 from BQ_BRZDXX where ZYID00 = 514 and ZDM000 = 'C34.900' order by ZDLB00").Tables[0];
             Assert.Equal(new[] { "3:M8140/3", "4:M8140/3" }, rows.Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
             Assert.Equal(9, Lines(514, "1").Count(l => l.StartsWith("4::其他")));

@@ -334,6 +334,31 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
+        public void MorphologyPickAndACopyAreSavedOnceAndUntouchedRowsAreLeft()
+        {
+            Func<string[]> all = () => Rows("select ID0000 || ZDLB00 || ZDM000 || FZBM00 from BQ_BRZDXX where ZYID00 = :Z order by ID0000").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+            string[] before;
+            using (Form form = Open())
+            {
+                before = all();
+                Type(form, "dgvDiagnoses1", "clmFZBM00_XY", 2, Keys.M);
+                Pick(form, "selFZMC00_XY", "ICD100", "M8070/3");
+                Select(form, "dgvDiagnoses1", "clmZDM000_", 2);
+                Click(form, "btnCopy", DialogResult.Yes);
+                Assert.Contains("保存成功", Click(form, "btn_Save"));
+            }
+            string[] saved = all();
+            Assert.Equal(before.Length + 1, saved.Length);
+            using (Form form = Open())
+            {
+                Assert.Contains("保存成功", Click(form, "btn_Save"));
+                Assert.Contains("保存成功", Click(form, "btn_Save"));
+            }
+            Assert.Equal(saved, all());
+            Assert.Equal("3:M8070/3 4:M8070/3", string.Join(" ", Rows("select ZDLB00, FZBM00 from BQ_BRZDXX where ZYID00 = :Z and ZDM000 = 'C16.900' and ZDLB00 in ('3', '4') order by ZDLB00").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1])));
+        }
+
+        [Fact]
         public void M7_DeleteRemovesAnOperationAtOnceAndADiagnosisOnSave()
         {
             using (Form form = Open())

@@ -280,6 +280,10 @@ namespace Medical.Resident.Diagnoses.Tests
             Assert.Equal("C34.900", grid.Rows[2].Cells["clmZDM000_"].Value);
             Assert.Equal("胃窦腺癌", grid.Rows[2].Cells["clmZDMC00_"].Value);
             Assert.Equal("M8140/3", grid.Rows[2].Cells["clmFZBM00_XY"].Value);
+            Type(grid, 2, "clmFZBM00_XY", "", Keys.Space);
+            Pick(Ui.Find<SelectBox>(form, "selFZMC00_XY"), "ICD100", "M8070/3");
+            Assert.Contains("保存成功！", Click(form, "btn_Save"));
+            Assert.Equal(new[] { "C34.900|M8070/3" }, Column("select ZDM000||'|'||FZBM00 from BQ_BASZDB where ID0000 = 70013"));
 
             Type(grid, 2, "clmXYFW0000", "", Keys.Space);
             Pick(Ui.Find<SelectBox>(form, "selZDFWMC_xy"), "MC0000", "左侧");
@@ -513,9 +517,8 @@ namespace Medical.Resident.Diagnoses.Tests
             Param("ZS_ZYBASYQZ", "Y");
             Form form = Open(7001, true);
             Assert.Equal("同步成功！", Click(form, "btnReload", null, Reload("btnSave", "手术")).Last());
-            // The records room's pathology diagnoses are replaced by copies of the ward's; BlzdSync builds an update of
-            // BA_BASZYB but never runs it (inventory/sql.md B2), so the single pathology fields stay.
-            Assert.Equal(new[] { "胃窦腺癌" }, Column("select BLZD00 from BA_BASZYB where LSH000 = 7001"));
+            // The records room's pathology fields and pathology diagnoses are replaced by copies of the ward's.
+            Assert.Equal(new[] { "胃窦低分化腺癌" }, Column("select BLZD00 from BA_BASZYB where LSH000 = 7001"));
             Assert.Equal(new[] { "胃窦低分化腺癌|1" }, Column("select BLZD00||'|'||SFZZD0 from BA_BASBLB where LSH000 = 7001 and CZRLX0 = '1' and ZT0000 = '0'"));
             Assert.Equal(new[] { "胃窦低分化腺癌" }, Cells(Grid(form, "dgvBlzd"), "BLZD00"));
             Assert.Equal(new[] { "远端胃大部切除术", "胃镜检查" }, Cells(Grid(form, "dgvSs"), "clmSSMC00_"));
@@ -526,6 +529,44 @@ namespace Medical.Resident.Diagnoses.Tests
             Assert.Contains("同步成功！", Click(form, "btnReload", null, Reload("btnSave")));
             Assert.Equal(new[] { "腹腔镜远端胃大部切除术", "腹腔镜下胆囊切除术" }, Cells(Grid(form, "dgvSs"), "clmSSMC00_"));
             Assert.Equal(new[] { "1|1|三级|0", "2|0|三级|0" }, Column("select SSXH00||'|'||SSLB00||'|'||SSZL00||'|'||SHPJ00 from BA_BASSSB where LSH000 = 7001 order by SSXH00"));
+        }
+
+        [Fact]
+        public void PathologySyncCopiesTheFrontPageFieldsOrInsertsThem()
+        {
+            Exec("update BA_BRZYXX set SSZDWY = :v, SSZDBM = :n where LSH000 = 7001", "跌倒", "W19.x00");
+            Form form = Open(7001, true);
+            string[] expected = { "C16.900|胃窦低分化腺癌|跌倒|W19.x00|M8140/3" };
+            const string fields = "select BLZDBM||'|'||BLZD00||'|'||SSZDWY||'|'||SSZDBM||'|'||ZLBM00 from BA_BASZYB where LSH000 = 7001";
+            Assert.Contains("同步成功！", Click(form, "btnReload", null, Reload("btnSave", "手术")));
+            Assert.Equal(expected, Column(fields));
+            Assert.Equal("胃窦低分化腺癌", Ui.Find<TextBoxX>(form, "txtBlzd").Text);
+            Exec("delete from BA_BASZYB where LSH000 = 7001");
+            Assert.Contains("同步成功！", Click(form, "btnReload", null, Reload("btnSave", "手术")));
+            Assert.Equal(expected, Column(fields));
+        }
+
+        [Fact]
+        public void SavingTwiceKeepsTheRowsAndExitAnswersOk()
+        {
+            string[] before = Column("select ID0000 from BQ_BASZDB where ZYID00 = 7001 order by ID0000");
+            DialogResult result = DialogResult.None;
+            List<string> saves = new List<string>();
+            Ui.Answer(() => result = new ResidentDiagnoses().ShowFrmDiagnoses_Modify(new InpatientHandler().GetInpatientBasicInfo(7001), "1", "", "", true), dialog =>
+            {
+                DataGridViewX dx = Grid(dialog, "dgvDiagnoses1");
+                dx.CurrentCell = dx.Rows[3].Cells["clmZDM000_"];
+                Click(dialog, "btnCopy", dx);
+                saves.AddRange(Click(dialog, "btn_Save"));
+                saves.AddRange(Click(dialog, "btn_Save"));
+                Click(dialog, "btnCancel");
+            });
+            Assert.Equal(new[] { "保存成功！", "保存成功！" }, saves);
+            Assert.Equal(DialogResult.OK, result);
+            string[] after = Column("select ID0000 from BQ_BASZDB where ZYID00 = 7001 order by ID0000");
+            Assert.Equal(before.Length + 1, after.Length);
+            Assert.Empty(before.Except(after));
+            Assert.Equal(new[] { "4", "4" }, Column("select ZDLB00 from BQ_BASZDB where ZYID00 = 7001 and ZDM000 = 'I10.x00'"));
         }
 
         [Fact]

@@ -10,7 +10,7 @@ namespace Medical.Common.Data
     /// <summary>
     /// Turns an Oracle statement into one that MariaDB 10.11 (sql_mode=ORACLE) runs, without touching
     /// quoted text: :name placeholders, (+) outer joins, DELETE without FROM, --comments, one-argument
-    /// TO_CHAR. TO_DATE, TO_NUMBER and RAISE_APPLICATION_ERROR are database functions (stubs/oracle).
+    /// TO_CHAR, UPDATE ... SET (a, b) = (SELECT ...). TO_DATE, TO_NUMBER and RAISE_APPLICATION_ERROR are database functions (stubs/oracle).
     /// </summary>
     static class SqlBridge
     {
@@ -23,7 +23,7 @@ namespace Medical.Common.Data
         public static MySqlCommand Command(string sql, IEnumerable<KeyValuePair<string, object>> values)
         {
             var lits = new List<string>();
-            string code = OuterJoins(ToChar(DeleteFrom(Mask(sql, lits))));
+            string code = SetList(OuterJoins(ToChar(DeleteFrom(Mask(sql, lits)))));
             // Names with or without the colon; a repeated name keeps the last value.
             var byName = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
             if (values != null) foreach (var kv in values) byName[kv.Key.TrimStart(':', '@')] = kv.Value;
@@ -107,6 +107,25 @@ namespace Medical.Common.Data
                 if (Top(arg, ",", 0) == null) s = s.Substring(0, m.Index) + "CAST(" + arg + " AS CHAR)" + s.Substring(close + 1);
             }
             return s;
+        }
+
+        // UPDATE t SET (a, b) = (SELECT x, y FROM r) WHERE w → UPDATE t SET a = (SELECT x FROM r), b = (SELECT y FROM r) WHERE w:
+        // as in Oracle, no row sets every column to NULL.
+        static string SetList(string s)
+        {
+            var m = Regex.Match(s, @"^\s*update\b[^(]*?\bset\s*\(", I);
+            int close = m.Success ? Close(s, m.Index + m.Length - 1) : -1;
+            var q = close < 0 ? Match.Empty : new Regex(@"\G\s*=\s*\(\s*select\b", I).Match(s, close + 1);
+            int end = q.Success ? Close(s, s.IndexOf('(', close)) : -1;
+            if (end < 0) return s;
+            string sub = s.Substring(q.Index + q.Length, end - q.Index - q.Length);
+            var from = Top(sub, @"\bfrom\b", 0);
+            var cols = Split(s.Substring(m.Index + m.Length, close - m.Index - m.Length), ",");
+            var exprs = from == null ? null : Split(sub.Substring(0, from.Index), ",");
+            if (exprs == null || exprs.Count != cols.Count) return s;
+            return s.Substring(0, m.Index + m.Length - 1)
+                + string.Join(", ", cols.Select((c, i) => c.Trim() + " = (select " + exprs[i].Trim() + " " + sub.Substring(from.Index) + ")"))
+                + s.Substring(end + 1);
         }
 
         // FROM a, b, c WHERE a.x = b.y(+) AND a.z = c.w(+) AND c.k(+) = 'v' AND f

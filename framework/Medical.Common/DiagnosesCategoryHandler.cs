@@ -36,10 +36,12 @@ namespace Medical.Common
         /// <param name="rows">最多返回行数</param>
         /// <param name="icd000">分类的 ICD 范围（如 A00-B99）或前缀，空为全部</param>
         /// <param name="where">附加条件</param>
-        public DataTable GetJbzdList(string text, int field, int match, string rows, string icd000, string where)
+        /// <param name="tableName">查询的视图，空为 VW_ZS_JBZDZD_DZBL</param>
+        public DataTable GetJbzdList(string text, int field, int match, string rows, string icd000, string where, string tableName = null)
         {
             List<DbParameter> parameters = new List<DbParameter>();
-            string sql = "select ICD900, JBMC00, PYSM00, WBSM00, SFCRB0, CRBMC0 from VW_ZS_JBZDZD_DZBL where 1 = 1";
+            string sql = "select ICD900, JBMC00, PYSM00, WBSM00, SFCRB0, CRBMC0 from "
+                + (string.IsNullOrEmpty(tableName) ? "VW_ZS_JBZDZD_DZBL" : tableName) + " where 1 = 1";
             if (!string.IsNullOrEmpty(text) && field >= 0 && field < SearchFields.Length)
             {
                 string pattern;
