@@ -359,6 +359,38 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
+        public void ACopyBelowAnEditedRowIsSavedBesideTheEdit()
+        {
+            using (Form form = Open())
+            {
+                Select(form, "dgvDiagnoses1", "clmZDM000_", 3).CurrentCell.Value = "K29.700";
+                Select(form, "dgvDiagnoses1", "clmZDM000_", 2);
+                Click(form, "btnCopy", DialogResult.Yes);
+                Assert.Contains("保存成功", Click(form, "btn_Save"));
+            }
+            Assert.Equal("K29.700", One("select ZDM000 from BQ_BRZDXX where ID0000 = 10604"));
+            Assert.Equal("2", One("select count(*) from BQ_BRZDXX where ZYID00 = :Z and ZDM000 = 'C16.900' and ZDFS00 = '1' and ZDLB00 in ('3', '4')"));
+        }
+
+        [Fact]
+        public void ExitAsksToSaveACodeTypedIntoACell()
+        {
+            using (Form form = Open())
+            {
+                Ui.Answer(() => Type(form, "dgvDiagnoses1", "clmZDM000_", 3, Keys.F), picker =>
+                {
+                    Ui.Pump();
+                    Ui.Find<TextBoxX>(picker, "textBoxX1").Text = "fexzl";
+                    DataGridView list = Ui.Find<DataGridView>(picker, "dataGridViewX1");
+                    list.CurrentCell = list.Rows[0].Cells[1];
+                    Key(list, "OnKeyDown", Keys.Return);
+                });
+                Assert.Equal("C34.900", Column(form, "dgvDiagnoses1", "clmZDM000_")[3]);
+                Assert.Contains("是否保存已经修改的诊断内容再退出", Click(form, "btnCancel", DialogResult.No));
+            }
+        }
+
+        [Fact]
         public void M7_DeleteRemovesAnOperationAtOnceAndADiagnosisOnSave()
         {
             using (Form form = Open())
@@ -442,9 +474,6 @@ namespace Medical.Resident.Diagnoses.Tests
                 Click(dialog, "btnCopy", DialogResult.Yes);
                 Type(dialog, "dgvZyzd", "clmZDMZY0_", 1, Keys.K);
                 Pick(dialog, "selectorZyzd", "JBBH00", "BNF020");
-                // The picker commits the edit: .NET then raises CurrentCellDirtyStateChanged with the
-                // cell clean (Mono's grid raises no dirty-state events, so it is raised here).
-                typeof(DataGridView).GetMethod("OnCurrentCellDirtyStateChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ui.Find<DataGridView>(dialog, "dgvZyzd"), new object[] { EventArgs.Empty });
                 asked = Click(dialog, "btnCancel", DialogResult.Cancel);
                 Assert.True(dialog.Visible);
                 Click(dialog, "btnCancel", DialogResult.Yes);

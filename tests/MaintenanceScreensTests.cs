@@ -177,18 +177,43 @@ namespace Medical.Resident.Diagnoses.Tests
             Sql("delete from BQ_BRZDXX where ZYID00 = 802");
             AddWard(802, "3", "J18.900", "肺炎");
             AddWard(802, "4", "I10.x00", "高血压");
+            AddWard(802, "4", "E11.900", "2型糖尿病");
             using (FrmDiagnoses_sc form = Open(802, "2"))
             {
                 DataGridViewX grid = Ui.Find<DataGridViewX>(form, "dgvDiagnoses1");
                 grid.ClearSelection();
                 Assert.Contains("请选择要删除的项目", Ui.AnswerEach(() => Tool(form, "toolStripButton1").PerformClick())[0]);
-                grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["clmZDM000_"].Value) == "I10.x00").Selected = true;
+                grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["clmZDLB00_"].Value) == "4").ToList().ForEach(r => r.Selected = true);
                 Assert.Contains("确定要删除选中信息吗", Ui.AnswerEach(() => Tool(form, "toolStripButton1").PerformClick(), Yes)[0]);
                 Assert.Equal(new[] { "3:J18.900" }, Shown(grid, "clmZDLB00_", "clmZDM000_"));
-                Assert.Equal(2, Ward(802).Length);
+                Assert.Equal(3, Ward(802).Length);
                 Assert.Contains("保存成功", Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick())[0]);
             }
             Assert.Equal(new[] { "3:J18.900:肺炎" }, Ward(802));
+        }
+
+        [Fact]
+        public void TogglingAllDiagnosesEndsTheEditOfTheNewRow()
+        {
+            Sql("delete from BQ_BRZDXX where ZYID00 = 802");
+            AddWard(802, "3", "J18.900", "肺炎");
+            using (FrmDiagnoses_sc form = Open(802, "2"))
+            {
+                DataGridViewX grid = Ui.Find<DataGridViewX>(form, "dgvDiagnoses1");
+                Tool(form, "cbSelAll").PerformClick();
+                Tool(form, "cbSelAll").PerformClick();
+                // The user clicks the new row's code cell (a click where an editor is shown goes to it) and types.
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["clmZDM000_"].Index, grid.NewRowIndex, false);
+                if (grid.GetChildAtPoint(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2), GetChildAtPointSkip.Invisible) == null)
+                {
+                    grid.CurrentCell = grid["clmZDM000_", grid.NewRowIndex];
+                    grid.BeginEdit(true);
+                }
+                // The code lands in the new row, which asks for its category first; the principal diagnosis is left.
+                Assert.Contains("请先选择诊断类别", TypeAndPick(grid, "GXY", "I10.x00")[0]);
+                Assert.Equal(new[] { "3:J18.900:肺炎", ":GXY:" }, grid.Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["clmZDLB00_"].Value + ":" + r.Cells["clmZDM000_"].Value + ":" + r.Cells["clmZDMC00_"].Value).Where(s => s != "::").ToArray());
+            }
         }
 
         [Fact]

@@ -61,12 +61,16 @@ namespace HostExample
                     module.CtrlDiagnoses_ZYRemoveClose(panel, delegate { form.Close(); });
                     ToolStrip strip = new ToolStrip();
                     ToolStripTextBox other = new ToolStripTextBox { Name = "txtZyid", ToolTipText = "住院ID" };
+                    // Mono lays the box out at its text box's preferred width, which an empty box does not have.
+                    other.TextBox.MinimumSize = new System.Drawing.Size(80, 0);
                     strip.Items.Add(new ToolStripButton("锁定", null, delegate { module.CtrlDiagnoses_ZYSetControlEnable(panel, false); }) { Name = "btnLock" });
                     strip.Items.Add(new ToolStripButton("解锁", null, delegate { module.CtrlDiagnoses_ZYSetControlEnable(panel, true); }) { Name = "btnUnlock" });
                     strip.Items.Add(other);
                     strip.Items.Add(new ToolStripButton("换病人", null, delegate
                     {
-                        InpatientEntity next = new InpatientHandler().GetInpatientBasicInfo(int.Parse(other.Text));
+                        int zyid;
+                        if (!int.TryParse(other.Text, out zyid)) return;
+                        InpatientEntity next = new InpatientHandler().GetInpatientBasicInfo(zyid);
                         module.CtrlDiagnoses_ZYResetInpatient(panel, next.InHospitalId, next.Id);
                     }) { Name = "btnReset" });
                     form.Controls.Add(strip);

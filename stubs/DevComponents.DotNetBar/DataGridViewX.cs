@@ -24,7 +24,12 @@ namespace DevComponents.DotNetBar.Controls
     /// moves back to the last row): values written to it then (RowEnter defaults, presets) are held and shown, editing
     /// it adds a row with them to the table, and that row goes again if it is left without a changed value. A check-box
     /// column with a TrueValue and a FalseValue shows them ticked or not and stores them (Mono shows them unticked and
-    /// stores a bool). Rows.Remove deletes the removed row's item of a bound table, as on .NET. ReadOnly = true clears
+    /// stores a bool). Rows.Remove deletes the removed row's item of a bound table, as on .NET, also for a row taken from
+    /// the grid before an earlier removal bound the table again. A row inserted into the bound table moves the cells'
+    /// tags of the rows below it down with their rows, and assigning the bound table again keeps each row's tags with its
+    /// table row (.NET's rows keep to their items; Mono leaves the tags by position). A reset of the bound list ends an
+    /// edit whose editor Mono leaves shown. IsCurrentCellDirty and CurrentCellDirtyStateChanged follow the editing
+    /// control's value, as on .NET (Mono has neither). ReadOnly = true clears
     /// the rows' and columns' own ReadOnly flags and a row made read-only while the grid is stays editable once the
     /// grid's ReadOnly is turned off, as on .NET (Mono keeps them, so rows locked while a read-only grid loads stay
     /// locked in edit mode).
@@ -41,6 +46,9 @@ namespace DevComponents.DotNetBar.Controls
         object[] held;
         bool sameRow;
         int enteredFor = -1;
+        bool dirty;
+        bool beginning;
+        CurrencyManager watched;
         readonly System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, object[]> raised = new System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, object[]>();
 
         public bool HighlightSelectedColumnHeaders { get; set; }
@@ -50,12 +58,91 @@ namespace DevComponents.DotNetBar.Controls
             get { return base.DataSource; }
             set
             {
+                System.Collections.Generic.Dictionary<DataRow, object[]> tags = null;
                 if (value != null && value == base.DataSource)
                 {
+                    tags = TagsByRow(value as DataTable);
                     base.DataSource = null;
                 }
                 base.DataSource = value;
+                PutTags(value as DataTable, tags);
             }
+        }
+
+        /// <summary>The cells' tags of each row of a bound table, by its table row.</summary>
+        private System.Collections.Generic.Dictionary<DataRow, object[]> TagsByRow(DataTable table)
+        {
+            var tags = new System.Collections.Generic.Dictionary<DataRow, object[]>();
+            for (int r = 0; table != null && r < Rows.Count && r < table.DefaultView.Count; r++)
+            {
+                object[] row = new object[ColumnCount];
+                for (int c = 0; c < ColumnCount; c++) row[c] = base[c, r].Tag;
+                tags[table.DefaultView[r].Row] = row;
+            }
+            return tags;
+        }
+
+        private void PutTags(DataTable table, System.Collections.Generic.Dictionary<DataRow, object[]> tags)
+        {
+            object[] row;
+            for (int r = 0; table != null && tags != null && r < Rows.Count && r < table.DefaultView.Count; r++)
+            {
+                if (!tags.TryGetValue(table.DefaultView[r].Row, out row)) continue;
+                for (int c = 0; c < ColumnCount && c < row.Length; c++) base[c, r].Tag = row[c];
+            }
+        }
+
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            if (watched != null) watched.ListChanged -= OnBoundListChanged;
+            watched = base.DataSource != null && BindingContext != null ? BindingContext[base.DataSource, DataMember] as CurrencyManager : null;
+            if (watched != null) watched.ListChanged += OnBoundListChanged;
+            base.OnDataBindingComplete(e);
+        }
+
+        /// <summary>
+        /// Runs after Mono's own handler. A row inserted into the list is added by Mono at the end, the rows showing the
+        /// list by position while the cells' tags stay where they were: they move down here, as .NET's rows do. A reset
+        /// leaves Mono's editing control shown with no cell in edit mode: .NET ends the edit, so it is hidden.
+        /// </summary>
+        private void OnBoundListChanged(object sender, ListChangedEventArgs e)
+        {
+            DataTable table = base.DataSource as DataTable;
+            if (sender != watched || table == null || addingRow) return;
+            if (e.ListChangedType == ListChangedType.Reset && EditingControl != null && EditingControl.Visible && !IsCurrentCellInEditMode)
+            {
+                EditingControl.Visible = false;
+                Dirty(false);
+            }
+            if (e.ListChangedType != ListChangedType.ItemAdded) return;
+            for (int r = Math.Min(Rows.Count, table.DefaultView.Count) - 1; r >= 0 && r >= e.NewIndex; r--)
+            {
+                for (int c = 0; c < ColumnCount; c++) base[c, r].Tag = r > e.NewIndex ? base[c, r - 1].Tag : null;
+            }
+        }
+
+        /// <summary>.NET's IsCurrentCellDirty: set when the editing control's value changes, cleared when the edit ends.</summary>
+        public new bool IsCurrentCellDirty
+        {
+            get { return dirty; }
+        }
+
+        private void Dirty(bool value)
+        {
+            if (dirty == value) return;
+            dirty = value;
+            OnCurrentCellDirtyStateChanged(EventArgs.Empty);
+        }
+
+        private void EditorTextChanged(object sender, EventArgs e)
+        {
+            if (!beginning && sender == EditingControl && IsCurrentCellInEditMode) Dirty(true);
+        }
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            Dirty(false);
+            base.OnCellEndEdit(e);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
@@ -168,7 +255,9 @@ namespace DevComponents.DotNetBar.Controls
                 addingRow = true;
                 try { base.CurrentCell = base[columnIndex, rowIndex]; } finally { addingRow = false; }
             }
-            return base.BeginEdit(selectAll);
+            Dirty(false);
+            beginning = true;
+            try { return base.BeginEdit(selectAll); } finally { beginning = false; }
         }
 
         /// <summary>A current cell set further down than a row added from held values that is left untouched drops it first.</summary>
@@ -346,34 +435,35 @@ namespace DevComponents.DotNetBar.Controls
         /// <summary>
         /// Rows.Remove on a grid bound to a table: .NET deletes the row's item too; Mono drops only the grid row and then
         /// shows the table's rows by position, so the wrong row seems gone. Here the item is deleted and the table bound
-        /// again, the other rows keeping their cells' tags.
+        /// again, the other rows keeping their cells' tags. A row taken from the grid before that (the selected rows
+        /// removed one by one) still deletes its own item, as on .NET.
         /// </summary>
         private class BoundRowCollection : DataGridViewRowCollection
         {
+            readonly System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewRow, DataRow> itemOf = new System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewRow, DataRow>();
+
             public BoundRowCollection(DataGridView grid) : base(grid) { }
 
             public override void Remove(DataGridViewRow dataGridViewRow)
             {
                 DataGridViewX grid = (DataGridViewX)DataGridView;
                 DataTable table = grid.DataSource as DataTable;
-                int index = dataGridViewRow.Index;
-                if (table == null || dataGridViewRow.IsNewRow || index < 0 || index >= table.DefaultView.Count)
+                DataRow gone = null;
+                int index = table != null && dataGridViewRow.DataGridView == null && itemOf.TryGetValue(dataGridViewRow, out gone) ? IndexOfRow(table, gone) : dataGridViewRow.Index;
+                if (table == null || gone == null && dataGridViewRow.IsNewRow || index < 0 || index >= table.DefaultView.Count)
                 {
                     base.Remove(dataGridViewRow);
                     return;
                 }
-                DataRow gone = table.DefaultView[index].Row;
-                object[][] tags = new object[grid.Rows.Count][];
-                for (int r = 0; r < tags.Length; r++)
+                gone = table.DefaultView[index].Row;
+                for (int r = 0; r < grid.Rows.Count && r < table.DefaultView.Count; r++)
                 {
-                    tags[r] = new object[grid.ColumnCount];
-                    for (int c = 0; c < grid.ColumnCount; c++) tags[r][c] = grid[c, r].Tag;
+                    itemOf.Remove(grid.Rows[r]);
+                    itemOf.Add(grid.Rows[r], table.DefaultView[r].Row);
                 }
+                var tags = grid.TagsByRow(table);
                 grid.Rebind(table, delegate { gone.Delete(); }, 0);
-                for (int r = 0; r < grid.Rows.Count && (r < index ? r : r + 1) < tags.Length; r++)
-                {
-                    for (int c = 0; c < grid.ColumnCount; c++) grid[c, r].Tag = tags[r < index ? r : r + 1][c];
-                }
+                grid.PutTags(table, tags);
             }
         }
 
@@ -489,6 +579,8 @@ namespace DevComponents.DotNetBar.Controls
 
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
         {
+            e.Control.TextChanged -= EditorTextChanged;
+            e.Control.TextChanged += EditorTextChanged;
             ComboBox combo = e.Control as ComboBox;
             object value = CurrentCell == null ? null : CurrentCell.Value;
             object text;
