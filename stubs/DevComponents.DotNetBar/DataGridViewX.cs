@@ -179,7 +179,7 @@ namespace DevComponents.DotNetBar.Controls
                     // The user enters the new row: a blank row of the table takes its place (the same index), so that
                     // RowEnter can fill it in.
                     DataRow row = table.NewRow();
-                    Rebind(table, delegate { table.Rows.Add(row); }, rowIndex);
+                    Rebind(table, delegate { table.Rows.Add(row); });
                     addedRow = row;
                     addedRowEdited = false;
                     addedValues = null;
@@ -248,7 +248,7 @@ namespace DevComponents.DotNetBar.Controls
                 }
                 int rowIndex = cell.RowIndex;
                 int columnIndex = cell.ColumnIndex;
-                Rebind(table, delegate { table.Rows.Add(row); }, rowIndex);
+                Rebind(table, delegate { table.Rows.Add(row); });
                 addedRow = row;
                 addedRowEdited = false;
                 addedValues = row.ItemArray;
@@ -289,7 +289,7 @@ namespace DevComponents.DotNetBar.Controls
         {
             DataRow drop = addedRow;
             if (IsCurrentCellInEditMode) EndEdit();
-            Rebind(table, delegate { table.Rows.Remove(drop); }, added);
+            Rebind(table, delegate { table.Rows.Remove(drop); });
             addedRow = null;
         }
 
@@ -461,9 +461,7 @@ namespace DevComponents.DotNetBar.Controls
                     itemOf.Remove(grid.Rows[r]);
                     itemOf.Add(grid.Rows[r], table.DefaultView[r].Row);
                 }
-                var tags = grid.TagsByRow(table);
-                grid.Rebind(table, delegate { gone.Delete(); }, 0);
-                grid.PutTags(table, tags);
+                grid.Rebind(table, delegate { gone.Delete(); });
             }
         }
 
@@ -488,15 +486,10 @@ namespace DevComponents.DotNetBar.Controls
             }
         }
 
-        /// <summary>Changes the bound table and binds it again; the cells' tags of the rows before index stay.</summary>
-        private void Rebind(DataTable table, MethodInvoker change, int index)
+        /// <summary>Changes the bound table and binds it again; each row keeps its cells' tags.</summary>
+        private void Rebind(DataTable table, MethodInvoker change)
         {
-            object[][] tags = new object[Math.Min(index, Rows.Count)][];
-            for (int r = 0; r < tags.Length; r++)
-            {
-                tags[r] = new object[ColumnCount];
-                for (int c = 0; c < ColumnCount; c++) tags[r][c] = base[c, r].Tag;
-            }
+            var tags = TagsByRow(table);
             addingRow = true;
             try
             {
@@ -505,10 +498,7 @@ namespace DevComponents.DotNetBar.Controls
                 held = null;
                 enteredFor = -1;
                 base.DataSource = table;
-                for (int r = 0; r < tags.Length && r < Rows.Count; r++)
-                {
-                    for (int c = 0; c < ColumnCount && c < tags[r].Length; c++) base[c, r].Tag = tags[r][c];
-                }
+                PutTags(table, tags);
             }
             finally
             {
