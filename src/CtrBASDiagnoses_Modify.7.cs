@@ -79,13 +79,17 @@ namespace Medical.Resident.Diagnoses
             string strvalue = cbb.SelectedValue as string;
             // Only a change from "4" to "3" is handled. Every row still holding "3" is then set to
             // "4". Because the combo value may not yet be committed to its own cell, the edited
-            // row is not always among them.
+            // row is not always among them. A demoted row that was never entered is tagged
+            // "Extend", so the save updates it.
             if (strvalue == "3" && CurZdlb == "4")
             {
                 for (int i = 0; i < dgvDiagnoses1.RowCount; i++)
                 {
                     if (dgvDiagnoses1["clmZDLB00_", i].Value.ToString() == "3")
+                    {
                         dgvDiagnoses1["clmZDLB00_", i].Value = "4";
+                        if (dgvDiagnoses1["clmID0000_", i].Tag == null) dgvDiagnoses1["clmID0000_", i].Tag = "Extend";
+                    }
                 }
             }
         }

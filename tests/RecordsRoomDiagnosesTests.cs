@@ -570,6 +570,28 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
+        public void ChoosingAnotherPrincipalDiagnosisSavesTheOldOneAsOther()
+        {
+            string[] shown = null;
+            Ui.Answer(() => new ResidentDiagnoses().ShowFrmDiagnoses_Modify(new InpatientHandler().GetInpatientBasicInfo(7001), "1", "", "", true), dialog =>
+            {
+                // 70014 is made 出院主要诊断 in the category combo; 70013 is never entered.
+                DataGridViewX dx = Grid(dialog, "dgvDiagnoses1");
+                dx.Focus();
+                dx.CurrentCell = dx.Rows[3].Cells["clmZDLB00_"];
+                dx.BeginEdit(true);
+                Ui.Pump();
+                ((ComboBox)dx.EditingControl).SelectedValue = "3";
+                dx.EndEdit();
+                Assert.Equal(new[] { "保存成功！" }, Click(dialog, "btn_Save"));
+                shown = Cells(Grid(dialog, "dgvDiagnoses1"), "clmZDLB00_");
+                Click(dialog, "btnCancel");
+            });
+            Assert.Equal(new[] { "70013|4", "70014|3" }, Column("select ID0000||'|'||ZDLB00 from BQ_BASZDB where ZYID00 = 7001 and ZDLB00 in ('3', '4') order by ID0000"));
+            Assert.Equal(new[] { "1", "1", "3", "4" }, shown.OrderBy(s => s));
+        }
+
+        [Fact]
         public void SavingRenumbersTheOperationsWhenAsked()
         {
             Param("ZS_BASSSFLX", "Y");
