@@ -77,17 +77,6 @@ namespace Medical.Resident.Diagnoses.Tests
 
         private static readonly ResidentDiagnoses Module = new ResidentDiagnoses();
 
-        /// <summary>The panel in a window of the host, as the workstation's pages hold it.</summary>
-        private static Form Host(System.Windows.Forms.Control panel)
-        {
-            Form form = new Form { Width = 1000, Height = 700 };
-            panel.Dock = DockStyle.Fill;
-            form.Controls.Add(panel);
-            form.Show();
-            Ui.Pump();
-            return form;
-        }
-
         private static DataGridViewX Western(System.Windows.Forms.Control c) { return Ui.Find<DataGridViewX>(c, "dgvDiagnoses1"); }
 
         private static DataGridViewX Tcm(System.Windows.Forms.Control c) { return Ui.Find<DataGridViewX>(c, "dgvZyzd"); }
@@ -180,7 +169,7 @@ namespace Medical.Resident.Diagnoses.Tests
         public void PanelOverloadsLockSwitchPatientAndShowToNurses()
         {
             ResidentControl.ResidentControl panel = Module.GetCtrlDiagnoses_ZYForm(Inpatient(500), "0", "0", "0");
-            using (Form form = Host(panel))
+            using (Form form = Ui.Host(panel))
             {
                 Assert.Equal("保存", Tool(form, "btnSave").Text);
                 Assert.False(Tool(form, "btnCancel").Visible);
@@ -194,16 +183,16 @@ namespace Medical.Resident.Diagnoses.Tests
                 Assert.Equal(new[] { "8:E11.900:2型糖尿病" }, Shown(Western(form)));
                 Assert.Equal(new[] { "h:BNV060:消渴" }, Shown(Tcm(form)));
             }
-            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(500), "0", "0", "0", false, false)))
+            using (Form form = Ui.Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(500), "0", "0", "0", false, false)))
             {
                 Assert.False(Western(form).Columns["clmZLXG00_"].Visible || Tcm(form).Columns["clmZLXGZY_"].Visible);
             }
-            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(500), "0")))
+            using (Form form = Ui.Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(500), "0")))
             {
                 Assert.Equal(0, Ui.Find<ComboBoxEx>(form, "cmbXyPlLr").SelectedIndex);
                 Assert.Equal(6, Shown(Western(form)).Length);
             }
-            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(500), "0", "护士")))
+            using (Form form = Ui.Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(500), "0", "护士")))
             {
                 Assert.False(Ui.Find<Bar>(form, "bar1").Visible || Ui.Find<PanelEx>(form, "panelEx2").Visible);
                 Assert.True(Western(form).ReadOnly && Tcm(form).ReadOnly);
@@ -233,7 +222,7 @@ namespace Medical.Resident.Diagnoses.Tests
         public void WesternRowTakesIcdSideAndSiteFromThePickers()
         {
             Clear(512);
-            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(512), "0", "2", "7")))
+            using (Form form = Ui.Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(512), "0", "2", "7")))
             {
                 DataGridViewX grid = Western(form);
                 Click(grid, "clmZDM000_", grid.NewRowIndex);
@@ -261,7 +250,7 @@ namespace Medical.Resident.Diagnoses.Tests
         public void TcmDiseaseAndSyndromeRowsTakeTheirDictionaries()
         {
             Clear(512);
-            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(512), "0", "2", "7")))
+            using (Form form = Ui.Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(512), "0", "2", "7")))
             {
                 DataGridViewX grid = Tcm(form);
                 DataGridViewRow disease = Type(grid, "clmZYZDLB_", "出院主病");
@@ -281,7 +270,7 @@ namespace Medical.Resident.Diagnoses.Tests
         public void BatchLinesBecomeDiagnosesOfTheStage()
         {
             Clear(513);
-            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(513), "0", "2", "7")))
+            using (Form form = Ui.Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(513), "0", "2", "7")))
             {
                 TextBox batch = Ui.Find<TextBox>(form, "txtXyzd");
                 batch.Text = "1、肺炎\r\n\r\nA.B型\r\n2.高血压\r\n  高血压肾病";
@@ -309,7 +298,7 @@ namespace Medical.Resident.Diagnoses.Tests
         private static string SaveTyped(string[] western, string[] tcm)
         {
             Clear(514);
-            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(514), "0", "0", "0")))
+            using (Form form = Ui.Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(514), "0", "0", "0")))
             {
                 foreach (string w in western)
                 {
@@ -378,7 +367,7 @@ namespace Medical.Resident.Diagnoses.Tests
         {
             Clear(515);
             Seed(515, "3:A15.000:肺结核");
-            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(515), "0", "2", "7")))
+            using (Form form = Ui.Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(515), "0", "2", "7")))
             {
                 List<string> seen = Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick(), null, Press(DialogResult.Yes), null);
                 Assert.Contains("是否现在登记传染病报告卡", seen[1]);
@@ -400,7 +389,7 @@ namespace Medical.Resident.Diagnoses.Tests
         {
             Clear(513);
             Seed(513, "4:I10.x00:高血压", "4:J18.900:肺炎", "4:E11.900:2型糖尿病");
-            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(513), "0", "2", "7")))
+            using (Form form = Ui.Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(513), "0", "2", "7")))
             {
                 DataGridViewX grid = Western(form);
                 grid.Focus();
@@ -428,7 +417,7 @@ namespace Medical.Resident.Diagnoses.Tests
             }
             Assert.Equal(new[] { "4:J18.900:肺炎", "4:I10.x00:高血压" }, Lines(513, "1"));
             // The level is saved too: reopened, 右移 takes the row saved at level 2 to level 3.
-            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(513), "0", "2", "7")))
+            using (Form form = Ui.Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(513), "0", "2", "7")))
             {
                 DataGridViewX grid = Western(form);
                 grid.Focus();
@@ -443,7 +432,7 @@ namespace Medical.Resident.Diagnoses.Tests
         {
             Clear(514);
             Seed(514, "8:J18.900:肺炎", "8:I10.x00:高血压", "h:BNF020:咳嗽", "i:ZBF020:风热证", "4::旧诊断");
-            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(514), "0", "0", "0")))
+            using (Form form = Ui.Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(514), "0", "0", "0")))
             {
                 ComboBoxEx from = Ui.Find<ComboBoxEx>(form, "comboBoxEx1"), to = Ui.Find<ComboBoxEx>(form, "cmbZyPlLr1");
                 from.SelectedIndex = 3;
@@ -503,7 +492,7 @@ namespace Medical.Resident.Diagnoses.Tests
             Clear(515);
             Seed(515, "a:BNF020:咳嗽", "h:BNF020:咳嗽");
             OracleDataAccess.ExecuteNoneQuery("update BQ_BRZDXX set ZLXG00 = null where ZYID00 = 515");
-            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(515), "0", "0", "0")))
+            using (Form form = Ui.Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(515), "0", "0", "0")))
             {
                 // A TCM discharge row without an outcome gets 死亡 when an order mentions death (slip F8).
                 DataGridViewX grid = Tcm(form);
@@ -518,7 +507,7 @@ namespace Medical.Resident.Diagnoses.Tests
         [Fact]
         public void StagesShowTheirDiagnoses()
         {
-            using (Form form = Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(500), "0", "0", "0")))
+            using (Form form = Ui.Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(500), "0", "0", "0")))
             {
                 DataGridViewX western = Western(form), tcm = Tcm(form);
                 Assert.Equal(6, Shown(western).Length);

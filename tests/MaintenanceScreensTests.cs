@@ -64,16 +64,6 @@ namespace Medical.Resident.Diagnoses.Tests
             return form;
         }
 
-        private static Form Host(System.Windows.Forms.Control panel)
-        {
-            Form form = new Form { Width = 1000, Height = 700 };
-            panel.Dock = DockStyle.Fill;
-            form.Controls.Add(panel);
-            form.Show();
-            Ui.Pump();
-            return form;
-        }
-
         private static BaseItem Tool(System.Windows.Forms.Control form, string name)
         {
             return (BaseItem)Ui.Find<Bar>(form, "bar1").Items[name];
@@ -301,7 +291,7 @@ namespace Medical.Resident.Diagnoses.Tests
             Sql("delete from BA_BRZD01 where ZYID00 = 805");
             AddOld(805, 1, "1", "0", "J18.900", "肺炎");
             CtrlDiagnoses panel = new CtrlDiagnoses(805);
-            using (Form form = Host(panel))
+            using (Form form = Ui.Host(panel))
             {
                 DataGridViewX grid = Ui.Find<DataGridViewX>(panel, "dgvDiagnoses");
                 Assert.Equal(new[] { "3:J18.900" }, Shown(grid, "clmZDLB00", "clmZDBM00"));
@@ -316,7 +306,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 Assert.Contains("保存成功", Ui.AnswerEach(() => Ui.Find<ToolStrip>(panel, "toolStrip1").Items["btnSave"].PerformClick())[0]);
             }
             Assert.Equal(new[] { "1:1:3:0:I10.x00:高血压:7", "2:1:4:0:J18.900:肺炎:7" }, Old(805));
-            using (Form form = Host(new CtrlDiagnoses(805)))
+            using (Form form = Ui.Host(new CtrlDiagnoses(805)))
             {
                 Assert.Equal(new[] { "3:I10.x00", "4:J18.900" }, Shown(Ui.Find<DataGridViewX>(form, "dgvDiagnoses"), "clmZDLB00", "clmZDBM00"));
             }
@@ -330,7 +320,7 @@ namespace Medical.Resident.Diagnoses.Tests
             Sql("delete from CR_CRBDJ0 where ZYID00 = 806");
             AddWard(806, "3", "A00.900", "霍乱");
             CtrlDiagnoses panel = new CtrlDiagnoses(806);
-            using (Form form = Host(panel))
+            using (Form form = Ui.Host(panel))
             {
                 DataGridViewX grid = Ui.Find<DataGridViewX>(panel, "dgvDiagnoses");
                 grid.CurrentCell = grid["clmZDLB00", grid.NewRowIndex];
@@ -349,7 +339,7 @@ namespace Medical.Resident.Diagnoses.Tests
         public void C3_ExitLockAndAnotherInpatient()
         {
             CtrlDiagnoses panel = new CtrlDiagnoses(800);
-            using (Form form = Host(panel))
+            using (Form form = Ui.Host(panel))
             {
                 ToolStrip tools = Ui.Find<ToolStrip>(panel, "toolStrip1");
                 DataGridViewX grid = Ui.Find<DataGridViewX>(panel, "dgvDiagnoses");
@@ -373,7 +363,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 Assert.Equal(3, grid.CurrentRow.Cells["clmZDXH00"].Value);
             }
             panel = new CtrlDiagnoses(800);
-            using (Form form = Host(panel))
+            using (Form form = Ui.Host(panel))
             {
                 Ui.Find<ToolStrip>(panel, "toolStrip1").Items["btnExit"].PerformClick();
                 Ui.Pump();
@@ -389,7 +379,7 @@ namespace Medical.Resident.Diagnoses.Tests
             AddOld(804, 1, "0", null, "BNF020", "咳嗽");
             AddOld(804, 2, "1", "0", null, "自拟诊断");
             CtrlDiagnoses panel = new CtrlDiagnoses(804);
-            using (Form form = Host(panel))
+            using (Form form = Ui.Host(panel))
             {
                 DataGridViewX grid = Ui.Find<DataGridViewX>(panel, "dgvDiagnoses");
                 grid.Rows[0].Cells["clmZDMC00"].Value = "咳嗽病";
@@ -405,7 +395,7 @@ namespace Medical.Resident.Diagnoses.Tests
             AddOld(804, 2, "1", "2", "J18.900", "肺炎");
             AddOld(804, 3, "0", "1", null, "未编码主病");
             panel = new CtrlDiagnoses(804);
-            using (Form form = Host(panel))
+            using (Form form = Ui.Host(panel))
             {
                 Assert.Contains("数据不完整", Ui.AnswerEach(() => Ui.Find<ToolStrip>(panel, "toolStrip1").Items["btnSave"].PerformClick())[0]);
                 DataGridViewX grid = Ui.Find<DataGridViewX>(panel, "dgvDiagnoses");
@@ -422,7 +412,7 @@ namespace Medical.Resident.Diagnoses.Tests
         public void V1_BrowseShowsWesternAndTcmDiagnosesReadOnly()
         {
             CtrlDiagnoses_ZY_Browse panel = new CtrlDiagnoses_ZY_Browse(new InpatientHandler().GetInpatientBasicInfo(800), "0", "0");
-            using (Form form = Host(panel))
+            using (Form form = Ui.Host(panel))
             {
                 DataGridView western = Ui.Find<DataGridView>(panel, "dgvDiagnoses1");
                 DataGridView tcm = Ui.Find<DataGridView>(panel, "dgvZyzd");
@@ -432,7 +422,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 Assert.True(tcm.ReadOnly);
             }
             panel = new CtrlDiagnoses_ZY_Browse(new InpatientHandler().GetInpatientBasicInfo(800), "3,'4'", "b");
-            using (Form form = Host(panel))
+            using (Form form = Ui.Host(panel))
             {
                 Assert.Equal(2, Ui.Find<DataGridView>(panel, "dgvDiagnoses1").Rows.Count);
                 Assert.Equal(1, Ui.Find<DataGridView>(panel, "dgvZyzd").Rows.Count);

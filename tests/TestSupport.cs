@@ -59,6 +59,17 @@ namespace Medical.Resident.Diagnoses.Tests
             }
         }
 
+        /// <summary>The panel in a window of the host, as the workstation's pages hold it.</summary>
+        public static Form Host(Control panel)
+        {
+            Form form = new Form { Width = 1000, Height = 700 };
+            panel.Dock = DockStyle.Fill;
+            form.Controls.Add(panel);
+            form.Show();
+            Pump();
+            return form;
+        }
+
         /// <summary>Runs action; returns the text of the first modal window it opened (null if none).</summary>
         public static string Answer(Action action, Action<Form> answer = null)
         {
