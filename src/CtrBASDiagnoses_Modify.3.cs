@@ -498,7 +498,7 @@ namespace Medical.Resident.Diagnoses
                     index = view.CurrentRow.Index;
                     table = (DataTable)view.DataSource;
 
-                    if (this.dgvZyzd.Rows[index].Cells["clmIDZY00_"].Value == null)
+                    if (this.dgvZyzd.Rows[index].Cells["clmIDZY00_"].Value == null || this.dgvZyzd.Rows[index].Cells["clmIDZY00_"].Value == DBNull.Value)
                         this.dgvZyzd.Rows.Remove(this.dgvZyzd.Rows[index]);
                     else
                     {
