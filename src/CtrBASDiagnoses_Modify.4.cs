@@ -522,10 +522,8 @@ namespace Medical.Resident.Diagnoses
                         parametersSave[15] = new OracleParameter(":QKYHDJ", dr["QKYHDJ"].ToString());
                         parametersSave[16] = new OracleParameter(":MZYS00", dr["MZYS00"].ToString());
                         parametersSave[17] = new OracleParameter(":MZYSMC", dr["MZYSMC"].ToString());
-                        // CZRQ00 has no empty check. A null operation date makes
-                        // Convert.ToDateTime throw, and the catch below then stops the loop. Rows
-                        // inserted before that point stay in the table, and the flag stays unset.
-                        parametersSave[18] = new OracleParameter(":CZRQ00", Convert.ToDateTime(dr["CZRQ00"].ToString()).ToString("yyyyMMdd"));
+                        // An empty operation date is kept empty, as for SSRQ00.
+                        parametersSave[18] = new OracleParameter(":CZRQ00", dr["CZRQ00"].ToString() != "" ? Convert.ToDateTime(dr["CZRQ00"].ToString()).ToString("yyyyMMdd") : "");
                         parametersSave[19] = new OracleParameter(":CZSJ00", dr["CZSJ00"].ToString());
                         parametersSave[20] = new OracleParameter(":CZY000", CZY000);
                         OracleDataAccess.ExecuteNoneQuery(strSave, parametersSave);
