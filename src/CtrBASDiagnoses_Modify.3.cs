@@ -344,7 +344,8 @@ namespace Medical.Resident.Diagnoses
                         return;
                     this.SaveZzd();
                 }
-                this.SaveOperation();
+                if (!this.SaveOperation())
+                    return;
                 // The deferred SQL list is replaced only after every save step has run. If an
                 // exception occurs earlier, the queued deletes stay pending for the next save.
                 m_ListOperSql = new List<string>();

@@ -48,9 +48,9 @@ namespace Medical.Resident.Diagnoses
 					if ((dgvDiagnoses1["clmZDM000_", i].Value == ""
 						|| dgvDiagnoses1["clmZDM000_", i].Value == DBNull.Value
 						|| dgvDiagnoses1["clmZDM000_", i].Value == null
-						) && dgvDiagnoses1["clmZDMC00_", i].Value == ""
+						) && (dgvDiagnoses1["clmZDMC00_", i].Value == ""
 						|| dgvDiagnoses1["clmZDMC00_", i].Value == DBNull.Value
-						|| dgvDiagnoses1["clmZDMC00_", i].Value == null
+						|| dgvDiagnoses1["clmZDMC00_", i].Value == null)
 						)
 					{
 						continue;
@@ -151,6 +151,8 @@ namespace Medical.Resident.Diagnoses
 						else if (dgvDiagnoses1["clmID0000_", i].Tag.ToString() != "New")
 						{
 							MessageBox.Show("dgvDiagnoses1[clmID0000_, i].Tag.ToString()" + dgvDiagnoses1["clmID0000_", i].Tag.ToString());
+							fieldList.Clear();
+							paraList.Clear();
 							continue;
 						}
 					}
@@ -182,6 +184,7 @@ namespace Medical.Resident.Diagnoses
 				{
 					OracleDataAccess.Rollback();
 					MessageBox.Show(ex.ToString(), "SaveDiagnosesInfoXYZD");
+					return false;
 				}
 			}
 			catch (Exception ex)
@@ -219,9 +222,9 @@ namespace Medical.Resident.Diagnoses
 					if ((dgvZyzd["clmZDMZY0_", i].Value == ""
 						|| dgvZyzd["clmZDMZY0_", i].Value == DBNull.Value
 						|| dgvZyzd["clmZDMZY0_", i].Value == null
-						) && dgvZyzd["clmZDMCZY_", i].Value == ""
+						) && (dgvZyzd["clmZDMCZY_", i].Value == ""
 						|| dgvZyzd["clmZDMCZY_", i].Value == DBNull.Value
-						|| dgvZyzd["clmZDMCZY_", i].Value == null
+						|| dgvZyzd["clmZDMCZY_", i].Value == null)
 						)
 					{
 						continue;
@@ -315,6 +318,8 @@ namespace Medical.Resident.Diagnoses
 						}
 						else
 						{
+							fieldList.Clear();
+							paraList.Clear();
 							continue;
 						}
 					}
@@ -346,6 +351,7 @@ namespace Medical.Resident.Diagnoses
 				{
 					OracleDataAccess.Rollback();
 					MessageBox.Show(ex.ToString(), "SaveDiagnosesInfoZYZD");
+					return false;
 				}
 			}
 			catch (Exception ex)
@@ -381,7 +387,7 @@ namespace Medical.Resident.Diagnoses
 					result = SaveDiagnosesInfoZYZD();
 				}
 
-				result = SaveDiagnosesInfoXYZD();
+				result = SaveDiagnosesInfoXYZD() && (zdType != "0" || result);
 
 				return result;
 			}
@@ -663,6 +669,7 @@ namespace Medical.Resident.Diagnoses
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message);
+				return false;
 			}
 			return true;
 		}
