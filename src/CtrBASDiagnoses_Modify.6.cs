@@ -259,6 +259,7 @@ namespace Medical.Resident.Diagnoses
         /// </summary>
         private void BlzdSync()
         {
+            bool inTransaction = false;
             try
             {
                 string strSql = string.Empty;
@@ -283,6 +284,7 @@ namespace Medical.Resident.Diagnoses
                 {
                     string strClear = string.Empty;
                     OracleDataAccess.BeginTransaction();
+                    inTransaction = true;
                     strClear = "delete from  BA_BASBLB where LSH000=" + inHospitalId + " and ZT0000='0' and ZDLX00='0' and CZRLX0='1'";
                     OracleDataAccess.ExecuteNoneQuery(strClear);
                     strSql = @"insert into BA_BASBLB (ID0000,LSH000,ZYH000, BLZDBM,BLZD00, ZLBM00,ZLMC00,BLH000,ZDLX00,CZRLX0,SFZZD0,CJRQ00,CJSJ00)
@@ -291,12 +293,14 @@ namespace Medical.Resident.Diagnoses
                                     where LSH000=" + inHospitalId + " and ZT0000='0' and ZDLX00='0'and CZRLX0='0'";
                     OracleDataAccess.ExecuteNoneQuery(strSql);
                     OracleDataAccess.Commit();
+                    inTransaction = false;
                 }
 
                 FillData();
             }
             catch (Exception ex)
             {
+                if (inTransaction) OracleDataAccess.Rollback();
                 MessageBox.Show(ex.Message, "病理诊断同步", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 SystemUtil.LogError(ex, "");
             }
@@ -514,10 +518,10 @@ namespace Medical.Resident.Diagnoses
         }
          else if (columname == "clmMZYSMC_")
         {
-            txteditcontrol.Text = mulselZkys.ValueListString;
+            txteditcontrol.Text = doctorSelector.ReturnObject["ZWXM00"].ToString();
             dgvSs.Rows[tempCell.RowIndex].Cells["clmMZYS00_"].Value = doctorSelector.ReturnObject["YGBH00"].ToString();
             dgvSs.Rows[tempCell.RowIndex].Cells[columname].Value = doctorSelector.ReturnObject["ZWXM00"].ToString();
-            mulselZkys.Visible = false;
+            doctorSelector.Visible = false;
         }            
         else if (columname == "clmFWMC00_")  //手术方位
         {
