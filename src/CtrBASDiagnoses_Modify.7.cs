@@ -45,24 +45,31 @@ namespace Medical.Resident.Diagnoses
                             txtXyzd = (DataGridViewTextBoxEditingControl)e.Control;
                             // fjm_KeyUp reads txtXyzd, so txtXyzd must point at the current
                             // editing control before the handler fires.
+                            txtXyzd.KeyUp -= new KeyEventHandler(fjm_KeyUp);
                             txtXyzd.KeyUp += new KeyEventHandler(fjm_KeyUp);
                         }
                         else if (dgvCell.ColumnIndex == dgvDiagnoses1.Columns["clmXYBW0000"].Index)
                         {
                             txtXyzd = (DataGridViewTextBoxEditingControl)e.Control;
+                            txtXyzd.KeyUp -= new KeyEventHandler(fjm_KeyUp);
                             txtXyzd.KeyUp += new KeyEventHandler(fjm_KeyUp);
                         }
                         else if(dgvCell.ColumnIndex==dgvDiagnoses1.Columns["clmFZMC00_XY"].Index || dgvCell.ColumnIndex==dgvDiagnoses1.Columns["clmFZBM00_XY"].Index)
                         {
                             txtXyzd = (DataGridViewTextBoxEditingControl)e.Control;
+                            txtXyzd.KeyUp -= new KeyEventHandler(fjm_KeyUp);
                             txtXyzd.KeyUp += new KeyEventHandler(fjm_KeyUp);
                         }
+                }
+                if (e.Control is ComboBox)
+                {
+                    ((ComboBox)e.Control).SelectedIndexChanged -= new EventHandler(ComboBoxXY_SelectedIndexChanged);
                 }
                 if (dgvCell.ColumnIndex == this.dgvDiagnoses1.Columns["clmZDLB00_"].Index)
                 {
                     // The category is saved before the combo changes, so
                     // ComboBoxXY_SelectedIndexChanged can compare the old value with the new one.
-                    CurZdlb = dgvCell.Value.ToString();
+                    CurZdlb = Convert.ToString(dgvCell.Value);
                     ((ComboBox)e.Control).SelectedIndexChanged += new EventHandler(ComboBoxXY_SelectedIndexChanged);
                 }
             }
@@ -85,7 +92,7 @@ namespace Medical.Resident.Diagnoses
             {
                 for (int i = 0; i < dgvDiagnoses1.RowCount; i++)
                 {
-                    if (dgvDiagnoses1["clmZDLB00_", i].Value.ToString() == "3")
+                    if (Convert.ToString(dgvDiagnoses1["clmZDLB00_", i].Value) == "3")
                     {
                         dgvDiagnoses1["clmZDLB00_", i].Value = "4";
                         if (dgvDiagnoses1["clmID0000_", i].Tag == null) dgvDiagnoses1["clmID0000_", i].Tag = "Extend";
@@ -107,7 +114,7 @@ namespace Medical.Resident.Diagnoses
             {
                 // A code can only be looked up once the row has a diagnosis category. Without one,
                 // the edit is ended and the typed code is cleared.
-                if (dgvDiagnoses1["clmZDLB00_", dgvCell.RowIndex].Value == System.DBNull.Value || dgvDiagnoses1["clmZDLB00_", dgvCell.RowIndex].Value.ToString() == "")
+                if (dgvDiagnoses1["clmZDLB00_", dgvCell.RowIndex].Value == System.DBNull.Value || Convert.ToString(dgvDiagnoses1["clmZDLB00_", dgvCell.RowIndex].Value) == "")
                 {
                     MessageBox.Show("请先选择诊断类别！", "诊断管理", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.dgvDiagnoses1.EndEdit();
@@ -398,16 +405,19 @@ namespace Medical.Resident.Diagnoses
                 if (dgvCell.ColumnIndex == this.dgvZyzd.Columns["clmZDMZY0_"].Index)
                 {
                     this.txtZyzd = (DataGridViewTextBoxEditingControl)e.Control;
+                    this.txtZyzd.KeyUp -= new KeyEventHandler(zytb_KeyUp);
                     this.txtZyzd.KeyUp += new KeyEventHandler(zytb_KeyUp);
                 }
                 else if (dgvCell.ColumnIndex == this.dgvZyzd.Columns["clmZYFWMC00"].Index)
                 {
                     this.txtZyzd = (DataGridViewTextBoxEditingControl)e.Control;
+                    this.txtZyzd.KeyUp -= new KeyEventHandler(zytb_KeyUp);
                     this.txtZyzd.KeyUp += new KeyEventHandler(zytb_KeyUp);
                 }
                 else if (dgvCell.ColumnIndex == this.dgvZyzd.Columns["clmZYBWMC00"].Index)
                 {
                     this.txtZyzd = (DataGridViewTextBoxEditingControl)e.Control;
+                    this.txtZyzd.KeyUp -= new KeyEventHandler(zytb_KeyUp);
                     this.txtZyzd.KeyUp += new KeyEventHandler(zytb_KeyUp);
                 }
                 else
