@@ -380,6 +380,8 @@ namespace Medical.Resident.Diagnoses
             catch (Exception exl)
             {
                 MessageBox.Show(exl.Message);
+                SystemUtil.LogError(exl);
+                return false;
             }
 
             return true;
