@@ -38,6 +38,8 @@ namespace Medical.Resident.Diagnoses
             try
             {
                 this.inHospitalId = inHospitalId;
+                nowDate = SystemUtil.BeginDate;
+                nowTime = SystemUtil.BeginTime;
                 // The patient id is appended to this text as a number, so the query must keep
                 // ending with "ZYID00=".
                 sql = "select ZYID00,ZDXH00,ZDLX00,ZDLB00,ZYZDLX,ZDBM00,ZDMC00,FZBM00,ZDRQ00,ZDSJ00,ZLXGDM,SFYZDM,YS0000,ZWXM00,CZRQ00,CZSJ00,CZY000 from BA_BRZD01 where ZYID00=";
@@ -61,7 +63,7 @@ namespace Medical.Resident.Diagnoses
             try
             {
                 this.inHospitalId = inHospitalId;
-                // nowDate and nowTime are only set here, and dgvDiagnoses_RowEnter uses them as
+                // nowDate and nowTime are set here and in the constructor, and dgvDiagnoses_RowEnter uses them as
                 // the default diagnosis and operation date and time for new rows.
                 nowDate = SystemUtil.BeginDate;
                 nowTime = SystemUtil.BeginTime;
