@@ -205,6 +205,7 @@ namespace Medical.Resident.Diagnoses
                     // The operation code cell turns off copy and paste shortcuts, so codes come
                     // only through the selector opened on KeyUp.
                     txteditcontrol = (DataGridViewTextBoxEditingControl)e.Control;
+                    txteditcontrol.KeyUp -= new KeyEventHandler(txteditcontrol_KeyUp);
                     txteditcontrol.KeyUp += new KeyEventHandler(txteditcontrol_KeyUp);//编辑并离开keyup
                     txteditcontrol.ShortcutsEnabled = false;
                 }
