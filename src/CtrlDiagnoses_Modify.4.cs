@@ -52,7 +52,7 @@ namespace Medical.Resident.Diagnoses
                 {
                     // A loaded row that was never entered has an ID and no Tag: it is left as it is.
                     if (dgvDiagnoses1["clmID0000_", i].Tag == null && Convert.ToString(dgvDiagnoses1["clmID0000_", i].Value) != "") continue;
-                    if ((dgvDiagnoses1["clmZDM000_", i].Value == "" || dgvDiagnoses1["clmZDM000_", i].Value == DBNull.Value || dgvDiagnoses1["clmZDM000_", i].Value == null) && dgvDiagnoses1["clmZDMC00_", i].Value == "" || dgvDiagnoses1["clmZDMC00_", i].Value == DBNull.Value || dgvDiagnoses1["clmZDMC00_", i].Value == null)
+                    if ((dgvDiagnoses1["clmZDM000_", i].Value == "" || dgvDiagnoses1["clmZDM000_", i].Value == DBNull.Value || dgvDiagnoses1["clmZDM000_", i].Value == null) && (dgvDiagnoses1["clmZDMC00_", i].Value == "" || dgvDiagnoses1["clmZDMC00_", i].Value == DBNull.Value || dgvDiagnoses1["clmZDMC00_", i].Value == null))
                     {
                         continue;
                     }
@@ -152,6 +152,8 @@ namespace Medical.Resident.Diagnoses
                         else
                         {
                             MessageBox.Show("dgvDiagnoses1[clmID0000_, i].Tag.ToString()" + dgvDiagnoses1["clmID0000_", i].Tag.ToString());
+                            columnNameAL.Clear();
+                            columnValueAL.Clear();
                             continue;
                         }
 
@@ -183,6 +185,7 @@ namespace Medical.Resident.Diagnoses
                 {
                     OracleDataAccess.Rollback();
                     MessageBox.Show(ex2.ToString(), "SaveDiagnosesInfoXYZD");
+                    return false;
                 }
 
             }
@@ -190,6 +193,7 @@ namespace Medical.Resident.Diagnoses
             {
                 MessageBox.Show(ex3.Message, "诊断管理", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 SystemUtil.LogError(ex3,"");
+                return false;
             }
             return true;
         }
@@ -216,7 +220,7 @@ namespace Medical.Resident.Diagnoses
                 {
                     // A loaded row that was never entered has an ID and no Tag: it is left as it is.
                     if (dgvZyzd["clmIDZY00_", i].Tag == null && Convert.ToString(dgvZyzd["clmIDZY00_", i].Value) != "") continue;
-                    if ((dgvZyzd["clmZDMZY0_", i].Value == "" || dgvZyzd["clmZDMZY0_", i].Value == DBNull.Value || dgvZyzd["clmZDMZY0_", i].Value == null) && dgvZyzd["clmZDMCZY_", i].Value == "" || dgvZyzd["clmZDMCZY_", i].Value == DBNull.Value || dgvZyzd["clmZDMCZY_", i].Value == null)
+                    if ((dgvZyzd["clmZDMZY0_", i].Value == "" || dgvZyzd["clmZDMZY0_", i].Value == DBNull.Value || dgvZyzd["clmZDMZY0_", i].Value == null) && (dgvZyzd["clmZDMCZY_", i].Value == "" || dgvZyzd["clmZDMCZY_", i].Value == DBNull.Value || dgvZyzd["clmZDMCZY_", i].Value == null))
                     {
                         continue;
                     }
@@ -308,6 +312,8 @@ namespace Medical.Resident.Diagnoses
                         }                       
                         else
                         {
+                            columnNameAL.Clear();
+                            columnValueAL.Clear();
                             continue;
                         }
 
@@ -339,6 +345,7 @@ namespace Medical.Resident.Diagnoses
                 {
                     OracleDataAccess.Rollback();
                     MessageBox.Show(ex2.ToString(), "SaveDiagnosesInfoZYZD");
+                    return false;
                 }
 
             }
@@ -364,7 +371,7 @@ namespace Medical.Resident.Diagnoses
                     result = SaveDiagnosesInfoZYZD();
                 }
                
-                result = SaveDiagnosesInfoXYZD();
+                result = SaveDiagnosesInfoXYZD() && (zdType != "0" || result);
                 
             }
             catch
@@ -447,6 +454,7 @@ namespace Medical.Resident.Diagnoses
 
                     if (currentCell.ColumnIndex == dgvDiagnoses1.Columns["clmZDM000_"].Index)
                     {
+                        txt.KeyUp -= new KeyEventHandler(fjm_KeyUp);
                         txt.KeyUp -= new KeyEventHandler(tb_KeyUp);
                         txt.KeyUp += new KeyEventHandler(tb_KeyUp);
                     }
@@ -460,6 +468,7 @@ namespace Medical.Resident.Diagnoses
                     else
                     {
                         txt.KeyUp-= new KeyEventHandler(tb_KeyUp);
+                        txt.KeyUp -= new KeyEventHandler(fjm_KeyUp);
                     }
                 }
 
@@ -482,7 +491,7 @@ namespace Medical.Resident.Diagnoses
 
             if (currentCell.ColumnIndex != dgvDiagnoses1.Columns["clmZDLB00_"].Index)
             {
-                if (dgvDiagnoses1["clmZDLB00_", currentCell.RowIndex].Value == DBNull.Value || dgvDiagnoses1["clmZDLB00_", currentCell.RowIndex].Value.ToString() == "")
+                if (dgvDiagnoses1["clmZDLB00_", currentCell.RowIndex].Value == DBNull.Value || Convert.ToString(dgvDiagnoses1["clmZDLB00_", currentCell.RowIndex].Value) == "")
                 {
                     MessageBox.Show("请先选择诊断类别！", "诊断管理", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     dgvDiagnoses1.EndEdit();
