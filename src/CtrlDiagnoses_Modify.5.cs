@@ -531,10 +531,11 @@ namespace Medical.Resident.Diagnoses
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return false;
             }
 
-            // Returns true even when the transaction threw. The error is only shown in a message
-            // box.
+            // Reached only when every step succeeded. A failure is shown in a message box and
+            // returns false.
             return true;
         }
 
@@ -571,6 +572,7 @@ namespace Medical.Resident.Diagnoses
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                throw;
             }
         }
 
@@ -586,7 +588,10 @@ namespace Medical.Resident.Diagnoses
                 // As in CtrlDiagnoses_ZY, a save makes 退出 close the dialog with OK.
                 IsUpdate = true;
 
-                SaveOperation();
+                if (!SaveOperation())
+                {
+                    return;
+                }
 
                 SaveModify();
             }
@@ -594,10 +599,11 @@ namespace Medical.Resident.Diagnoses
             {
                 MessageBox.Show(ex.Message, "诊断管理", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 SystemUtil.LogError(ex);
+                return;
             }
 
-            // The success message and the clearing of the modified flag also run after a caught
-            // exception.
+            // The success message and the clearing of the modified flag run only when every save
+            // step succeeded.
             MessageBox.Show("保存成功！", "诊断管理", MessageBoxButtons.OK, MessageBoxIcon.Information);
             isModefyZd = false;
 
