@@ -336,11 +336,8 @@ namespace Medical.Resident.Diagnoses
 
                 string date = Convert.ToString(dr.Cells["clmZDRQ00_"].Value).Trim();
                 DateTime dt;
-                // When parsing fails, dt stays at DateTime.MinValue. The test below catches that
-                // by comparing short-date text, so it relies on the current culture formatting
-                // MinValue as "0001-1-1".
-                DateTime.TryParseExact(date, "yyyyMMdd", null, DateTimeStyles.None, out dt);
-                if (dt.ToShortDateString() == "0001-1-1")
+                // A date that does not parse as yyyyMMdd is flagged.
+                if (!DateTime.TryParseExact(date, "yyyyMMdd", null, DateTimeStyles.None, out dt))
                 {
                     dr.Cells["clmZDRQ00_"].ErrorText = "日期格式错误";
                     result = false;
@@ -495,6 +492,7 @@ namespace Medical.Resident.Diagnoses
             Hashtable hsTable = new Hashtable();
             List<string> strError = new List<string>();
 
+            List<DataGridViewRow> emptyRows = new List<DataGridViewRow>();
             foreach (DataGridViewRow dr in this.dgvZyzd.Rows)
             {
                 if (dr.IsNewRow)
@@ -507,7 +505,7 @@ namespace Medical.Resident.Diagnoses
                 {
                     // Rows with neither a code nor a name are dropped from the grid instead of
                     // being reported as incomplete.
-                    this.dgvZyzd.Rows.Remove(dr);
+                    emptyRows.Add(dr);
                     continue;
                 }
 
@@ -569,9 +567,8 @@ namespace Medical.Resident.Diagnoses
 
                 string date = Convert.ToString(dr.Cells["clmZDRQZY_"].Value).Trim();
                 DateTime dt;
-                DateTime.TryParseExact(date, "yyyyMMdd", null, DateTimeStyles.None, out dt);
-                // The same culture-dependent MinValue test as in the Western check.
-                if (dt.ToShortDateString() == "0001-1-1")
+                // The same date test as in the Western check.
+                if (!DateTime.TryParseExact(date, "yyyyMMdd", null, DateTimeStyles.None, out dt))
                 {
                     dr.Cells["clmZDRQZY_"].ErrorText = "日期格式错误";
                     result = false;
@@ -593,6 +590,11 @@ namespace Medical.Resident.Diagnoses
                 {
                     strError.Add(tempStr);
                 }
+            }
+
+            foreach (DataGridViewRow emptyRow in emptyRows)
+            {
+                this.dgvZyzd.Rows.Remove(emptyRow);
             }
 
             if (chuyuanbin > 1)
@@ -704,10 +706,10 @@ namespace Medical.Resident.Diagnoses
             }
             catch (Exception error)
             {
-                // The error is shown and logged, but the method still falls through to return
-                // true.
+                // The error is shown and logged, and the method reports failure.
                 MessageBox.Show(error.Message, "诊断管理", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 SystemUtil.LogError(error, "");
+                return false;
             }
             return true;
         }
