@@ -170,6 +170,7 @@ namespace Medical.Resident.Diagnoses
                 {
                     Data.OracleDataAccess.Rollback();
                     MessageBox.Show(e.ToString(), "SaveDiagnosesInfoXYZD");
+                    return false;
                 }
 
                 string StrSql = @"SELECT a.ID0000,a.BRID00,a.ZYID00,a.ZDLB00,a.FZBM00,a.FZMC00,a.ZDM000,a.ZDMC00,a.ZDRQ00,a.ZDSJ00,a.SFYZ00,a.ZLXG00,a.LRR000,a.ZDFS00,a.PLXH00,a.RYBQ00,a.ZDJB00,a.ZDBZ00 ,a.m16800,a.fwmc00,a.bwmc00 from BQ_BRZDXX a, XT_ZDLB00 b where a.ZDLB00=b.DM0000 and a.ZYID00=" + inpatientPri.InHospitalId + " and a.ZDFS00='1'";
@@ -217,6 +218,7 @@ namespace Medical.Resident.Diagnoses
             {
                 MessageBox.Show(ex.Message, "诊断管理", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 SystemUtil.LogError(ex, "");
+                return false;
             }
             return true;
         }
@@ -388,6 +390,10 @@ namespace Medical.Resident.Diagnoses
                 {
                     return;
                 } 
+                if (e.Control is DataGridViewComboBoxEditingControl)
+                {
+                    ((DataGridViewComboBoxEditingControl)e.Control).SelectedIndexChanged -= new EventHandler(ComboBoxXY_SelectedIndexChanged);
+                }
                 if (dgvCell.ColumnIndex == dgvDiagnoses1.Columns["clmZDLB00_"].Index && IsYzdt)
                 {
                     ((DataGridViewComboBoxEditingControl)e.Control).SelectedIndexChanged += new EventHandler(ComboBoxXY_SelectedIndexChanged);
@@ -405,6 +411,7 @@ namespace Medical.Resident.Diagnoses
                     {
                         tb.KeyUp -= new KeyEventHandler(tb_KeyUp);
                     }
+                    tb.KeyUp -= new KeyEventHandler(txtXyzd_KeyUp);
                     // 细化 解剖部位，解剖方位
                     if (dgvCell.ColumnIndex == dgvDiagnoses1.Columns["clmXYFW0000"].Index)
                     {
@@ -460,7 +467,7 @@ namespace Medical.Resident.Diagnoses
             if (dgvCell == null) return;
             if (dgvCell.ColumnIndex != dgvDiagnoses1.Columns["clmZDLB00_"].Index)
             {
-                if (dgvDiagnoses1["clmZDLB00_", dgvCell.RowIndex].Value == DBNull.Value || dgvDiagnoses1["clmZDLB00_", dgvCell.RowIndex].Value.ToString() == "")
+                if (dgvDiagnoses1["clmZDLB00_", dgvCell.RowIndex].Value == DBNull.Value || Convert.ToString(dgvDiagnoses1["clmZDLB00_", dgvCell.RowIndex].Value) == "")
                 {
                     MessageBox.Show("请先选择诊断类别！", "诊断管理", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     dgvDiagnoses1.EndEdit();
