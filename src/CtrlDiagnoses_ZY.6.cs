@@ -124,6 +124,10 @@ namespace Medical.Resident.Diagnoses
                 // The editing control can be reused between cells, so KeyUp is attached once per
                 // edit session on the code, range and site columns. Leaving for any other column
                 // detaches it and clears txtZyzd, so typing there does not open the lookup.
+                if ( e.Control is DataGridViewComboBoxEditingControl )
+                {
+                    ( ( DataGridViewComboBoxEditingControl ) e.Control ).SelectedIndexChanged -= new EventHandler( ComboBox_SelectedIndexChanged );
+                }
                 if ( cell.ColumnIndex == dgvZyzd.Columns[clmZYZDLB_.Name].Index && IsYzdt )
                 {
                     ( ( DataGridViewComboBoxEditingControl ) e.Control ).SelectedIndexChanged += new EventHandler( ComboBox_SelectedIndexChanged );
@@ -132,16 +136,19 @@ namespace Medical.Resident.Diagnoses
                 if ( cell.ColumnIndex == dgvZyzd.Columns[ clmZDMZY0_.Name ].Index )
                 {
                     txtZyzd = ( DataGridViewTextBoxEditingControl ) e.Control;
+                    txtZyzd.KeyUp -= new KeyEventHandler( zytb_KeyUp );
                     txtZyzd.KeyUp += new KeyEventHandler( zytb_KeyUp );
                 }
                 else if ( cell.ColumnIndex == dgvZyzd.Columns[ clmZYFWMC00.Name ].Index )
                 {
                     txtZyzd = ( DataGridViewTextBoxEditingControl ) e.Control;
+                    txtZyzd.KeyUp -= new KeyEventHandler( zytb_KeyUp );
                     txtZyzd.KeyUp += new KeyEventHandler( zytb_KeyUp );
                 }
                 else if ( cell.ColumnIndex == dgvZyzd.Columns[ clmZYBWMC00.Name ].Index )
                 {
                     txtZyzd = ( DataGridViewTextBoxEditingControl ) e.Control;
+                    txtZyzd.KeyUp -= new KeyEventHandler( zytb_KeyUp );
                     txtZyzd.KeyUp += new KeyEventHandler( zytb_KeyUp );
                 }
                 else
@@ -574,6 +581,7 @@ namespace Medical.Resident.Diagnoses
                             Convert.ToInt32( numss );
                             //说明截取到了点号
                             ss = item.Substring( index + 1, item.Length - index - 1 ).Trim();
+                            zylb = "1";
                         }
                         catch
                         {
