@@ -466,12 +466,12 @@ namespace Medical.Resident.Diagnoses
                 }
                 #endregion
                 //保存当前行数据到 List
-                List<string> lstCrr = new List<string>();
+                List<object> lstCrr = new List<object>();
                 for (int iCol = 0; iCol < dataGridView.Columns.Count; iCol++)
                 {
                     // Column 0 is captured too, so that lstCrr[i] lines up with column index i in
                     // the swap below.
-                    lstCrr.Add(dataGridView.Rows[curRow].Cells[iCol].Value.ToString());
+                    lstCrr.Add(dataGridView.Rows[curRow].Cells[iCol].Value);
                 }
 
                 //下一行数据 覆盖 当前行
