@@ -79,6 +79,7 @@ namespace Medical.Resident.Diagnoses
                         + " and (trim(ZDM000) in (select trim(ICD900) from XT_ICD900 where SFYX00 = '1') or trim(ZDM000) in (select trim(JBBH00) from BM_ZYJB00 where SYBZ00 = '1') or trim(ZDM000) in (select trim(ZHBH00) from BM_ZYZH00 where SYBZ00 = '1') or ZDM000 is null) order by plxh00 ";
                     DataTable navidt = OracleDataAccess.ExecuteDataSet(strOracleSQL).Tables[0];
                     ArrayList arr_Sql = new ArrayList();
+                    string deletedZdlb = "";
                     // The overwrite prompt appears only when the source stage has rows. If the
                     // user declines, nothing is deleted and nothing is copied.
                     if (navidt != null && navidt.Rows.Count > 0)
@@ -134,10 +135,10 @@ namespace Medical.Resident.Diagnoses
                             datazdlb = datazdlb.Substring(0, datazdlb.Length - 1);
                             string deleteOracleSQL = "delete  from BQ_BRZDXX where brid00='" + inpatientPri.Id.ToString().Trim()
                             + "' and zdlb00 in(" + datazdlb + ") and zyid00=" + inpatientPri.InHospitalId;
-                            // This delete runs on its own, outside the insert transaction below.
-                            // It stays in effect even if nothing is inserted afterwards or the
-                            // insert fails.
-                            OracleDataAccess.ExecuteNoneQuery(deleteOracleSQL);
+                            // This delete runs first inside the insert transaction below, so it
+                            // is undone if the insert fails.
+                            arr_Sql.Add(deleteOracleSQL);
+                            deletedZdlb = datazdlb;
                         }
                         else
                         {
@@ -146,15 +147,15 @@ namespace Medical.Resident.Diagnoses
 
                     }
                     // These flags record whether target stage 1 already has a primary of each
-                    // kind: '3', 'a' or 'b'. They are read after the delete, so a primary of a
-                    // kind the source did not bring survives and is not duplicated.
+                    // kind: '3', 'a' or 'b'. Rows of the kinds queued for delete are ignored, so a
+                    // primary of a kind the source did not bring survives and is not duplicated.
                     bool blnXZ = false;
                     bool blnJC = false;
                     bool blnCR = false;
                     if (cmbZyPlLr1.SelectedIndex == 1)
                     {
                         string selectOracleSQL = "select t.id0000,t.zdlb00 from BQ_BRZDXX t where t.brid00='" + inpatientPri.Id.ToString().Trim()
-                        + "' and t.zdlb00 in('3','a','b') and t.zyid00=" + inpatientPri.InHospitalId;
+                        + "' and t.zdlb00 in('3','a','b')" + (deletedZdlb == "" ? "" : " and t.zdlb00 not in(" + deletedZdlb + ")") + " and t.zyid00=" + inpatientPri.InHospitalId;
                         DataTable zdtable = OracleDataAccess.ExecuteDataSet(selectOracleSQL).Tables[0];
                         if (zdtable.Select("zdlb00='3'").Length > 0)
                             blnXZ = true;
@@ -200,12 +201,12 @@ namespace Medical.Resident.Diagnoses
                     bool b = false;
                     try
                     {
-                        // If no row could be mapped, this returns silently, even if an overwrite
-                        // delete has already run.
+                        // If nothing was queued, this returns silently. A queued overwrite delete
+                        // still runs even if no row could be mapped.
                         if (arr_Sql == null || arr_Sql.Count == 0)
                             return;
-                        // All inserts run as one transaction, so either every copy is written or
-                        // none is.
+                        // The delete and all inserts run as one transaction, so either every
+                        // change is written or none is.
                         b = OracleDataAccess.ExecuteTransaction(arr_Sql);
                     }
                     catch (Exception ex)
