@@ -496,6 +496,7 @@ namespace Medical.Resident.Diagnoses
                 if (this.trvCategory.SelectedNode == null || this.trvCategory.SelectedNode.Tag == null)
                     return;
                 this.dgvList.ReadOnly = true;
+                this.flag = "";
                 this.dgvList.Rows.Clear();
                 this.btnAdd.Enabled = true;
                 this.btnDelete.Enabled = true;
@@ -670,6 +671,8 @@ namespace Medical.Resident.Diagnoses
             {
                 if (!this.dgvList.Focused)
                     this.dgvList.Focus();
+                if (this.dgvList.CurrentCell == null)
+                    return true;
                 int colindex = this.dgvList.CurrentCell.ColumnIndex;
                 int rowindex = this.dgvList.CurrentRow.Index;
                 if (this.flag == "Add")
@@ -758,6 +761,7 @@ namespace Medical.Resident.Diagnoses
                     if (e.Control is TextBox)
                     {
                         this.txt = e.Control as TextBox;
+                        this.txt.KeyUp -= new KeyEventHandler(txt_KeyUp);
                         this.txt.KeyUp += new KeyEventHandler(txt_KeyUp);
                     }
                 }
