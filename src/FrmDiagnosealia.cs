@@ -33,7 +33,8 @@ namespace Medical.Resident.Diagnoses
             BindData();
             SetReadOnly(false);
             // The cursor starts in the name cell of the blank row that BindData appends.
-            dgvDiaAlia.CurrentCell = dgvDiaAlia.Rows[dgvDiaAlia.Rows.Count - 1].Cells["DiaName"];
+            if (dgvDiaAlia.Rows.Count > 0)
+                dgvDiaAlia.CurrentCell = dgvDiaAlia.Rows[dgvDiaAlia.Rows.Count - 1].Cells["DiaName"];
         }
 
         private void btnrefresh_Click(object sender, EventArgs e)
@@ -154,13 +155,15 @@ namespace Medical.Resident.Diagnoses
                 DataSet ds = OracleDataAccess.ExecuteDataSet(sqlstr);
                 if (ds != null) dt = ds.Tables[0];
             }
-            catch (Exception)
+            catch (Exception er)
             {
-
+                System.Windows.Forms.MessageBox.Show(er.Message, "诊断管理", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                Medical.Common.Util.SystemUtil.LogError(er, "");
             }
+            if (dt == null) return;
             dgvDiaAlia.DataSource = dt;
-            // BindData always ends with one blank "New" row at the bottom, filled with the current
-            // user and department.
+            // When the load succeeds, BindData ends with one blank "New" row at the bottom, filled
+            // with the current user and department.
             AddRow();
         }
 
