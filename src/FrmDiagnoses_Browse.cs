@@ -228,9 +228,9 @@ namespace Medical.Resident.Diagnoses
                 MessageBox.Show("请选择！", "国际病例标准分类码", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            // The selected row is read from the bound DataTable by grid row index, which only
-            // lines up while the grid shows the table unsorted and unfiltered.
-            DataRow row = (dataGridViewX1.DataSource as DataTable).Rows[dataGridViewX1.CurrentRow.Index];
+            // The selected row is read from the item bound to the grid's current row, so it
+            // stays correct while the grid is sorted or filtered.
+            DataRow row = (dataGridViewX1.CurrentRow.DataBoundItem as DataRowView).Row;
             vW_ZS_JBZDZD_DZBLEntity = new Medical.Entity.Common.VW_ZS_JBZDZD_DZBLEntity()
             {
                 ICD900 = Convert.ToString(row["ICD900"]),
@@ -294,6 +294,7 @@ namespace Medical.Resident.Diagnoses
             }
             this.comboBoxEx1.Text = iptdrt;
             this.comboBoxEx2.Text = fzsrf0;
+            if (comboBoxEx2.SelectedIndex == -1) comboBoxEx2.SelectedIndex = 2;
             textBoxX1.Focus();
             // TextValue, set by the caller, fills the search box with its starting text, and the
             // caret is moved to the end of it.
