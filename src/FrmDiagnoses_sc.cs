@@ -270,12 +270,10 @@ namespace Medical.Resident.Diagnoses
                 }
                 string date = Convert.ToString(dr.Cells["clmZDRQ00_"].Value).Trim();
                 DateTime time;
-                DateTime.TryParseExact(date, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out time);
-                // A failed exact parse leaves the DateTime at its minimum value. The check relies
-                // on the short date format rendering that value as "0001-1-1". Any text that is
-                // not eight digits forming a real date, such as a thirteenth month, is marked as
-                // an error.
-                if (time.ToShortDateString() == "0001-1-1")
+                bool dateParsed = DateTime.TryParseExact(date, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out time);
+                // The check relies on the result of the exact parse. Any text that is not eight
+                // digits forming a real date, such as a thirteenth month, is marked as an error.
+                if (!dateParsed)
                 {
                     dr.Cells["clmZDRQ00_"].ErrorText = "日期格式错误";
                     ret = false;
@@ -315,11 +313,11 @@ namespace Medical.Resident.Diagnoses
                 // is never duplicated.
                 return false;
             }
-            // This applies only when the table holds exactly one row and that row is category "1".
+            // This applies only when the table holds exactly one row, newly added, and that row is category "1".
             // The row is then copied into a category "2" row and a category "3" row, each with its
             // own sequence ID, so one admission diagnosis also fills those two categories. With
             // two or more rows, nothing is copied.
-            if (dataSet.Tables["Diagnoses"].Rows.Count == 1)
+            if (dataSet.Tables["Diagnoses"].Rows.Count == 1 && dataSet.Tables["Diagnoses"].Rows[0].RowState == DataRowState.Added)
             {
                 if (dataSet.Tables["Diagnoses"].Rows[0]["ZDLB00"].ToString() == "1")
                 {
@@ -894,7 +892,7 @@ namespace Medical.Resident.Diagnoses
                 // When checked, the box shows every category. When unchecked, the box applies the
                 // type filter from the constructor. The table is cleared first so rows are not
                 // appended twice.
-                if (cbSelAll.Checked)
+                if (cbSelAll.Checked || diagnoseType == "")
                 {
                     OracleDataAccess.ExecuteUpdatableDataSet(sql + inHospitalId, "Diagnoses", ref dataSet, ref adapter);
                 }
