@@ -178,7 +178,7 @@ namespace Medical.Resident.Diagnoses
                     {
                         if (chkforward.Checked)
                         {
-                            int temp = 0;
+                            int temp = currentLocate;
                             // The search starts one row past the last match, so pressing again
                             // finds the next match, not the same one.
                             for (int i = currentLocate + 1; i < dgv.Rows.Count; i++)
@@ -195,11 +195,11 @@ namespace Medical.Resident.Diagnoses
                                     break;
                                 }
                             }
-                            // temp counts the rows checked. After a break, currentLocate has
-                            // already moved to the match, so the end warning shows only when that
-                            // match is the final row. With 10 rows, a match at 9 from start 6
-                            // gives temp 3, and 3+9+1 >= 10.
-                            if (temp + currentLocate + 1 >= dgv.Rows.Count)
+                            // temp ends on the last row checked. After a break that is the match,
+                            // so the end warning shows only when that match is the final row or
+                            // nothing matched. With 10 rows, a match at 9 from start 6
+                            // gives temp 9, and 9+1 >= 10.
+                            if (temp + 1 >= dgv.Rows.Count)
                             {
                                 labError.Visible = true;
                                 labError.Text = "查找到达末尾.";
@@ -247,7 +247,7 @@ namespace Medical.Resident.Diagnoses
                         iRowNum = dgv.AllowUserToAddRows == true ? dgv.Rows.Count - 1 : dgv.Rows.Count;
                         if (chkforward.Checked)
                         {
-                            int temp = 0;
+                            int temp = currentLocate;
                             for (int i = currentLocate + 1; i < iRowNum; i++)
                             {
                                 DataGridViewRow row = dgv.Rows[i];
@@ -259,7 +259,7 @@ namespace Medical.Resident.Diagnoses
                                     break;
                                 }
                             }
-                            if (temp + currentLocate + 1 >= iRowNum)
+                            if (temp + 1 >= iRowNum)
                             {
                                 labError.Visible = true;
                                 labError.Text = "查找到达末尾.";
