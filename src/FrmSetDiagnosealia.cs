@@ -48,9 +48,10 @@ namespace Medical.Resident.Diagnoses
             // designer setting.
             SetReadOnly(false);
 
-            // BindData always appends a blank "New" row at the end, so this puts the cursor in
-            // that row's name cell, ready for typing.
-            dgvDiaAlia.CurrentCell = dgvDiaAlia.Rows[dgvDiaAlia.Rows.Count - 1].Cells["DiaName"];
+            // When the load succeeds, BindData appends a blank "New" row at the end, so this puts
+            // the cursor in that row's name cell, ready for typing.
+            if (dgvDiaAlia.Rows.Count > 0)
+                dgvDiaAlia.CurrentCell = dgvDiaAlia.Rows[dgvDiaAlia.Rows.Count - 1].Cells["DiaName"];
 
         }
 
@@ -223,7 +224,9 @@ namespace Medical.Resident.Diagnoses
             }
             catch (Exception e)
             {
-
+                MessageBox.Show(e.Message, "诊断管理", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                SystemUtil.LogError(e, "");
+                return;
             }
 
             dgvDiaAlia.DataSource = dt;
