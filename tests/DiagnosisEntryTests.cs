@@ -273,7 +273,7 @@ namespace Medical.Resident.Diagnoses.Tests
             using (Form form = Ui.Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(513), "0", "2", "7")))
             {
                 TextBox batch = Ui.Find<TextBox>(form, "txtXyzd");
-                batch.Text = "1、肺炎\r\n\r\nA.B型\r\n2.高血压\r\n  高血压肾病";
+                batch.Text = "1、肺炎\r\n\r\nA.B型\r\n2.高血压\r\n  高血压肾病\r\n3.冠心病";
                 Assert.Contains("批量增加成功", Ui.AnswerEach(() => Ui.Find<ButtonX>(form, "btnConformXyzd").PerformClick())[0]);
                 Assert.Equal("", batch.Text);
                 // After a side cell was edited, 增加 still reads the batch box (slip F9).
@@ -290,8 +290,9 @@ namespace Medical.Resident.Diagnoses.Tests
                 Assert.Equal(new[] { "a::咳嗽", "b::风热证", "e::眩晕", "e::消渴", "f::肝阳上亢证" }, Shown(Tcm(form)));
             }
             DataRow[] rows = Rows(513, "1").Rows.Cast<DataRow>().OrderBy(r => Convert.ToInt32(r["PLXH00"])).ToArray();
-            Assert.Equal(new[] { "3::肺炎", "4::A.B型", "4::高血压", "4::高血压肾病", "4::颈椎病" }, rows.Select(r => r["ZDLB00"] + ":" + r["ZDM000"] + ":" + r["ZDMC00"]).ToArray());
-            Assert.Equal(new[] { "1", "1", "1", "2", "1" }, rows.Select(r => r["ZDJB00"].ToString()).ToArray());
+            Assert.Equal(new[] { "3::肺炎", "4::A.B型", "4::高血压", "4::高血压肾病", "4::冠心病", "4::颈椎病" }, rows.Select(r => r["ZDLB00"] + ":" + r["ZDM000"] + ":" + r["ZDMC00"]).ToArray());
+            // A numbered line after an indented one is a diagnosis of its own again.
+            Assert.Equal(new[] { "1", "1", "1", "2", "1", "1" }, rows.Select(r => r["ZDJB00"].ToString()).ToArray());
         }
 
         /// <summary>A panel on admission 514 (all stages) with the Western and TCM rows typed in, saved with 保存.</summary>
@@ -303,7 +304,8 @@ namespace Medical.Resident.Diagnoses.Tests
                 foreach (string w in western)
                 {
                     string[] f = w.Split(':');
-                    Type(Western(form), "clmZDLB00_", f[0], "clmZDM000_", f[1], "clmZDMC00_", f[2]);
+                    DataGridViewRow row = Type(Western(form), "clmZDLB00_", f[0], "clmZDM000_", f[1], "clmZDMC00_", f[2]);
+                    if (f.Length > 3) row.Cells["clmZDRQ00_"].Value = f[3];
                 }
                 foreach (string t in tcm)
                 {
@@ -324,6 +326,9 @@ namespace Medical.Resident.Diagnoses.Tests
             Assert.Contains("中医出院主要疾病诊断只能有一个", SaveTyped(new[] { "出院主要诊断:J18.900:肺炎" }, new[] { "出院主病:BNF020:咳嗽", "出院主病:BNG070:眩晕" }));
             Assert.Empty(Lines(514, "1"));
             WithParameter("ZS_ZDMSFBXRL", "Y", () => Assert.Contains("数据不完整", SaveTyped(new[] { "出院主要诊断::肺炎" }, new string[0])));
+            Assert.Empty(Lines(514, "1"));
+            // A date that is not a yyyyMMdd day is refused, whatever the machine's date format.
+            Assert.Contains("数据不完整", SaveTyped(new[] { "出院主要诊断:J18.900:肺炎:20241332" }, new string[0]));
             Assert.Empty(Lines(514, "1"));
             // A repeated diagnosis is pointed out, not refused; with Z37 the delivery passes.
             string saved = SaveTyped(new[] { "出院主要诊断:O80.000:单胎顺产", "出院其他诊断:Z37.000:单胎活产", "出院其他诊断:Z37.000:单胎活产" }, new string[0]);

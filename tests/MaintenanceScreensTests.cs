@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OracleClient;
-using System.Globalization;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -180,6 +178,16 @@ namespace Medical.Resident.Diagnoses.Tests
                 Assert.Contains("保存成功", Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick())[0]);
             }
             Assert.Equal(new[] { "3:J18.900:肺炎" }, Ward(802));
+            // The last row deleted too, the save takes it out.
+            using (FrmDiagnoses_sc form = Open(802, "2"))
+            {
+                DataGridViewX grid = Ui.Find<DataGridViewX>(form, "dgvDiagnoses1");
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                Ui.AnswerEach(() => Tool(form, "toolStripButton1").PerformClick(), Yes);
+                Assert.Contains("保存成功", Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick())[0]);
+            }
+            Assert.Empty(Ward(802));
         }
 
         [Fact]
@@ -226,6 +234,12 @@ namespace Medical.Resident.Diagnoses.Tests
             }
             // The only row was an outpatient one, so it is copied as the admission and discharge diagnosis.
             Assert.Equal(new[] { "1:A00.900:霍乱", "2:A00.900:霍乱", "3:A00.900:霍乱" }, Ward(803));
+            // Saved again, the row is not copied a second time.
+            using (FrmDiagnoses_sc form = Open(803, "4"))
+            {
+                Assert.Contains("保存成功", Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick(), null, Yes)[0]);
+            }
+            Assert.Equal(new[] { "1:A00.900:霍乱", "2:A00.900:霍乱", "3:A00.900:霍乱" }, Ward(803));
         }
 
         [Fact]
@@ -257,28 +271,16 @@ namespace Medical.Resident.Diagnoses.Tests
             Sql("delete from BQ_BRZDXX where ZYID00 = 804");
             AddWard(804, "3", null, "肺炎");
             AddWard(804, "4", "I10.x00", "高血压", "20241301", null);
-            // The date check expects the short date format of the hospital's machines (yyyy-M-d).
-            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            CultureInfo dashed = (CultureInfo)CultureInfo.InvariantCulture.Clone();
-            dashed.DateTimeFormat.ShortDatePattern = "yyyy-M-d";
-            Thread.CurrentThread.CurrentCulture = dashed;
-            try
+            using (FrmDiagnoses_sc form = Open(804, "2"))
             {
-                using (FrmDiagnoses_sc form = Open(804, "2"))
-                {
-                    DataGridViewX grid = Ui.Find<DataGridViewX>(form, "dgvDiagnoses1");
-                    Assert.Contains("数据不完整", Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick())[0]);
-                    DataGridViewRow noCode = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["clmZDLB00_"].Value) == "3");
-                    DataGridViewRow badDate = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["clmZDLB00_"].Value) == "4");
-                    Assert.Equal("请输入内容", noCode.Cells["clmZDMC00_"].ErrorText);
-                    Assert.Equal("请选择治疗效果", badDate.Cells["clmZLXG00_"].ErrorText);
-                    Assert.Equal("日期格式错误", badDate.Cells["clmZDRQ00_"].ErrorText);
-                    Assert.Equal("", noCode.Cells["clmZDRQ00_"].ErrorText);
-                }
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = culture;
+                DataGridViewX grid = Ui.Find<DataGridViewX>(form, "dgvDiagnoses1");
+                Assert.Contains("数据不完整", Ui.AnswerEach(() => Tool(form, "btnSave").PerformClick())[0]);
+                DataGridViewRow noCode = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["clmZDLB00_"].Value) == "3");
+                DataGridViewRow badDate = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["clmZDLB00_"].Value) == "4");
+                Assert.Equal("请输入内容", noCode.Cells["clmZDMC00_"].ErrorText);
+                Assert.Equal("请选择治疗效果", badDate.Cells["clmZLXG00_"].ErrorText);
+                Assert.Equal("日期格式错误", badDate.Cells["clmZDRQ00_"].ErrorText);
+                Assert.Equal("", noCode.Cells["clmZDRQ00_"].ErrorText);
             }
             Assert.Equal(new[] { "3::肺炎", "4:I10.x00:高血压" }, Ward(804));
         }

@@ -330,6 +330,12 @@ namespace Medical.Resident.Diagnoses.Tests
             Type(grid, 1, "clmFWMC00_", "", Keys.Space);
             Pick(Ui.Find<SelectBox>(form, "selSSFWMC"), "MC0000", "右侧");
             Assert.Equal(new object[] { "47.0901", "阑尾切除术", "9", "赵六", "右侧" }, new[] { "clmSSM000_", "clmSSMC00_", "clmSSYS00_", "clmSSYSMC_", "clmFWMC00_" }.Select(c => grid.Rows[1].Cells[c].Value));
+            // The anaesthetist comes from the same doctor list, which then closes.
+            Type(grid, 1, "clmMZYSMC_", "z", Keys.Z);
+            Pick(Ui.Find<SelectBox>(form, "doctorSelector"), "ZWXM00", "赵六");
+            grid.EndEdit();
+            Assert.Equal(new object[] { "9", "赵六" }, new[] { "clmMZYS00_", "clmMZYSMC_" }.Select(c => grid.Rows[1].Cells[c].Value));
+            Assert.False(Ui.Find<SelectBox>(form, "doctorSelector").Visible);
 
             // 主要手术或操作 is single-select: ticking row 1 clears row 0.
             grid.CurrentCell = grid.Rows[1].Cells["clmZYSSCZ"];
