@@ -2,7 +2,6 @@
 -- Schema of the MariaDB stand-in for the Oracle database of Medical.Resident.Diagnoses:
 -- tables, views, sequences and the two database functions the SQL calls. The Oracle
 -- original is absent; this holds only the tables and columns the code in src uses.
--- Inventory and reasoning: shared/inventory/sql.md; this file grew from schema-draft.sql.
 --
 -- stubs/oracle/start loads it into a fresh database his, then stubs/oracle/compat.sql
 -- (TO_DATE, TO_NUMBER, RAISE_APPLICATION_ERROR), then db/seed.sql. It needs the mariadb

@@ -1,8 +1,7 @@
 -- =====================================================================================
 -- Seed rows of the MariaDB stand-in (stubs/oracle/start loads this after db/schema.sql and
 -- stubs/oracle/compat.sql, under the server's sql_mode ORACLE,NO_BACKSLASH_ESCAPES,
--- EMPTY_STRING_IS_NULL). The plainest data with which every job of inventory/jobs.md runs;
--- grew from inventory/seed-draft.sql.
+-- EMPTY_STRING_IS_NULL). The plainest data with which every job of the module runs.
 --
 -- Signed in (App.config LoginUser / LoginDept, read by SystemUtil.StartSystem):
 --   staff member YGBH00 = 7  张三 (a doctor), department BMBH00 = 3  内科.
@@ -11,7 +10,7 @@
 --       diagnoses (Western and TCM, one TCM row without a code), a front-page operation,
 --       pathology, and the records-room rows (BQ_BASZDB, BA_BASSSB, BA_BASZYB, BA_BASBLB and
 --       the doctor-original copies BQ_ZDYSB0, BA_SSYSB0). No outpatient ('1', 'd') rows, so
---       the front-page screen copies the preliminary ones on opening (job M1).
+--       the front-page screen copies the preliminary ones on opening.
 --   101 王芳 (BRID00 11, ZY0002, admitted 20241205, 外科): only preliminary diagnoses and one
 --       theatre operation (vw_ss_yw0000_dzbl) that the front-page screens import on opening
 --       (BA_BRZYXX.SSSFTB = '0', no BA_BRSSXX/BA_BASSSB rows).

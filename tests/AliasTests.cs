@@ -13,7 +13,7 @@ using Xunit;
 namespace Medical.Resident.Diagnoses.Tests
 {
     /// <summary>
-    /// The diagnosis alias screens (jobs A1 FrmDiagnosealia, A2 FrmSetDiagnosealia) on the seeded
+    /// The diagnosis alias screens (FrmDiagnosealia, FrmSetDiagnosealia) on the seeded
     /// BM_ZDZD00 rows, and the initials their alias names get.
     /// </summary>
     [Collection("db")]

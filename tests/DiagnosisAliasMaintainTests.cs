@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Medical.Resident.Diagnoses.Tests
 {
-    /// <summary>西医诊断维护 (DiagnosisAliasMaintain) with FrmFilter and frmFiled, jobs D1–D7.</summary>
+    /// <summary>西医诊断维护 (DiagnosisAliasMaintain) with FrmFilter and frmFiled.</summary>
     [Collection("db")]
     public class DiagnosisAliasMaintainTests
     {

@@ -14,7 +14,7 @@ using Xunit;
 namespace Medical.Resident.Diagnoses.Tests
 {
     /// <summary>
-    /// Diagnosis entry (jobs H1, H3, H4, Z1-Z15): FrmDiagnoses_TY and the CtrlDiagnoses_ZY panel, opened through
+    /// Diagnosis entry: FrmDiagnoses_TY and the CtrlDiagnoses_ZY panel, opened through
     /// ResidentDiagnoses as the workstation opens them, on the seeded inpatients 500/501 and the empty admissions 510-515.
     /// </summary>
     [Collection("db")]
@@ -276,7 +276,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 batch.Text = "1、肺炎\r\n\r\nA.B型\r\n2.高血压\r\n  高血压肾病\r\n3.冠心病";
                 Assert.Contains("批量增加成功", Ui.AnswerEach(() => Ui.Find<ButtonX>(form, "btnConformXyzd").PerformClick())[0]);
                 Assert.Equal("", batch.Text);
-                // After a side cell was edited, 增加 still reads the batch box (slip F9).
+                // After a side cell was edited, 增加 still reads the batch box.
                 DataGridViewX grid = Western(form);
                 grid.CurrentCell = grid.Rows[0].Cells["clmXYFW0000"];
                 grid.BeginEdit(true);
@@ -346,7 +346,7 @@ namespace Medical.Resident.Diagnoses.Tests
                 form.Show();
                 Ui.Pump();
                 Type(Western(form), "clmZDMC00_", "肺炎");
-                // No TCM stage chosen: the Western rows are saved all the same (slip F7).
+                // No TCM stage chosen: the Western rows are saved all the same.
                 Assert.Contains("保存成功", Ui.AnswerEach(() => Tool(form, "btn_Save").PerformClick())[0]);
             }
             Assert.Equal(new[] { "3::肺炎" }, Lines(514, "1"));
@@ -499,7 +499,7 @@ namespace Medical.Resident.Diagnoses.Tests
             OracleDataAccess.ExecuteNoneQuery("update BQ_BRZDXX set ZLXG00 = null where ZYID00 = 515");
             using (Form form = Ui.Host(Module.GetCtrlDiagnoses_ZYForm(Inpatient(515), "0", "0", "0")))
             {
-                // A TCM discharge row without an outcome gets 死亡 when an order mentions death (slip F8).
+                // A TCM discharge row without an outcome gets 死亡 when an order mentions death.
                 DataGridViewX grid = Tcm(form);
                 grid.CurrentCell = grid.Rows[0].Cells["clmZDMCZY_"];
                 Assert.Equal("死亡", grid.Rows[0].Cells["clmZLXGZY_"].FormattedValue);

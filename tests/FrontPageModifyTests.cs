@@ -18,7 +18,7 @@ using Xunit;
 namespace Medical.Resident.Diagnoses.Tests
 {
     /// <summary>
-    /// 诊断修改 with the front-page panel CtrlDiagnoses_Modify (jobs M1-M9) on inpatient 106 of
+    /// 诊断修改 with the front-page panel CtrlDiagnoses_Modify on inpatient 106 of
     /// db/seed.sql, whose rows are put back before each test.
     /// </summary>
     [Collection("db")]
@@ -143,7 +143,7 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
-        public void M1_OpeningCopiesPreliminaryDiagnosesAndImportsTheTheatreOperation()
+        public void OpeningCopiesPreliminaryDiagnosesAndImportsTheTheatreOperation()
         {
             using (Form form = Open())
             {
@@ -209,7 +209,7 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
-        public void M2_CodesComeFromThePickers()
+        public void CodesComeFromThePickers()
         {
             WithParameter("ZS_XBASY", "Y", () =>
             {
@@ -235,7 +235,7 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
-        public void M3_OperationCodeComesFromTheOperationPicker()
+        public void OperationCodeComesFromTheOperationPicker()
         {
             using (Form form = Open())
             {
@@ -247,7 +247,7 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
-        public void M4_PathologyAndInjuryCodesComeFromTheirPickers()
+        public void PathologyAndInjuryCodesComeFromTheirPickers()
         {
             using (Form form = Open())
             {
@@ -265,7 +265,7 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
-        public void M5_SaveWritesDiagnosesOperationsAndCodesAndTheyShowAgain()
+        public void SaveWritesDiagnosesOperationsAndCodesAndTheyShowAgain()
         {
             using (Form form = Open())
             {
@@ -313,7 +313,7 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
-        public void M6_CopyDuplicatesADiagnosisAsOtherDischargeAndAnOperationAtOnce()
+        public void CopyDuplicatesADiagnosisAsOtherDischargeAndAnOperationAtOnce()
         {
             using (Form form = Open())
             {
@@ -391,7 +391,7 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
-        public void M7_DeleteRemovesAnOperationAtOnceAndADiagnosisOnSave()
+        public void DeleteRemovesAnOperationAtOnceAndADiagnosisOnSave()
         {
             using (Form form = Open())
             {
@@ -410,7 +410,7 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
-        public void M8_SetMainOutpatientDiagnosisReordersOnSave()
+        public void SetMainOutpatientDiagnosisReordersOnSave()
         {
             using (Form form = Open())
             {
@@ -446,7 +446,7 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
-        public void M9_ExitClosesWithCancelOrAfterASaveWithOk()
+        public void ExitClosesWithCancelOrAfterASaveWithOk()
         {
             DialogResult result = DialogResult.None;
             Form form = New();

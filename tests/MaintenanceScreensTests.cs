@@ -13,8 +13,8 @@ using Xunit;
 namespace Medical.Resident.Diagnoses.Tests
 {
     /// <summary>
-    /// 病人诊断信息维护 FrmDiagnoses_sc (jobs S1-S5), the old-style panel CtrlDiagnoses (C1-C3) and the browse panel
-    /// CtrlDiagnoses_ZY_Browse (V1), opened as the host example opens them. Seeded inpatient 800 is only read;
+    /// 病人诊断信息维护 FrmDiagnoses_sc, the old-style panel CtrlDiagnoses and the browse panel
+    /// CtrlDiagnoses_ZY_Browse, opened as the host example opens them. Seeded inpatient 800 is only read;
     /// 801-806 are admissions whose rows each test writes first.
     /// </summary>
     [Collection("db")]
@@ -102,7 +102,7 @@ namespace Medical.Resident.Diagnoses.Tests
         // ---------------------------------------------------------------- FrmDiagnoses_sc
 
         [Fact]
-        public void S1_ShowsTheTypeAndAllDiagnoses()
+        public void ShowsTheTypeAndAllDiagnoses()
         {
             using (FrmDiagnoses_sc form = Open(800, "2"))
             {
@@ -122,7 +122,7 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
-        public void S2_S4_RowsFromThePickerAndByHandAreSavedAndShowAgain()
+        public void RowsFromThePickerAndByHandAreSavedAndShowAgain()
         {
             Sql("delete from BQ_BRZDXX where ZYID00 = 801");
             using (FrmDiagnoses_sc form = Open(801, "2"))
@@ -160,7 +160,7 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
-        public void S3_DeleteTakesTheSelectedRowsOutOnSave()
+        public void DeleteTakesTheSelectedRowsOutOnSave()
         {
             Sql("delete from BQ_BRZDXX where ZYID00 = 802");
             AddWard(802, "3", "J18.900", "肺炎");
@@ -215,7 +215,7 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
-        public void S4_AnOutpatientDiagnosisIsCopiedAndAnInfectiousOneOffersTheReportQuery()
+        public void AnOutpatientDiagnosisIsCopiedAndAnInfectiousOneOffersTheReportQuery()
         {
             Sql("delete from BQ_BRZDXX where ZYID00 = 803");
             Sql("delete from CR_CRBDJ0 where ZYID00 = 803");
@@ -243,7 +243,7 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
-        public void S5_ExitClosesWithCancelAndSavesNothing()
+        public void ExitClosesWithCancelAndSavesNothing()
         {
             using (FrmDiagnoses_sc form = Open(800, "2"))
             {
@@ -288,7 +288,7 @@ namespace Medical.Resident.Diagnoses.Tests
         // ---------------------------------------------------------------- CtrlDiagnoses
 
         [Fact]
-        public void C1_PanelEditsAndAddsRowsOfTheOldTable()
+        public void PanelEditsAndAddsRowsOfTheOldTable()
         {
             Sql("delete from BA_BRZD01 where ZYID00 = 805");
             AddOld(805, 1, "1", "0", "J18.900", "肺炎");
@@ -315,7 +315,7 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
-        public void C2_SaveOffersTheReportQueryForAnInfectiousWardDiagnosis()
+        public void SaveOffersTheReportQueryForAnInfectiousWardDiagnosis()
         {
             Sql("delete from BA_BRZD01 where ZYID00 = 806");
             Sql("delete from BQ_BRZDXX where ZYID00 = 806");
@@ -338,7 +338,7 @@ namespace Medical.Resident.Diagnoses.Tests
         }
 
         [Fact]
-        public void C3_ExitLockAndAnotherInpatient()
+        public void ExitLockAndAnotherInpatient()
         {
             CtrlDiagnoses panel = new CtrlDiagnoses(800);
             using (Form form = Ui.Host(panel))
@@ -411,7 +411,7 @@ namespace Medical.Resident.Diagnoses.Tests
         // ---------------------------------------------------------------- CtrlDiagnoses_ZY_Browse
 
         [Fact]
-        public void V1_BrowseShowsWesternAndTcmDiagnosesReadOnly()
+        public void BrowseShowsWesternAndTcmDiagnosesReadOnly()
         {
             CtrlDiagnoses_ZY_Browse panel = new CtrlDiagnoses_ZY_Browse(new InpatientHandler().GetInpatientBasicInfo(800), "0", "0");
             using (Form form = Ui.Host(panel))

@@ -431,7 +431,7 @@ namespace Medical.Resident.Diagnoses.Tests
         public void SaveChecksRefuseAndSaveNothing()
         {
             // Each breaks one rule of btn_Save_Click or CheckDgvDiagnosesData; the pathology text and the
-            // queued delete of the first outpatient diagnosis show whether they were saved (slip F5).
+            // queued delete of the first outpatient diagnosis show whether they were saved.
             Dictionary<string, Action<Form>> cases = new Dictionary<string, Action<Form>>
             {
                 { "只能勾选一个主要手术或操作。", f => Grid(f, "dgvSs").Rows[1].Cells["clmZYSSCZ"].Value = "1" },
@@ -492,7 +492,7 @@ namespace Medical.Resident.Diagnoses.Tests
             Assert.Equal(new[] { "远端胃大部切除术", "远端胃大部切除术" }, Cells(ss, "clmSSMC00_"));
             Assert.Equal(3, Column("select SSXH00 from BA_BASSSB where LSH000 = 7001").Length);
 
-            // 设为门诊主要诊断 on the second outpatient diagnosis; 保存 keeps it (slip F5).
+            // 设为门诊主要诊断 on the second outpatient diagnosis; 保存 keeps it.
             dx.CurrentCell = dx.Rows[1].Cells["clmZDM000_"];
             Assert.Equal(new[] { "设置成功，请点击保存" }, Click(form, "btnMainDiagnoses", dx));
             Grid(form, "dgvSs").Rows[1].Cells["clmZYSSCZ"].Value = "0";

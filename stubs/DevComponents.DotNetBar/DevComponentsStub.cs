@@ -1,7 +1,7 @@
 // Stand-in for the third-party DevComponents DotNetBar control library (DevComponents.DotNetBar2.dll), which
 // is not available here. Each control subclasses the nearest System.Windows.Forms control and declares only
 // the members that src/ calls and its base lacks; styling members are inert auto-properties. Behaviour that
-// src/ relies on (see inventory/dotnetbar.md §4) comes from the WinForms base, plus the few overrides below:
+// src/ relies on comes from the WinForms base, plus the few overrides below:
 // toolbar items keep their own Enabled/Visible flags and can be clicked from code (PerformClick),
 // CheckBoxItem toggles before Click, ComboBoxEx draws its owner-drawn items, ComboItem shows its Text.
 using System;

@@ -6,7 +6,7 @@
 --   sysdate, dual, rownum, nvl, nvl2, decode, to_char(<date>, fmt), substr, instr, length,
 --   trim, lpad, chr, add_months, last_day, regexp_replace, || (NULL-tolerant), seq.nextval,
 --   anonymous DECLARE/BEGIN ... EXCEPTION ... END blocks, SQLCODE and SQLERRM.
--- What the code's SQL needs and 10.11 lacks (inventory/sql.md, F7, F8, F20):
+-- What the code's SQL needs and 10.11 lacks:
 --   TO_DATE(str, fmt)                 function below
 --   TO_NUMBER(str)                    function below
 --   RAISE_APPLICATION_ERROR(code,msg) procedure below
