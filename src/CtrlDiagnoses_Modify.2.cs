@@ -23,20 +23,20 @@ namespace Medical.Resident.Diagnoses
         [Category("自定义事件")]
         public event EventHandler<MouseEventArgs> RemoveClose
         {
-            add { mouseEventHandler += value; }
-            remove { mouseEventHandler -= value; }
+            add { removeClose += value; }
+            remove { removeClose -= value; }
         }
 
         public event CommonEventHandler ShowMrOk
         {
-            add { commonEventHandler += value; }
-            remove { commonEventHandler -= value; }
+            add { showMrOk += value; }
+            remove { showMrOk -= value; }
         }
 
         public event CommonEventHandler ShowMrCancel
         {
-            add { commonEventHandler2 += value; }
-            remove { commonEventHandler2 -= value; }
+            add { showMrCancel += value; }
+            remove { showMrCancel -= value; }
         }
         #endregion
 

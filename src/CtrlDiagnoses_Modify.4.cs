@@ -536,7 +536,7 @@ namespace Medical.Resident.Diagnoses
 
         private void btnExit_Click(object sender, EventArgs e)
         {
-            mouseEventHandler?.Invoke(null, null);
+            removeClose?.Invoke(null, null);
         }
         private void dgvDiagnoses1_KeyDown(object sender, KeyEventArgs e)
         {

@@ -367,12 +367,12 @@ namespace Medical.Resident.Diagnoses
             {
                 //模式窗体，所以不存在异步问题
                 IsUpdate = false;
-                commonEventHandler?.Invoke();
+                showMrOk?.Invoke();
             }
             else
             {
                 IsUpdate = false;
-                commonEventHandler2?.Invoke();
+                showMrCancel?.Invoke();
             }
         }
 

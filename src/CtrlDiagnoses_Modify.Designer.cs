@@ -116,9 +116,9 @@ namespace Medical.Resident.Diagnoses
 
         private string zdType;
         private System.Windows.Forms.DataGridViewCell tempCell;
-        private System.EventHandler<System.Windows.Forms.MouseEventArgs> mouseEventHandler;
-        private Medical.Common.Handler.CommonEventHandler commonEventHandler;
-        private Medical.Common.Handler.CommonEventHandler commonEventHandler2;
+        private System.EventHandler<System.Windows.Forms.MouseEventArgs> removeClose;
+        private Medical.Common.Handler.CommonEventHandler showMrOk;
+        private Medical.Common.Handler.CommonEventHandler showMrCancel;
         private System.Windows.Forms.DataGridViewTextBoxEditingControl txteditcontrol;
 
         [System.Runtime.InteropServices.DllImport("imm32.dll", EntryPoint = "ImmGetContext")]

@@ -367,7 +367,7 @@ namespace Medical.Resident.Diagnoses
             // returns before the Western diagnoses are saved.
             if (zdType == "0")
             {
-                _result = SvaDiagnosesInfoZYZD();
+                _result = SaveDiagnosesInfoZYZD();
                 if (!_result)
                 {
                     return _result;

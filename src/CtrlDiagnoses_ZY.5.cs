@@ -21,7 +21,7 @@ namespace Medical.Resident.Diagnoses
         /// 保存中医诊断
         /// </summary>
         /// <returns></returns>
-        private bool SvaDiagnosesInfoZYZD()
+        private bool SaveDiagnosesInfoZYZD()
         {
               if (cmbZyPlLr.SelectedIndex < 0)
                   return true;//无中医诊断类别时同西医：不保存中医诊断，继续保存西医诊断
