@@ -41,7 +41,7 @@ USE his;
 -- Sequences (CREATE SEQUENCE works in Oracle mode; x.nextval / x.NEXTVAL / x.NextVal and
 -- "select x.nextval from dual" were all verified)
 -- -------------------------------------------------------------------------------------
-CREATE SEQUENCE SQ_BQ_BRZDXX_ID0000    START WITH 1 INCREMENT BY 1 NOCACHE; -- BQ_BRZDXX.ID0000 (also used, wrongly, for BQ_BASZDB rows in CtrBASDiagnoses_Modify.7.cs:605)
+CREATE SEQUENCE SQ_BQ_BRZDXX_ID0000    START WITH 1 INCREMENT BY 1 NOCACHE; -- BQ_BRZDXX.ID0000 (also used, wrongly, for BQ_BASZDB rows in CtrBASDiagnoses_Modify.DiagnosisGrids.cs)
 CREATE SEQUENCE SQ_BQ_BASZDB_FKID00    START WITH 1 INCREMENT BY 1 NOCACHE; -- BQ_BASZDB.ID0000
 CREATE SEQUENCE SQ_BA_BASBLB_ID0000    START WITH 1 INCREMENT BY 1 NOCACHE; -- BA_BASBLB.ID0000
 CREATE SEQUENCE SQ_XT_ICD900_BH0000    START WITH 1 INCREMENT BY 1 NOCACHE; -- XT_ICD900.BH0000
@@ -54,8 +54,8 @@ CREATE SEQUENCE SQ_BA_BRSSXX_ID0000    START WITH 1 INCREMENT BY 1 NOCACHE;
 -- -------------------------------------------------------------------------------------
 -- Diagnosis tables
 -- -------------------------------------------------------------------------------------
--- Ward diagnoses (the main table). Inserts in CtrlDiagnoses_Modify.4.cs, CtrlDiagnoses_ZY.3.cs
--- and CtrlDiagnoses_ZY.5.cs leave ID0000 out. Oracle presumably fills it from a trigger; here the
+-- Ward diagnoses (the main table). Inserts in CtrlDiagnoses_Modify.SavingDiagnoses.cs, CtrlDiagnoses_ZY.WesternSaveAndGrid.cs
+-- and CtrlDiagnoses_ZY.TcmSaveAndDelete.cs leave ID0000 out. Oracle presumably fills it from a trigger; here the
 -- DEFAULT does it.
 CREATE TABLE BQ_BRZDXX (
   ID0000  NUMBER(12) DEFAULT (NEXTVAL(SQ_BQ_BRZDXX_ID0000)) NOT NULL,
@@ -65,7 +65,7 @@ CREATE TABLE BQ_BRZDXX (
   ZDM000  VARCHAR2(20),          -- ICD-10 / TCM code
   ZDMC00  VARCHAR2(200),         -- diagnosis name
   ZDRQ00  VARCHAR2(10),          -- 'YYYYMMDD'
-  ZDSJ00  VARCHAR2(10),          -- 'HH24:MI:SS' (ToLongTimeString in CtrlDiagnoses_ZY.8.cs)
+  ZDSJ00  VARCHAR2(10),          -- 'HH24:MI:SS' (ToLongTimeString in CtrlDiagnoses_ZY.CopyAndPickers.cs)
   SFYZ00  VARCHAR2(1),           -- suspected? (XT_SFYZ00.DM0000)
   ZLXG00  VARCHAR2(2),           -- outcome (XT_ZLXG00.DM0000), '4' = death
   LRR000  NUMBER(10),            -- entered by (user id)
@@ -75,7 +75,7 @@ CREATE TABLE BQ_BRZDXX (
   ZDJB00  VARCHAR2(10),          -- guess
   ZDBZ00  VARCHAR2(200),         -- diagnosis remark
   CRDJID  VARCHAR2(20),          -- infectious-disease card id (CR_CRBDJ0.DJID00); text: moving a row up or down
-                                 -- writes every cell back as text (CtrlDiagnoses_ZY.7.cs DataGridRowUpDown)
+                                 -- writes every cell back as text (CtrlDiagnoses_ZY.Buttons.cs DataGridRowUpDown)
   M16800  VARCHAR2(20),          -- guess
   FWMC00  VARCHAR2(50),          -- side (BM_TYZD00 '诊断方位')
   BWMC00  VARCHAR2(50),          -- site (BM_TYZD00 '诊断部位')
@@ -94,7 +94,7 @@ CREATE TABLE BQ_BRZDXX (
 CREATE INDEX IX_BQ_BRZDXX_ZYID00 ON BQ_BRZDXX (ZYID00, ZDLB00);
 
 -- Medical-record-room copy of the diagnoses (CtrBASDiagnoses_Modify.*). Updated through a
--- DataAdapter (UpdateByQuerySql in CtrBASDiagnoses_Modify.5.cs:418), so a PK is required.
+-- DataAdapter (UpdateByQuerySql in CtrBASDiagnoses_Modify.Saving.cs), so a PK is required.
 CREATE TABLE BQ_BASZDB (
   ID0000  NUMBER(12) NOT NULL,   -- SQ_BQ_BASZDB_FKID00
   BRID00  NUMBER(12),
@@ -214,7 +214,7 @@ CREATE TABLE BA_BRSSXX (
 CREATE INDEX IX_BA_BRSSXX_LSH000 ON BA_BRSSXX (LSH000, SSXH00);
 
 -- Medical-record-room operations (CtrBASDiagnoses_Modify.*; entity class BA_BASSSB.cs). There is
--- no PK, because the code renumbers SSXH00 row by row (CtrBASDiagnoses_Modify.5.cs:659).
+-- no PK, because the code renumbers SSXH00 row by row (CtrBASDiagnoses_Modify.Saving.cs).
 CREATE TABLE BA_BASSSB (
   LSH000  NUMBER(12) NOT NULL,
   SSXH00  NUMBER(4)  NOT NULL,
@@ -432,7 +432,7 @@ CREATE TABLE XT_ICD900 (
 );
 CREATE INDEX IX_XT_ICD900_ICD900 ON XT_ICD900 (ICD900);
 
--- Selector table for selBLZD (CtrBASDiagnoses_Modify.2.Designer.cs). Its FieldList lives in the
+-- Selector table for selBLZD (CtrBASDiagnoses_Modify.PathologyGridLayout.Designer.cs). Its FieldList lives in the
 -- absent .resx files. PYSM00/WBSM00 are an assumption about the selector's search fields.
 CREATE TABLE XT_ICD100 (
   ICD100  VARCHAR2(20) NOT NULL,
@@ -578,7 +578,7 @@ CREATE TABLE BM_ZDZD00 (
 -- tables above, a CREATE VIEW is given. Otherwise the object is a STAND-IN TABLE with the view's
 -- name, so test data can be inserted directly (the code only ever reads them).
 -- -------------------------------------------------------------------------------------
--- Ward diagnoses with display names (CtrlDiagnoses_Modify.2.cs:318, CtrBASDiagnoses_Modify.4.cs:357).
+-- Ward diagnoses with display names (CtrlDiagnoses_Modify.Loading.cs, CtrBASDiagnoses_Modify.Loading.cs).
 -- Must expose ID0000, ZYID00, ZDLB00, ZDM000, ZDMC00, ZDBZ00, FWMC00, BWMC00, ZLXG00, ZDFS00,
 -- ZDFSMC, ZDLBMC, RYBQ00, PLXH00, ZDPLXH.
 CREATE VIEW VW_BQ_BRZDXX_DZBL AS
@@ -590,13 +590,13 @@ SELECT a.ID0000, a.BRID00, a.ZYID00, a.ZDLB00, a.ZDM000, a.ZDMC00, a.ZDBZ00, a.F
   LEFT JOIN XT_ZDLB00 l ON a.ZDFS00 = '1' AND l.DM0000 = a.ZDLB00
   LEFT JOIN XT_ZD0000 z ON a.ZDFS00 = '0' AND z.ZDBM00 = 'ZYZDLB' AND z.DM0000 = a.ZDLB00;
 
--- Front-page summary (CtrlDiagnoses_Modify.2.cs:426) over the front page that its 保存 writes
--- (BLZDBM, SSZDBM: CtrlDiagnoses_Modify.5.cs SaveModify), so the codes show again on reopening.
+-- Front-page summary (CtrlDiagnoses_Modify.Loading.cs) over the front page that its 保存 writes
+-- (BLZDBM, SSZDBM: CtrlDiagnoses_Modify.TcmGridAndSave.cs SaveModify), so the codes show again on reopening.
 CREATE VIEW VW_ZS_BASYXX_DZBL AS
 SELECT b.LSH000, b.BLZD00, b.BLZDBM, b.SSZDWY, b.SSZDBM, b.BLH000, b.CYRQ00, b.CYSJ00, z.RYRQ00
   FROM BA_BRZYXX b LEFT JOIN ZY_BRXXB0 z ON z.ZYID00 = b.LSH000;
 
--- Theatre records (CtrBASDiagnoses_Modify.4.cs:429, CtrlDiagnoses_Modify.2.cs:77). Joined to
+-- Theatre records (CtrBASDiagnoses_Modify.Loading.cs, CtrlDiagnoses_Modify.Loading.cs). Joined to
 -- SS_YW0000 and SS_YWMX00 on SSDH00. CZRQ00 holds 'YYYYMMDD' + time (substr 1-8 and 9-..).
 CREATE TABLE VW_SS_YW0000_DZBL (   -- STAND-IN TABLE
   SSDH00  NUMBER(12) NOT NULL,
@@ -622,14 +622,14 @@ CREATE TABLE VW_SS_YW0000_DZBL (   -- STAND-IN TABLE
   CONSTRAINT PK_VW_SS_YW0000_DZBL PRIMARY KEY (SSDH00)
 );
 
--- Orders (CtrlDiagnoses_ZY.2.cs:109, "select *")
+-- Orders (CtrlDiagnoses_ZY.ListsAndChecks.cs, "select *")
 CREATE TABLE VW_ZS_YZLL00_ZYDZBL (   -- STAND-IN TABLE
   ZYID00  NUMBER(12),
   YZZT00  VARCHAR2(1),           -- '4' excluded
   YZXX00  VARCHAR2(500)          -- order text, LIKE '%死亡%'
 );
 
--- Clinical pathway views (CtrlDiagnoses_ZY.5.cs:260,320; CtrlDiagnoses_ZY.7.cs:869)
+-- Clinical pathway views (CtrlDiagnoses_ZY.TcmSaveAndDelete.cs; CtrlDiagnoses_ZY.Buttons.cs)
 CREATE TABLE VW_ZY_LJZRZC_ZYDZBL (   -- STAND-IN TABLE
   ZYID00  NUMBER(12),
   LJMC00  VARCHAR2(200)
@@ -687,7 +687,7 @@ CREATE TABLE VW_ZS_BASYFZM_ZYDZBL (   -- STAND-IN TABLE
 -- =====================================================================================
 DELIMITER //
 
--- Called by CtrlDiagnoses_Modify.2.cs:319 (the diagnosis as shown: side + site + name +
+-- Called by CtrlDiagnoses_Modify.Loading.cs (the diagnosis as shown: side + site + name +
 -- remark, which matches the parameter names).
 CREATE OR REPLACE FUNCTION SF_ZS_ZDMCFWBW_DZBL(p_fwmc IN VARCHAR2, p_bwmc IN VARCHAR2,
                                                p_zdmc IN VARCHAR2, p_zdbz IN VARCHAR2) RETURN VARCHAR2
