@@ -74,8 +74,7 @@ CREATE TABLE BQ_BRZDXX (
   RYBQ00  VARCHAR2(20),          -- admission condition, stored as the NAME text (ValueMember = "Name")
   ZDJB00  VARCHAR2(10),          -- guess
   ZDBZ00  VARCHAR2(200),         -- diagnosis remark
-  CRDJID  VARCHAR2(20),          -- infectious-disease card id (CR_CRBDJ0.DJID00); text: moving a row up or down
-                                 -- writes every cell back as text (CtrlDiagnoses_ZY.Buttons.cs DataGridRowUpDown)
+  CRDJID  VARCHAR2(20),          -- infectious-disease card id (CR_CRBDJ0.DJID00)
   M16800  VARCHAR2(20),          -- guess
   FWMC00  VARCHAR2(50),          -- side (BM_TYZD00 '诊断方位')
   BWMC00  VARCHAR2(50),          -- site (BM_TYZD00 '诊断部位')
