@@ -154,6 +154,9 @@ namespace Medical.Resident.Diagnoses
                 this.dgvZyzd.AutoGenerateColumns = false;
                 this.dgvDiagnoses1.AutoGenerateColumns = false;
                 this.PrebindDataGridView();
+                this.diagnoseTypeXy = diagnoseTypeXy;
+                this.diagnoseTypeZy = diagnoseTypeZy;
+                this.splitContainer3.Panel1Collapsed = this.zdType != "0";
                 {
                     // In this overload the grids never show a new-row placeholder, so every row in
                     // them is a real entry.

@@ -125,8 +125,7 @@ namespace Medical.Resident.Diagnoses
                 zdType = Common.Util.SystemUtil.GetSystemParameter("ZS_YLLX00");
 
                 // If the system parameter is not set, the screen defaults to "0", which shows the
-                // traditional Chinese panel and loads those diagnoses on reset. The two-argument
-                // constructor has no such default, so a missing parameter there hides the panel.
+                // traditional Chinese panel and loads those diagnoses on reset.
                 if (zdType == null)
                 {
                     zdType = "0";
@@ -169,8 +168,7 @@ namespace Medical.Resident.Diagnoses
 
         /// <summary>
         /// Same as the first constructor, but it also wires the Western name and operation
-        /// selectors and lets the caller hide the treatment-outcome columns. This overload never
-        /// collapses the traditional Chinese panel.
+        /// selectors and lets the caller hide the treatment-outcome columns.
         /// </summary>
         public CtrlDiagnoses_Modify(InpatientEntity tempInpatient, string flag00, string diagnoseTypeXy, string diagnoseTypeZy, bool Visible, bool IsCheckZlXG)
         {
@@ -206,6 +204,7 @@ namespace Medical.Resident.Diagnoses
                 this.dgvZyzd.AllowUserToAddRows = false;
                 this.diagnoseTypeXy = diagnoseTypeXy;
                 this.diagnoseTypeZy = diagnoseTypeZy;
+                this.splitContainer3.Panel1Collapsed = zdType != "0";
 
                 IsVisible = Visible;
                 this.IsCheckZlXG = IsCheckZlXG;
@@ -236,6 +235,10 @@ namespace Medical.Resident.Diagnoses
                 inpatientPri = tempInpatient;
                 inHospitalId = tempInpatient.InHospitalId;
                 zdType = Common.Util.SystemUtil.GetSystemParameter("ZS_YLLX00");
+                if (zdType == null)
+                {
+                    zdType = "0";
+                }
                 selectorZyzd.ReturnObject = returnZyzd;
                 selectorZyzh.ReturnObject = returnZyzh;
                 selFZMC00_XY.ReturnObject = returnXyFZMC;

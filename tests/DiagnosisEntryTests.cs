@@ -198,6 +198,18 @@ namespace Medical.Resident.Diagnoses.Tests
                 Assert.True(Western(form).ReadOnly && Tcm(form).ReadOnly);
                 Assert.Equal(6, Shown(Western(form)).Length);
             }
+            // With ZS_YLLX00 unset, these two overloads show and fill the TCM grid like the others.
+            WithParameter("ZS_YLLX00", null, () =>
+            {
+                foreach (ResidentControl.ResidentControl each in new[] { Module.GetCtrlDiagnoses_ZYForm(Inpatient(501), "0"), Module.GetCtrlDiagnoses_ZYForm(Inpatient(501), "0", "护士") })
+                {
+                    using (Form form = Ui.Host(each))
+                    {
+                        Assert.False(Ui.Find<SplitContainer>(form, "splitContainer1").Panel1Collapsed);
+                        Assert.Equal(new[] { "h:BNV060:消渴" }, Shown(Tcm(form)));
+                    }
+                }
+            });
         }
 
         /// <summary>Types text into a cell's editor and releases the last key, as the pickers expect.</summary>

@@ -159,6 +159,21 @@ namespace Medical.Resident.Diagnoses.Tests
                 Assert.Equal(new[] { "赵六" }, Column(form, "dgvSs", "clmIYSMC0_"));
             }
             Assert.Equal("1", One("select SSSFTB from BA_BRZYXX where LSH000 = :Z"));
+            // A hospital without TCM (ZS_YLLX00 = 1) gets no TCM grid in either overload.
+            WithParameter("ZS_YLLX00", "1", () =>
+            {
+                using (Form form = Open())
+                {
+                    Assert.True(Ui.Find<SplitContainer>(form, "splitContainer3").Panel1Collapsed);
+                }
+                WithParameter("ZS_XBASY", "Y", () =>
+                {
+                    using (Form form = Open())
+                    {
+                        Assert.True(Ui.Find<SplitContainer>(form, "splitContainer3").Panel1Collapsed);
+                    }
+                });
+            });
         }
 
         [Fact]

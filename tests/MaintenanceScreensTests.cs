@@ -429,6 +429,21 @@ namespace Medical.Resident.Diagnoses.Tests
                 Assert.Equal(2, Ui.Find<DataGridView>(panel, "dgvDiagnoses1").Rows.Count);
                 Assert.Equal(1, Ui.Find<DataGridView>(panel, "dgvZyzd").Rows.Count);
             }
+            // An unset ZS_YLLX00 shows the TCM diagnoses, as in the entry panels.
+            OracleDataAccess.ExecuteNoneQuery("update XT_XTCS00 set VALUE0 = null where NAME00 = 'ZS_YLLX00'");
+            try
+            {
+                panel = new CtrlDiagnoses_ZY_Browse(new InpatientHandler().GetInpatientBasicInfo(800), "0", "0");
+                using (Form form = Ui.Host(panel))
+                {
+                    Assert.False(Ui.Find<SplitContainer>(panel, "splitContainer1").Panel1Collapsed);
+                    Assert.Equal(2, Ui.Find<DataGridView>(panel, "dgvZyzd").Rows.Count);
+                }
+            }
+            finally
+            {
+                OracleDataAccess.ExecuteNoneQuery("update XT_XTCS00 set VALUE0 = '0' where NAME00 = 'ZS_YLLX00'");
+            }
         }
     }
 }

@@ -223,6 +223,12 @@ namespace Medical.Resident.Diagnoses.Tests
             Assert.Equal(new[] { "胃大部切除" }, Cells(Grid(form, "dgvSs"), "clmSSMC00_"));
             Assert.Equal("胃癌（病理）", Ui.Find<TextBoxX>(form, "txtBlzd").Text);
             Assert.Equal("M8140/3", Ui.Find<TextBoxX>(form, "txtZLBM").Text);
+
+            // A hospital without TCM (ZS_YLLX00 = 1) gets no TCM grid in either overload.
+            Param("ZS_YLLX00", "1");
+            Assert.True(Ui.Find<SplitContainer>(Open(7001, true), "splitContainer3").Panel1Collapsed);
+            Param("ZS_XBASY", "Y");
+            Assert.True(Ui.Find<SplitContainer>(Open(7001, true), "splitContainer3").Panel1Collapsed);
         }
 
         [Fact]
