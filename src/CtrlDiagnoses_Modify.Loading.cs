@@ -234,11 +234,7 @@ namespace Medical.Resident.Diagnoses
                 sFlag00 = flag00;
                 inpatientPri = tempInpatient;
                 inHospitalId = tempInpatient.InHospitalId;
-                zdType = Common.Util.SystemUtil.GetSystemParameter("ZS_YLLX00");
-                if (zdType == null)
-                {
-                    zdType = "0";
-                }
+                zdType = Common.Util.SystemUtil.GetSystemParameter("ZS_YLLX00", "0");
                 selectorZyzd.ReturnObject = returnZyzd;
                 selectorZyzh.ReturnObject = returnZyzh;
                 selFZMC00_XY.ReturnObject = returnXyFZMC;

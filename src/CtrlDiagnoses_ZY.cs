@@ -505,8 +505,7 @@ namespace Medical.Resident.Diagnoses
             {
                 sFlag00 = flag00;
                 inpatientPri = tempInpatient;
-                zdType = SystemUtil.GetSystemParameter("ZS_YLLX00");
-                if (zdType == null) { zdType = "0"; }
+                zdType = SystemUtil.GetSystemParameter("ZS_YLLX00", "0");
 
                 //初始化返回值
                 selectorZyzd.ReturnObject = returnZyzd;
@@ -574,8 +573,7 @@ namespace Medical.Resident.Diagnoses
             {
                 sFlag00 = flag00;
                 inpatientPri = tempInpatient;
-                zdType = SystemUtil.GetSystemParameter("ZS_YLLX00");
-                if (zdType == null) { zdType = "0"; }
+                zdType = SystemUtil.GetSystemParameter("ZS_YLLX00", "0");
 
 
                 //初始化返回值

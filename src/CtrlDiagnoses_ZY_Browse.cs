@@ -40,11 +40,7 @@ namespace Medical.Resident.Diagnoses
                 this.diagnoseTypeZy = diagnoseTypeZy;
                 // The Chinese-medicine grid, its lookups and its query run only when this
                 // parameter is "0" or missing; otherwise its panel stays collapsed and unbound.
-                zdType = SystemUtil.GetSystemParameter("ZS_YLLX00");
-                if (zdType == null)
-                {
-                    zdType = "0";
-                }
+                zdType = SystemUtil.GetSystemParameter("ZS_YLLX00", "0");
                 // Lookup columns must be bound before the grids get rows, so codes show as names
                 // on first display.
                 PrebindDataGridView();
